@@ -1,0 +1,76 @@
+using System;
+using System.Collections.Concurrent;
+using System.Diagnostics;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+
+namespace IxnoLio.Tests
+{
+    /// <summary>Runs a test body on one STA thread with a real form shown under Xvfb.</summary>
+    static class Gui
+    {
+        static Gui()
+        {
+            // Mono knows the active window only from a window manager: without one SendKeys has nowhere to go.
+            try
+            {
+                var manager = Process.Start(new ProcessStartInfo("matchbox-window-manager", "-use_titlebar no") { UseShellExecute = false });
+                AppDomain.CurrentDomain.ProcessExit += (s, e) => { try { manager.Kill(); } catch (Exception) { } };
+                Thread.Sleep(500);
+            }
+            catch (Exception) { }
+            var thread = new Thread(Serve) { IsBackground = true };
+            thread.SetApartmentState(ApartmentState.STA);
+            thread.Start();
+        }
+
+        // Mono's WinForms serves one GUI thread per process: a second thread's message loop never returns.
+        static readonly BlockingCollection<Action> work = new BlockingCollection<Action>();
+
+        static void Serve()
+        {
+            foreach (var job in work.GetConsumingEnumerable())
+                job();
+        }
+
+        public static void Run(Action body)
+        {
+            Exception failure = null;
+            using (var done = new ManualResetEventSlim())
+            {
+                work.Add(() =>
+                {
+                    try { body(); }
+                    catch (Exception ex) { failure = ex; }
+                    done.Set();
+                });
+                done.Wait();
+            }
+            if (failure != null)
+                throw new Exception("GUI test failed: " + failure.Message, failure);
+        }
+
+        /// <summary>
+        /// Runs the message loop for a while, as Application.Run does in the program, so that what is queued
+        /// (focus changes, the keys SendKeys sends, dialog keys) is handled.
+        /// </summary>
+        public static void Pump(int milliseconds = 300)
+        {
+            using (var context = new ApplicationContext())
+            using (var timer = new System.Windows.Forms.Timer { Interval = milliseconds })
+            {
+                timer.Tick += (s, e) => context.ExitThread();
+                timer.Start();
+                Application.Run(context);
+            }
+        }
+
+        /// <summary>Raises a control's protected On* method, as a key press or focus change would.</summary>
+        public static void Raise(Control control, string method, EventArgs args)
+        {
+            control.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic)
+                .Invoke(control, new object[] { args });
+        }
+    }
+}
