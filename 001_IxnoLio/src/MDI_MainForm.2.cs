@@ -1,11 +1,6 @@
 using System;
 using System.Windows.Forms;
 using System.Data.SqlClient;
-using CrystalDecisions;
-using CrystalDecisions.Windows.Forms;
-using CrystalDecisions.Shared;
-using CrystalDecisions.ReportSource;
-using CrystalDecisions.CrystalReports;
 using System.Data;
 
 namespace IxnoLio

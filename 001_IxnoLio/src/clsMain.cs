@@ -1,4 +1,3 @@
-using IxnoLio.sysDevTools;
 using System;
 using System.Collections.Generic;
 using System.Drawing;

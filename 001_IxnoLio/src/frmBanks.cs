@@ -3,7 +3,6 @@ using System.Data.SqlClient;
 using System.Data;
 using System.Globalization;
 using System.Threading;
-using SmartFunctionsPackage;
 
 namespace IxnoLio
 {

@@ -5,7 +5,6 @@ using System.Data.SqlClient;
 using System.Globalization;
 using System.Threading;
 using Elegant.Ui;
-using Elegant.Ui.Extensions;
 
 namespace IxnoLio
 {
