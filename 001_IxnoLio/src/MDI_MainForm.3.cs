@@ -16,18 +16,6 @@ namespace IxnoLio
         /// form resetting this field when it closes, otherwise the button keeps warning and
         /// bringing a disposed form forward.
         /// </summary>
-        internal static frmReturnedIssue ReturnedIssues;
-
-        internal static frmStoreTransfer StoreTransfer;
-
-        internal static frmSettlement Settlement;
-
-        internal static frmDamaged Damaged;
-
-        internal static frmInventory Inventory;
-
-        internal static frmProductAdd ProductAdd;
-
         private void btnReturnedIssue_Click(object sender, EventArgs e)
         {
             // Only this null check decides between opening a new screen and reusing the existing
@@ -44,7 +32,7 @@ namespace IxnoLio
             {
                 // Arabic messages need right-to-left reading and right alignment flags; the
                 // English branch uses the default layout.
-                if (clsMain.SystemLanguage == clsMain.Language.Arabic)
+                if (clsMain.SystemLanguage == clsMain.Langs.Arabic)
                 {
                     MessageBox.Show("عفواً ... النافذة المطلوب عرضها قيد العرض بالفعل.", "إدارة التحكم بالنوافذ", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RtlReading | MessageBoxOptions.RightAlign);
                 }
@@ -68,7 +56,7 @@ namespace IxnoLio
             }
             else
             {
-                if (clsMain.SystemLanguage == clsMain.Language.Arabic)
+                if (clsMain.SystemLanguage == clsMain.Langs.Arabic)
                 {
                     MessageBox.Show("عفواً ... النافذة المطلوب عرضها قيد العرض بالفعل.", "إدارة التحكم بالنوافذ", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RtlReading | MessageBoxOptions.RightAlign);
                 }
@@ -90,7 +78,7 @@ namespace IxnoLio
             }
             else
             {
-                if (clsMain.SystemLanguage == clsMain.Language.Arabic)
+                if (clsMain.SystemLanguage == clsMain.Langs.Arabic)
                 {
                     MessageBox.Show("عفواً ... النافذة المطلوب عرضها قيد العرض بالفعل.", "إدارة التحكم بالنوافذ", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RtlReading | MessageBoxOptions.RightAlign);
                 }
@@ -112,7 +100,7 @@ namespace IxnoLio
             }
             else
             {
-                if (clsMain.SystemLanguage == clsMain.Language.Arabic)
+                if (clsMain.SystemLanguage == clsMain.Langs.Arabic)
                 {
                     MessageBox.Show("عفواً ... النافذة المطلوب عرضها قيد العرض بالفعل.", "إدارة التحكم بالنوافذ", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RtlReading | MessageBoxOptions.RightAlign);
                 }
@@ -196,7 +184,7 @@ namespace IxnoLio
             }
             else
             {
-                if (clsMain.SystemLanguage == clsMain.Language.Arabic)
+                if (clsMain.SystemLanguage == clsMain.Langs.Arabic)
                 {
                     MessageBox.Show("عفواً ... النافذة المطلوب عرضها قيد العرض بالفعل.", "إدارة التحكم بالنوافذ", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RtlReading | MessageBoxOptions.RightAlign);
                 }
@@ -227,7 +215,7 @@ namespace IxnoLio
             }
             else
             {
-                if (clsMain.SystemLanguage == clsMain.Language.Arabic)
+                if (clsMain.SystemLanguage == clsMain.Langs.Arabic)
                 {
                     MessageBox.Show("عفواً ... النافذة المطلوب عرضها قيد العرض بالفعل.", "إدارة التحكم بالنوافذ", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RtlReading | MessageBoxOptions.RightAlign);
                 }

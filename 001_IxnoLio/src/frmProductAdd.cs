@@ -9,7 +9,6 @@ using System.Globalization;
 
 using System.Windows.Forms;
 using SmartTextBox;
-using SmartCodeLib;
 namespace IxnoLio
 {
 	public partial class frmProductAdd : System.Windows.Forms.Form
@@ -723,7 +722,7 @@ namespace IxnoLio
 				oTransDetail.StoreID = clsMain.GetInteger(cmbStore.SelectedValue);
 				// This call runs outside any transaction, so the details are removed from the
 				// database at once, whether or not Save is pressed later.
-				oTransDetail.DeleteAll();
+				oTransDetail.DeleteAll(null);
 				dgv.Rows.Clear();
 			}
 		}
@@ -816,7 +815,7 @@ namespace IxnoLio
 			oTransHead = new Cls_TransHead();
 			oTransHead.TransType = TransType;
 			oTransHead.StoreID = clsMain.GetInteger(cmbStore.SelectedValue);
-			txtSerial.Text = oTransHead.NewSerial().Trim();
+			txtSerial.Text = oTransHead.NewSerial(null).Trim();
 		}
 
 		private void txtSerial_KeyDown(object sender, KeyEventArgs e)
