@@ -136,7 +136,7 @@ namespace IxnoLio
                 if (strUserId.Trim() != "") { sb.UserID = strUserId; }
                 if (strPassword.Trim() != "") { sb.Password = strPassword; }
 
-                sb.IntegratedSecurity = true;
+                sb.IntegratedSecurity = useWindowsAuthentication;
                 sb.PersistSecurityInfo = true;
 
                 // Connecting to SQL Server

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Concurrent;
+using System.Collections.Generic;
 using System.Diagnostics;
 using System.Reflection;
 using System.Threading;
@@ -71,6 +72,28 @@ namespace IxnoLio.Tests
         {
             control.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic)
                 .Invoke(control, new object[] { args });
+        }
+
+        /// <summary>
+        /// Answers every message box shown on the GUI thread while the returned timer runs: its text is kept in
+        /// <paramref name="texts"/> and it is closed with <paramref name="answer"/>, as a user pressing that button.
+        /// </summary>
+        public static System.Windows.Forms.Timer AnswerMessages(List<string> texts, DialogResult answer = DialogResult.OK)
+        {
+            var timer = new System.Windows.Forms.Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form form in Application.OpenForms)
+                {
+                    if (form.GetType().Name != "MessageBoxForm" || !form.Visible) continue;
+                    var field = form.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
+                    texts.Add((string)field.GetValue(form));
+                    form.DialogResult = answer;
+                    break;
+                }
+            };
+            timer.Start();
+            return timer;
         }
     }
 }
