@@ -57,6 +57,23 @@ namespace IxnoLio.Tests
             Registry.SetValue(Key, "ConnectionFile", file);
         }
 
+        /// <summary>Runs SQL on the program's shared connection, with the values as parameters @p0, @p1...</summary>
+        public static object Scalar(string sql, params object[] values)
+        {
+            using (var cmd = new System.Data.SqlClient.SqlCommand(sql, clsMain.CN))
+            {
+                for (int i = 0; i < values.Length; i++)
+                    cmd.Parameters.AddWithValue("@p" + i, values[i] ?? DBNull.Value);
+                return cmd.ExecuteScalar();
+            }
+        }
+
+        /// <summary>The next free value of a key column, for rows a test puts in itself.</summary>
+        public static int NextId(string table, string field)
+        {
+            return Convert.ToInt32(Scalar("SELECT ISNULL(MAX(" + field + "), 0) + 1 FROM " + table));
+        }
+
         static string FindRoot()
         {
             var dir = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory);
