@@ -695,7 +695,7 @@ namespace IxnoLio
 
                             // The logo is saved to the startup folder so reports can load it from
                             // a file. Save throws if that folder cannot be written to.
-                            clsMain.CompanyData.CompanyLogo.Save(System.Windows.Forms.Application.StartupPath + "\\CompanyLogo.jpg");
+                            clsMain.CompanyData.CompanyLogo.Save(Path.Combine(System.Windows.Forms.Application.StartupPath, "CompanyLogo.jpg"));
 
                         }
 
