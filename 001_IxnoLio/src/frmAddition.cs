@@ -326,8 +326,8 @@ namespace IxnoLio
             if (discValue_Changed)
             {
                 // Order percent from value. For example, a total of 200 with a value of 20 gives
-                // 20 * 100 / 200 = 10 percent.
-                discPercent = (clsMain.GetFloat(txtTransDiscountValue.Text) * 100) / total;
+                // 20 * 100 / 200 = 10 percent; an empty order gives 0.
+                discPercent = total == 0 ? 0 : (clsMain.GetFloat(txtTransDiscountValue.Text) * 100) / total;
                 txtTransDiscountPercent.Text = discPercent.ToString();
             }
             float discValue = clsMain.GetFloat(txtTransDiscountValue.Text);
@@ -840,18 +840,17 @@ namespace IxnoLio
 
             ArrayList List1 = new ArrayList();
             ArrayList List2 = new ArrayList();
-            // Only cells 1 to 5 (item id and name, unit id and name, quantity) are exchanged with
-            // the neighbouring row. The serial in cell 0 and cells 6 onward stay in place, and the
-            // moved values go back as strings.
-            for (int i = 0; i < 5; i++)
+            // Every cell but the serial in cell 0 is exchanged with the neighbouring row, including
+            // the hidden original quantity and price (empty on lines entered on this screen).
+            for (int i = 0; i < dgv.ColumnCount - 1; i++)
             {
-                List1.Add(dgv.CurrentRow.Cells[i + 1].Value.ToString());
+                List1.Add(dgv.CurrentRow.Cells[i + 1].Value);
                 dgv.CurrentRow.Cells[i + 1].Value = "";
 
-                List2.Add(dgv.Rows[dgv.CurrentRow.Index - 1].Cells[i + 1].Value.ToString());
+                List2.Add(dgv.Rows[dgv.CurrentRow.Index - 1].Cells[i + 1].Value);
                 dgv.Rows[dgv.CurrentRow.Index - 1].Cells[i + 1].Value = "";
             }
-            for (int i = 0; i < 5; i++)
+            for (int i = 0; i < dgv.ColumnCount - 1; i++)
             {
                 dgv.CurrentRow.Cells[i + 1].Value = List2[i];
                 dgv.Rows[dgv.CurrentRow.Index - 1].Cells[i + 1].Value = List1[i];
@@ -870,15 +869,15 @@ namespace IxnoLio
             }
             ArrayList List1 = new ArrayList();
             ArrayList List2 = new ArrayList();
-            for (int i = 0; i < 5; i++)
+            for (int i = 0; i < dgv.ColumnCount - 1; i++)
             {
-                List1.Add(dgv.CurrentRow.Cells[i + 1].Value.ToString());
+                List1.Add(dgv.CurrentRow.Cells[i + 1].Value);
                 dgv.CurrentRow.Cells[i + 1].Value = "";
 
-                List2.Add(dgv.Rows[dgv.CurrentRow.Index + 1].Cells[i + 1].Value.ToString());
+                List2.Add(dgv.Rows[dgv.CurrentRow.Index + 1].Cells[i + 1].Value);
                 dgv.Rows[dgv.CurrentRow.Index + 1].Cells[i + 1].Value = "";
             }
-            for (int i = 0; i < 5; i++)
+            for (int i = 0; i < dgv.ColumnCount - 1; i++)
             {
                 dgv.CurrentRow.Cells[i + 1].Value = List2[i];
                 dgv.Rows[dgv.CurrentRow.Index + 1].Cells[i + 1].Value = List1[i];
@@ -920,11 +919,11 @@ namespace IxnoLio
             if (dgv.CurrentRow.Selected)
             {
                 txtHiden.Text = dgv.CurrentRow.Cells[0].Value.ToString();
-                cmbItems.SelectedValue = dgv.CurrentRow.Cells[1].Value.ToString();
+                cmbItems.SelectedValue = clsMain.GetInteger(dgv.CurrentRow.Cells[1].Value);
                 cmbUnits.DataSource = clsMainLogic.FillUnitsCombo(cmbItems.SelectedValue.ToString());
                 cmbUnits.DisplayMember = clsMain.SystemLanguage == clsMain.Langs.Arabic ? "UnitArabicName" : "UnitEnglishName";
                 cmbUnits.ValueMember = "UnitID";
-                cmbUnits.SelectedValue = dgv.CurrentRow.Cells[3].Value.ToString();
+                cmbUnits.SelectedValue = clsMain.GetInteger(dgv.CurrentRow.Cells[3].Value);
 
                 txtUnitQty.Text = dgv.CurrentRow.Cells[5].Value.ToString();
                 txtUnitPrice.Text = dgv.CurrentRow.Cells[6].Value.ToString();
@@ -943,11 +942,11 @@ namespace IxnoLio
             if (dgv.CurrentCell.Selected)
             {
                 txtHiden.Text = dgv.CurrentRow.Cells[0].Value.ToString();
-                cmbItems.SelectedValue = dgv.CurrentRow.Cells[1].Value.ToString();
+                cmbItems.SelectedValue = clsMain.GetInteger(dgv.CurrentRow.Cells[1].Value);
                 cmbUnits.DataSource = clsMainLogic.FillUnitsCombo(cmbItems.SelectedValue.ToString());
                 cmbUnits.DisplayMember = clsMain.SystemLanguage == clsMain.Langs.Arabic ? "UnitArabicName" : "UnitEnglishName";
                 cmbUnits.ValueMember = "UnitID";
-                cmbUnits.SelectedValue = dgv.CurrentRow.Cells[3].Value.ToString();
+                cmbUnits.SelectedValue = clsMain.GetInteger(dgv.CurrentRow.Cells[3].Value);
 
                 txtUnitQty.Text = dgv.CurrentRow.Cells[5].Value.ToString();
                 txtUnitPrice.Text = dgv.CurrentRow.Cells[6].Value.ToString();
@@ -968,11 +967,11 @@ namespace IxnoLio
             if (dgv.CurrentCell.Selected && !dgv.IsCurrentCellDirty)
             {
                 txtHiden.Text = dgv.CurrentRow.Cells[0].Value.ToString();
-                cmbItems.SelectedValue = dgv.CurrentRow.Cells[1].Value.ToString();
+                cmbItems.SelectedValue = clsMain.GetInteger(dgv.CurrentRow.Cells[1].Value);
                 cmbUnits.DataSource = clsMainLogic.FillUnitsCombo(cmbItems.SelectedValue.ToString());
                 cmbUnits.DisplayMember = clsMain.SystemLanguage == clsMain.Langs.Arabic ? "UnitArabicName" : "UnitEnglishName";
                 cmbUnits.ValueMember = "UnitID";
-                cmbUnits.SelectedValue = dgv.CurrentRow.Cells[3].Value.ToString();
+                cmbUnits.SelectedValue = clsMain.GetInteger(dgv.CurrentRow.Cells[3].Value);
 
                 txtUnitQty.Text = dgv.CurrentRow.Cells[5].Value.ToString();
                 txtUnitPrice.Text = dgv.CurrentRow.Cells[6].Value.ToString();
@@ -1047,8 +1046,8 @@ namespace IxnoLio
                 // The search is limited to this transaction type and the selected store.
                 frmSearch Src = new frmSearch(sender);
                 Src.TableName = TableName;
-                Src.SearchField = "OrderID";
-                Src.ReturnField = "OrderID";
+                Src.SearchField = "TransID";
+                Src.ReturnField = "TransID";
                 Src.FilterField1 = "TransType";
                 Src.FilterValue1 = "1";
                 Src.FilterField2 = "StoreID";

@@ -726,7 +726,7 @@ namespace IxnoLio
 		#region functions
 		/// <summary>
 		/// Column order here is relied on elsewhere: by positional indexes in btnSave_Click, by the
-		/// __DataGridViewControlCols casts, and by cells 1 to 5 in btnUp_Click and btnDown_Click.
+		/// __DataGridViewControlCols casts, and by the cells after the serial in btnUp_Click and btnDown_Click.
 		/// </summary>
 		private void BuildGrid()
 		{
@@ -920,9 +920,8 @@ namespace IxnoLio
 			
 			if(discValue_Changed==true)
 			{
-				// A zero or blank total price makes this float division give Infinity or NaN and
-				// no exception.
-				DiscPercent=clsMain.GetFloat(txtTotalDiscountValue.Text) * 100 / TotalPrice;				
+				// A zero or blank total price gives a percent of 0.
+				DiscPercent=TotalPrice==0 ? 0 : clsMain.GetFloat(txtTotalDiscountValue.Text) * 100 / TotalPrice;				
 				txtTotalDiscOuntPercent.Text=DiscPercent.ToString();
 			}
 
@@ -1398,6 +1397,7 @@ namespace IxnoLio
 							dgv.Rows[dgv.Rows.Count-1].Cells[(int)__DataGridViewControlCols.DiscountPercent].Value =oTransDetail.DiscountPercent ;
 							dgv.Rows[dgv.Rows.Count-1].Cells[(int)__DataGridViewControlCols.DiscountValue].Value =oTransDetail.DiscountValue ;
 							dgv.Rows[dgv.Rows.Count-1].Cells[(int)__DataGridViewControlCols.TotalValue].Value =oTransDetail.TotalVal ;
+							dgv.Rows[dgv.Rows.Count-1].Cells[(int)__DataGridViewControlCols.TotalQty].Value =oTransDetail.Qty ;
 							
 							
 						}					
@@ -1490,9 +1490,8 @@ namespace IxnoLio
 			ArrayList aryTemp=new ArrayList();
 			ArrayList aryCurrent=new ArrayList();
 
-			// Only cells 1 to 5 are swapped, namely item ID and name, unit ID and name, and unit
-			// quantity. Serial in cell 0 stays with the row position.
-			for(int intLoop=0; intLoop < 5; intLoop++)
+			// Every cell but the serial in cell 0 is swapped. Serial stays with the row position.
+			for(int intLoop=0; intLoop < dgv.ColumnCount - 1; intLoop++)
 			{
 				//get selected row
 				aryTemp.Add(this.dgv.CurrentRow.Cells[intLoop+1].Value.ToString());
@@ -1503,7 +1502,7 @@ namespace IxnoLio
 				this.dgv.Rows[this.dgv.CurrentRow.Index -1].Cells[intLoop+1].Value="";
 			}
 
-			for(int intLoop=0; intLoop < 5; intLoop++)
+			for(int intLoop=0; intLoop < dgv.ColumnCount - 1; intLoop++)
 			{
 				this.dgv.CurrentRow.Cells[intLoop+1].Value= aryCurrent[intLoop];
 				this.dgv.Rows[this.dgv.CurrentRow.Index -1].Cells[intLoop+1].Value=aryTemp[intLoop];
@@ -1519,8 +1518,8 @@ namespace IxnoLio
 			ArrayList aryTemp=new ArrayList();
 			ArrayList aryCurrent=new ArrayList();
 
-			// This is the same partial swap as btnUp_Click, with the next row.
-			for(int intLoop=0; intLoop < 5; intLoop++)
+			// This is the same swap as btnUp_Click, with the next row.
+			for(int intLoop=0; intLoop < dgv.ColumnCount - 1; intLoop++)
 			{
 				//get selected row
 				aryTemp.Add(this.dgv.CurrentRow.Cells[intLoop+1].Value.ToString());
@@ -1531,7 +1530,7 @@ namespace IxnoLio
 				this.dgv.Rows[this.dgv.CurrentRow.Index +1].Cells[intLoop+1].Value="";
 			}
 
-			for(int intLoop=0; intLoop < 5; intLoop++)
+			for(int intLoop=0; intLoop < dgv.ColumnCount - 1; intLoop++)
 			{
 				this.dgv.CurrentRow.Cells[intLoop+1].Value= aryCurrent[intLoop];
 				this.dgv.Rows[this.dgv.CurrentRow.Index +1].Cells[intLoop+1].Value=aryTemp[intLoop];
@@ -1963,11 +1962,11 @@ namespace IxnoLio
 				// Setting cmbItems.SelectedValue in code does not raise SelectionChangeCommitted,
 				// so the unit list is reloaded here before the row's unit is selected.
 				this.txtHiden.Text=this.dgv.CurrentRow.Cells[(int)__DataGridViewControlCols.Serial].Value.ToString(); 
-				this.cmbItems.SelectedValue=this.dgv.CurrentRow.Cells[(int)__DataGridViewControlCols.ItemID].Value.ToString();
+				this.cmbItems.SelectedValue=clsMain.GetInteger(this.dgv.CurrentRow.Cells[(int)__DataGridViewControlCols.ItemID].Value);
 				this.CmbUnit.DataSource=clsMainLogic.FillUnitsCombo(this.cmbItems.SelectedValue.ToString());
 				this.CmbUnit.DisplayMember =(clsMain.SystemLanguage == clsMain.Langs.Arabic ? "UnitArabicName" : "UnitEnglishName");
 				this.CmbUnit.ValueMember="UnitID";
-				this.CmbUnit.SelectedValue=this.dgv.CurrentRow.Cells[(int)__DataGridViewControlCols.UnitID].Value.ToString();
+				this.CmbUnit.SelectedValue=clsMain.GetInteger(this.dgv.CurrentRow.Cells[(int)__DataGridViewControlCols.UnitID].Value);
 				this.txtUnitQty.Text=this.dgv.CurrentRow.Cells[(int)__DataGridViewControlCols.UnitQty].Value.ToString();
 				this.txtPrice.Text=this.dgv.CurrentRow.Cells[(int)__DataGridViewControlCols.UnitPrice].Value.ToString();
 				this.txtDiscountPercent.Text=this.dgv.CurrentRow.Cells[(int)__DataGridViewControlCols.DiscountPercent].Value.ToString();
@@ -1982,11 +1981,11 @@ namespace IxnoLio
 			if(this.dgv.CurrentCell.Selected==true)
 			{
 				this.txtHiden.Text=this.dgv.CurrentRow.Cells[(int)__DataGridViewControlCols.Serial].Value.ToString(); 
-				this.cmbItems.SelectedValue=this.dgv.CurrentRow.Cells[(int)__DataGridViewControlCols.ItemID].Value.ToString();
+				this.cmbItems.SelectedValue=clsMain.GetInteger(this.dgv.CurrentRow.Cells[(int)__DataGridViewControlCols.ItemID].Value);
 				this.CmbUnit.DataSource=clsMainLogic.FillUnitsCombo(this.cmbItems.SelectedValue.ToString());
 				this.CmbUnit.DisplayMember =(clsMain.SystemLanguage == clsMain.Langs.Arabic ? "UnitArabicName" : "UnitEnglishName");
 				this.CmbUnit.ValueMember="UnitID";
-				this.CmbUnit.SelectedValue=this.dgv.CurrentRow.Cells[(int)__DataGridViewControlCols.UnitID].Value.ToString();
+				this.CmbUnit.SelectedValue=clsMain.GetInteger(this.dgv.CurrentRow.Cells[(int)__DataGridViewControlCols.UnitID].Value);
 				this.txtUnitQty.Text=this.dgv.CurrentRow.Cells[(int)__DataGridViewControlCols.UnitQty].Value.ToString();
 				this.txtPrice.Text=this.dgv.CurrentRow.Cells[(int)__DataGridViewControlCols.UnitPrice].Value.ToString();
 				this.txtDiscountPercent.Text=this.dgv.CurrentRow.Cells[(int)__DataGridViewControlCols.DiscountPercent].Value.ToString();
@@ -2001,11 +2000,11 @@ namespace IxnoLio
 			if(this.dgv.CurrentCell.Selected==true && this.dgv.IsCurrentCellDirty==false)
 			{
 				this.txtHiden.Text=this.dgv.CurrentRow.Cells[(int)__DataGridViewControlCols.Serial].Value.ToString(); 
-				this.cmbItems.SelectedValue=this.dgv.CurrentRow.Cells[(int)__DataGridViewControlCols.ItemID].Value.ToString();
+				this.cmbItems.SelectedValue=clsMain.GetInteger(this.dgv.CurrentRow.Cells[(int)__DataGridViewControlCols.ItemID].Value);
 				this.CmbUnit.DataSource=clsMainLogic.FillUnitsCombo(this.cmbItems.SelectedValue.ToString());
 				this.CmbUnit.DisplayMember =(clsMain.SystemLanguage == clsMain.Langs.Arabic ? "UnitArabicName" : "UnitEnglishName");
 				this.CmbUnit.ValueMember="UnitID";
-				this.CmbUnit.SelectedValue=this.dgv.CurrentRow.Cells[(int)__DataGridViewControlCols.UnitID].Value.ToString();
+				this.CmbUnit.SelectedValue=clsMain.GetInteger(this.dgv.CurrentRow.Cells[(int)__DataGridViewControlCols.UnitID].Value);
 				this.txtUnitQty.Text=this.dgv.CurrentRow.Cells[(int)__DataGridViewControlCols.UnitQty].Value.ToString();
 				this.txtPrice.Text=this.dgv.CurrentRow.Cells[(int)__DataGridViewControlCols.UnitPrice].Value.ToString();
 				this.txtDiscountPercent.Text=this.dgv.CurrentRow.Cells[(int)__DataGridViewControlCols.DiscountPercent].Value.ToString();

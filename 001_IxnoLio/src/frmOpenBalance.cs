@@ -9,11 +9,11 @@ namespace IxnoLio
 {
     public partial class frmOpenBalance : Form
     {
-        private const string TableName = "Inventory.OpenBalance";
+        private const string TableName = "Inventory.TransHead";
         /// <summary>
         /// Used as both the search field and the return field of the F1 search.
         /// </summary>
-        private const string PKName = "OrderID";
+        private const string PKName = "TransID";
         /// <summary>
         /// Every head and detail lookup, save and delete on this screen is filtered by this
         /// TransType together with the serial and store.
@@ -657,12 +657,16 @@ namespace IxnoLio
             }
             else if (e.KeyCode == Keys.F1)
             {
-                // F1 opens frmSearch over Inventory.Orders keyed on PKName, with the serial box
-                // passed as sender.
+                // F1 opens frmSearch over this store's opening balances keyed on PKName, with the
+                // serial box passed as sender.
                 frmSearch frm = new frmSearch(sender);
-                frm.TableName = "Inventory.Orders";
+                frm.TableName = TableName;
                 frm.SearchField = PKName;
                 frm.ReturnField = PKName;
+                frm.FilterField1 = "TransType";
+                frm.FilterValue1 = TransType.ToString();
+                frm.FilterField2 = "StoreID";
+                frm.FilterValue2 = cmbStore.SelectedValue.ToString();
                 frm.Text = "بحث الاذونات";
                 frm.ShowDialog();
             }
@@ -749,11 +753,11 @@ namespace IxnoLio
                 // The item is set first and its unit list is reloaded in code, because setting
                 // SelectedValue does not raise SelectionChangeCommitted. The unit value can only
                 // match once that list is bound. Cells 1, 3 and 5 must hold values.
-                cmbItems.SelectedValue = dgv.CurrentRow.Cells[1].Value.ToString();
+                cmbItems.SelectedValue = clsMain.GetInteger(dgv.CurrentRow.Cells[1].Value);
                 CmbUnit.DataSource = clsMainLogic.FillUnitsCombo(cmbItems.SelectedValue.ToString());
                 CmbUnit.DisplayMember = clsMain.SystemLanguage == clsMain.Langs.Arabic ? "UnitArabicName" : "UnitEnglishName";
                 CmbUnit.ValueMember = "UnitID";
-                CmbUnit.SelectedValue = dgv.CurrentRow.Cells[3].Value.ToString();
+                CmbUnit.SelectedValue = clsMain.GetInteger(dgv.CurrentRow.Cells[3].Value);
                 txtUnitQty.Text = dgv.CurrentRow.Cells[5].Value.ToString();
             }
         }
@@ -763,11 +767,11 @@ namespace IxnoLio
             // Same copy-back as dgv_SelectionChanged, on a click inside a selected cell.
             if (dgv.CurrentCell.Selected)
             {
-                cmbItems.SelectedValue = dgv.CurrentRow.Cells[1].Value.ToString();
+                cmbItems.SelectedValue = clsMain.GetInteger(dgv.CurrentRow.Cells[1].Value);
                 CmbUnit.DataSource = clsMainLogic.FillUnitsCombo(cmbItems.SelectedValue.ToString());
                 CmbUnit.DisplayMember = clsMain.SystemLanguage == clsMain.Langs.Arabic ? "UnitArabicName" : "UnitEnglishName";
                 CmbUnit.ValueMember = "UnitID";
-                CmbUnit.SelectedValue = dgv.CurrentRow.Cells[3].Value.ToString();
+                CmbUnit.SelectedValue = clsMain.GetInteger(dgv.CurrentRow.Cells[3].Value);
                 txtUnitQty.Text = dgv.CurrentRow.Cells[5].Value.ToString();
             }
         }
@@ -777,11 +781,11 @@ namespace IxnoLio
             // Same copy-back, skipped while the current cell has uncommitted edits.
             if (dgv.CurrentCell.Selected &&!dgv.IsCurrentCellDirty)
             {
-                cmbItems.SelectedValue = dgv.CurrentRow.Cells[1].Value.ToString();
+                cmbItems.SelectedValue = clsMain.GetInteger(dgv.CurrentRow.Cells[1].Value);
                 CmbUnit.DataSource = clsMainLogic.FillUnitsCombo(cmbItems.SelectedValue.ToString());
                 CmbUnit.DisplayMember = clsMain.SystemLanguage == clsMain.Langs.Arabic ? "UnitArabicName" : "UnitEnglishName";
                 CmbUnit.ValueMember = "UnitID";
-                CmbUnit.SelectedValue = dgv.CurrentRow.Cells[3].Value.ToString();
+                CmbUnit.SelectedValue = clsMain.GetInteger(dgv.CurrentRow.Cells[3].Value);
                 txtUnitQty.Text = dgv.CurrentRow.Cells[5].Value.ToString();
             }
         }

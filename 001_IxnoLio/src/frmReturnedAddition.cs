@@ -424,7 +424,7 @@ namespace IxnoLio
 
             if (discValue_Changed == true)
             {
-                DiscPercent = (DiscValue * 100) / Total;
+                DiscPercent = Total == 0 ? 0 : (DiscValue * 100) / Total;
                 txtTransDiscountPercent.Text = DiscPercent.ToString();
             }
 
@@ -634,9 +634,9 @@ namespace IxnoLio
                 oTransDetail.DeleteAll(_THE_TRAN);
 
                 // The stock check gets the same transaction and runs after this order's old lines
-                // are deleted. If it fails, the rollback undoes the header save and the line
-                // delete together.
-                if (!clsMainLogic.ItemQuantityAvailability(this.dgv, this.cmbStore, _THE_TRAN, 1, 10))
+                // are deleted, on the quantity column (5). If it fails, the rollback undoes the
+                // header save and the line delete together.
+                if (!clsMainLogic.ItemQuantityAvailability(this.dgv, this.cmbStore, _THE_TRAN, 1, 5))
                 {
                     _THE_TRAN.Rollback();
                     return;
@@ -914,7 +914,7 @@ namespace IxnoLio
 
             // Column 0, the serial, is not part of the swap, so serials stay in position and keep
             // counting down the grid.
-            for (int i = 0; i < 5; i++)
+            for (int i = 0; i < dgv.ColumnCount - 1; i++)
             {
                 _Temp1.Add(dgv.CurrentRow.Cells[i + 1].Value.ToString());
                 dgv.CurrentRow.Cells[i + 1].Value = "";
@@ -923,7 +923,7 @@ namespace IxnoLio
                 dgv.Rows[dgv.CurrentRow.Index - 1].Cells[i + 1].Value = "";
             }
 
-            for (int i = 0; i < 5; i++)
+            for (int i = 0; i < dgv.ColumnCount - 1; i++)
             {
                 dgv.CurrentRow.Cells[i + 1].Value = _Temp2[i];
                 dgv.Rows[dgv.CurrentRow.Index - 1].Cells[i + 1].Value = _Temp1[i];
@@ -939,7 +939,7 @@ namespace IxnoLio
             ArrayList _Temp1 = new ArrayList();
             ArrayList _Temp2 = new ArrayList();
 
-            for (int i = 0; i < 5; i++)
+            for (int i = 0; i < dgv.ColumnCount - 1; i++)
             {
                 _Temp1.Add(dgv.CurrentRow.Cells[i + 1].Value.ToString());
                 dgv.CurrentRow.Cells[i + 1].Value = "";
@@ -948,7 +948,7 @@ namespace IxnoLio
                 dgv.Rows[dgv.CurrentRow.Index + 1].Cells[i + 1].Value = "";
             }
 
-            for (int i = 0; i < 5; i++)
+            for (int i = 0; i < dgv.ColumnCount - 1; i++)
             {
                 dgv.CurrentRow.Cells[i + 1].Value = _Temp2[i];
                 dgv.Rows[dgv.CurrentRow.Index + 1].Cells[i + 1].Value = _Temp1[i];
@@ -977,7 +977,7 @@ namespace IxnoLio
             if (dgv.CurrentRow.Selected)
             {
                 txtHiden.Text = dgv.CurrentRow.Cells[0].Value.ToString();
-                cmbItems.SelectedValue = dgv.CurrentRow.Cells[1].Value.ToString();
+                cmbItems.SelectedValue = clsMain.GetInteger(dgv.CurrentRow.Cells[1].Value);
                 cmbUnits.DataSource = clsMainLogic.FillUnitsCombo(cmbItems.SelectedValue.ToString());
                 cmbUnits.DisplayMember = (clsMain.SystemLanguage == clsMain.Langs.Arabic) ? "UnitArabicName" : "UnitEnglishName";
                 cmbUnits.ValueMember = "UnitID";
@@ -985,7 +985,7 @@ namespace IxnoLio
                 // Selecting a unit runs cmbUnits_SelectedIndexChanged, which sets the price to
                 // "0". The row's own price written two lines later replaces that 0; if the two
                 // steps were swapped, the row would show a zero price.
-                cmbUnits.SelectedValue = dgv.CurrentRow.Cells[3].Value.ToString();
+                cmbUnits.SelectedValue = clsMain.GetInteger(dgv.CurrentRow.Cells[3].Value);
                 txtUnitQty.Text = dgv.CurrentRow.Cells[5].Value.ToString();
                 txtUnitPrice.Text = dgv.CurrentRow.Cells[6].Value.ToString();
                 txtDiscountPercent.Text = dgv.CurrentRow.Cells[7].Value.ToString();
@@ -999,11 +999,11 @@ namespace IxnoLio
             if (dgv.CurrentCell.Selected == true)
             {
                 txtHiden.Text = dgv.CurrentRow.Cells[0].Value.ToString();
-                cmbItems.SelectedValue = dgv.CurrentRow.Cells[1].Value.ToString();
+                cmbItems.SelectedValue = clsMain.GetInteger(dgv.CurrentRow.Cells[1].Value);
                 cmbUnits.DataSource = clsMainLogic.FillUnitsCombo(cmbItems.SelectedValue.ToString());
                 cmbUnits.DisplayMember = (clsMain.SystemLanguage == clsMain.Langs.Arabic) ? "UnitArabicName" : "UnitEnglishName";
                 cmbUnits.ValueMember = "UnitID";
-                cmbUnits.SelectedValue = dgv.CurrentRow.Cells[3].Value.ToString();
+                cmbUnits.SelectedValue = clsMain.GetInteger(dgv.CurrentRow.Cells[3].Value);
                 txtUnitQty.Text = dgv.CurrentRow.Cells[5].Value.ToString();
                 txtUnitPrice.Text = dgv.CurrentRow.Cells[6].Value.ToString();
                 txtDiscountPercent.Text = dgv.CurrentRow.Cells[7].Value.ToString();
@@ -1018,11 +1018,11 @@ namespace IxnoLio
             if (dgv.CurrentCell.Selected == true && dgv.IsCurrentCellDirty == false)
             {
                 txtHiden.Text = dgv.CurrentRow.Cells[0].Value.ToString();
-                cmbItems.SelectedValue = dgv.CurrentRow.Cells[1].Value.ToString();
+                cmbItems.SelectedValue = clsMain.GetInteger(dgv.CurrentRow.Cells[1].Value);
                 cmbUnits.DataSource = clsMainLogic.FillUnitsCombo(cmbItems.SelectedValue.ToString());
                 cmbUnits.DisplayMember = (clsMain.SystemLanguage == clsMain.Langs.Arabic) ? "UnitArabicName" : "UnitEnglishName";
                 cmbUnits.ValueMember = "UnitID";
-                cmbUnits.SelectedValue = dgv.CurrentRow.Cells[3].Value.ToString();
+                cmbUnits.SelectedValue = clsMain.GetInteger(dgv.CurrentRow.Cells[3].Value);
                 txtUnitQty.Text = dgv.CurrentRow.Cells[5].Value.ToString();
                 txtUnitPrice.Text = dgv.CurrentRow.Cells[6].Value.ToString();
                 txtDiscountPercent.Text = dgv.CurrentRow.Cells[7].Value.ToString();
@@ -1087,10 +1087,10 @@ namespace IxnoLio
             {
                 frmSearch SrhFrm = new frmSearch(sender);
                 SrhFrm.TableName = TableName;
-                SrhFrm.SearchField = "OrderID";
-                SrhFrm.ReturnField = "OrderID";
+                SrhFrm.SearchField = "TransID";
+                SrhFrm.ReturnField = "TransID";
                 SrhFrm.FilterField1 = "TransType";
-                SrhFrm.FilterValue1 = "1";
+                SrhFrm.FilterValue1 = TransType.ToString();
                 SrhFrm.FilterField2 = "StoreID";
                 SrhFrm.FilterValue2 = cmbStore.SelectedValue.ToString();
                 SrhFrm.Text = "بحث أذونات الإضافة";

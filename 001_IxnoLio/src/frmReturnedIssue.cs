@@ -251,6 +251,7 @@ namespace IxnoLio
                             dgv.Rows[dgv.Rows.Count - 1].Cells[7].Value = oTransDetail.DiscountPercent;
                             dgv.Rows[dgv.Rows.Count - 1].Cells[8].Value = oTransDetail.DiscountValue;
                             dgv.Rows[dgv.Rows.Count - 1].Cells[9].Value = oTransDetail.TotalVal;
+                            dgv.Rows[dgv.Rows.Count - 1].Cells[10].Value = oTransDetail.Qty;
                         }
                     }
                     SwitchingObjects();
@@ -464,9 +465,8 @@ namespace IxnoLio
             float discPercent = clsMain.GetFloat(txtDiscountPercent.Text);
             if (discValue_Changed)
             {
-                // A zero total price makes this a float division by zero, which gives infinity or
-                // NaN instead of an exception.
-                discPercent = clsMain.GetFloat(txtTotalDiscountValue.Text) * 100 / (totalPrice);
+                // A zero total price gives a percent of 0.
+                discPercent = totalPrice == 0 ? 0 : clsMain.GetFloat(txtTotalDiscountValue.Text) * 100 / (totalPrice);
                 txtTotalDiscOuntPercent.Text = discPercent.ToString();
             }
 
@@ -908,17 +908,17 @@ namespace IxnoLio
                 return;
 
             // Both rows are read and blanked in the first loop and written back crossed in the
-            // second. Only columns 1 to 5 swap; the serial and columns 6 to 10 stay in place.
+            // second. Every column but the serial swaps.
             ArrayList Arall = new ArrayList();
             ArrayList Arall1 = new ArrayList();
-            for (int i = 0; i < 5; i++)
+            for (int i = 0; i < dgv.ColumnCount - 1; i++)
             {
                 Arall.Add(dgv.CurrentRow.Cells[i+1].Value.ToString());
                 dgv.CurrentRow.Cells[i+1].Value = "";
                 Arall1.Add(dgv.Rows[dgv.CurrentRow.Index - 1].Cells[i+1].Value.ToString());
                 dgv.Rows[dgv.CurrentRow.Index- 1].Cells[i+1].Value = "";
             }
-            for (int i = 0; i < 5; i++)
+            for (int i = 0; i < dgv.ColumnCount - 1; i++)
             {
                 dgv.CurrentRow.Cells[i+1].Value = Arall1[i];
                 dgv.Rows[dgv.CurrentRow.Index - 1].Cells[i+1].Value = Arall[i];
@@ -932,14 +932,14 @@ namespace IxnoLio
 
             ArrayList Arall = new ArrayList();
             ArrayList Arall1 = new ArrayList();
-            for (int i = 0; i < 5; i++)
+            for (int i = 0; i < dgv.ColumnCount - 1; i++)
             {
                 Arall.Add(dgv.CurrentRow.Cells[i + 1].Value.ToString());
                 dgv.CurrentRow.Cells[i + 1].Value = "";
                 Arall1.Add(dgv.Rows[dgv.CurrentRow.Index + 1].Cells[i + 1].Value.ToString());
                 dgv.Rows[dgv.CurrentRow.Index + 1].Cells[i + 1].Value = "";
             }
-            for (int i = 0; i < 5; i++)
+            for (int i = 0; i < dgv.ColumnCount - 1; i++)
             {
                 dgv.CurrentRow.Cells[i + 1].Value = Arall1[i];
                 dgv.Rows[dgv.CurrentRow.Index + 1].Cells[i + 1].Value = Arall[i];
@@ -1351,13 +1351,13 @@ namespace IxnoLio
             if (dgv.CurrentRow.Selected)
             {
                 txtHiden.Text = dgv.CurrentRow.Cells[0].Value.ToString();
-                cmbItems.SelectedValue = dgv.CurrentRow.Cells[1].Value.ToString();
+                cmbItems.SelectedValue = clsMain.GetInteger(dgv.CurrentRow.Cells[1].Value);
                 CmbUnit.DataSource = clsMainLogic.FillUnitsCombo(cmbItems.SelectedValue.ToString());
                 CmbUnit.DisplayMember = Convert.ToInt16(clsMain.SystemLanguage) == 0 ? "UnitArabicName" : "UnitEnglishName";
                 CmbUnit.ValueMember = "UnitID";
                 // The unit is set before the price because a unit change resets the price to 0.
                 // The row's price written next replaces that reset.
-                CmbUnit.SelectedValue = dgv.CurrentRow.Cells[3].Value.ToString();
+                CmbUnit.SelectedValue = clsMain.GetInteger(dgv.CurrentRow.Cells[3].Value);
                 txtUnitQty.Text = dgv.CurrentRow.Cells[5].Value.ToString();
                 txtPrice.Text = dgv.CurrentRow.Cells[6].Value.ToString();
                 // The percent is written before the value. The value's handler then recomputes the
@@ -1375,11 +1375,11 @@ namespace IxnoLio
             if (dgv.CurrentCell.Selected)
             {
                 txtHiden.Text = dgv.CurrentRow.Cells[0].Value.ToString();
-                cmbItems.SelectedValue = dgv.CurrentRow.Cells[1].Value.ToString();
+                cmbItems.SelectedValue = clsMain.GetInteger(dgv.CurrentRow.Cells[1].Value);
                 CmbUnit.DataSource = clsMainLogic.FillUnitsCombo(cmbItems.SelectedValue.ToString());
                 CmbUnit.DisplayMember = Convert.ToInt16(clsMain.SystemLanguage) == 0 ? "UnitArabicName" : "UnitEnglishName";
                 CmbUnit.ValueMember = "UnitID";
-                CmbUnit.SelectedValue = dgv.CurrentRow.Cells[3].Value.ToString();
+                CmbUnit.SelectedValue = clsMain.GetInteger(dgv.CurrentRow.Cells[3].Value);
                 txtUnitQty.Text = dgv.CurrentRow.Cells[5].Value.ToString();
                 txtPrice.Text = dgv.CurrentRow.Cells[6].Value.ToString();
                 txtDiscountPercent.Text = dgv.CurrentRow.Cells[7].Value.ToString();
@@ -1393,11 +1393,11 @@ namespace IxnoLio
             if (dgv.CurrentCell.Selected && dgv.IsCurrentCellDirty == false)
             {
                 txtHiden.Text = dgv.CurrentRow.Cells[0].Value.ToString();
-                cmbItems.SelectedValue = dgv.CurrentRow.Cells[1].Value.ToString();
+                cmbItems.SelectedValue = clsMain.GetInteger(dgv.CurrentRow.Cells[1].Value);
                 CmbUnit.DataSource = clsMainLogic.FillUnitsCombo(cmbItems.SelectedValue.ToString());
                 CmbUnit.DisplayMember = Convert.ToInt16(clsMain.SystemLanguage) == 0 ? "UnitArabicName" : "UnitEnglishName";
                 CmbUnit.ValueMember = "UnitID";
-                CmbUnit.SelectedValue = dgv.CurrentRow.Cells[3].Value.ToString();
+                CmbUnit.SelectedValue = clsMain.GetInteger(dgv.CurrentRow.Cells[3].Value);
                 txtUnitQty.Text = dgv.CurrentRow.Cells[5].Value.ToString();
                 txtPrice.Text = dgv.CurrentRow.Cells[6].Value.ToString();
                 txtDiscountPercent.Text = dgv.CurrentRow.Cells[7].Value.ToString();
