@@ -683,7 +683,6 @@ namespace IxnoLio
         {
             frm.MdiParent = parent;
             frm.WindowState = FormWindowState.Normal;
-            frm.Dock = DockStyle.Fill;
             frm.ShowInTaskbar = false;
             frm.Show();
             frm.WindowState = FormWindowState.Maximized;

@@ -97,6 +97,7 @@ namespace IxnoLio
                             dgv.Rows[dgv.Rows.Count - 1].Cells[7].Value = oTransDetail.DiscountPercent;
                             dgv.Rows[dgv.Rows.Count - 1].Cells[8].Value =oTransDetail.DiscountValue;
                             dgv.Rows[dgv.Rows.Count - 1].Cells[9].Value =oTransDetail.TotalVal;
+                            dgv.Rows[dgv.Rows.Count - 1].Cells[10].Value = oTransDetail.Qty;
                             //
                         }
                         //
@@ -1079,12 +1080,12 @@ namespace IxnoLio
             if (dgv.CurrentRow.Index == 0) return;
             //
             ArrayList CurrentRowList = new ArrayList();
-            // Swaps cells 1 to 5 (ItemID, ItemName, UnitID, UnitName, UnitQty) with the row above.
+            // Swaps cells 1 to 10 (item, unit, quantity, price, discounts, total, TotalQty) with the row above.
             // Column 0 stays put, so serials keep following row position. The first row returns
             // early.
             ArrayList BeforeRowList = new ArrayList();
             //
-            for (int i = 0; i <= 5 - 1; i++)
+            for (int i = 0; i <= 10 - 1; i++)
             {
                 //
                 CurrentRowList.Add(dgv.CurrentRow.Cells[i + 1].Value.ToString());
@@ -1095,7 +1096,7 @@ namespace IxnoLio
                 //
             }
             //
-            for (int i = 0; i <= 5 - 1; i++)
+            for (int i = 0; i <= 10 - 1; i++)
             {
                 //
                 dgv.CurrentRow.Cells[i + 1].Value = BeforeRowList[i];
@@ -1115,7 +1116,7 @@ namespace IxnoLio
             // Same swap with the row below; the last row returns early.
             ArrayList AfterRowList = new ArrayList();
             //
-            for (int i = 0; i <= 5 - 1; i++)
+            for (int i = 0; i <= 10 - 1; i++)
             {
                 //
                 CurrentRowList.Add(dgv.CurrentRow.Cells[i + 1].Value.ToString());
@@ -1126,7 +1127,7 @@ namespace IxnoLio
                 //
             }
             //
-            for (int i = 0; i <= 5 - 1; i++)
+            for (int i = 0; i <= 10 - 1; i++)
             {
                 //
                 dgv.CurrentRow.Cells[i + 1].Value = AfterRowList[i];

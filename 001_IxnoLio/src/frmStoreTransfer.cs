@@ -569,7 +569,7 @@ namespace IxnoLio
                 // The availability check runs on the same transaction, after the old lines are
                 // deleted and before the new ones are written. A false result rolls everything
                 // back, including the head save.
-                if (!clsMainLogic.ItemQuantityAvailability(dgv, cmbFromStore, FinTran, 1, 10))
+                if (!clsMainLogic.ItemQuantityAvailability(dgv, cmbFromStore, FinTran, 1, 6))
                 {
                     FinTran.Rollback();
                     return;
