@@ -185,7 +185,7 @@ namespace IxnoLio
 
                             if (!dr.IsDBNull(6))
                             {
-                                cmbEmployment.SelectedValue = dr["EmploymentID"].ToString();
+                                cmbEmployment.SelectedValue = dr["EmploymentID"];
                             }
 
 

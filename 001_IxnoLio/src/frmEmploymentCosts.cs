@@ -479,15 +479,15 @@ namespace IxnoLio
         {
 
             // An empty or non-positive cost is reset to the box's DefaultText, which is "0" in the
-            // designer. The later checks therefore still see 0 and warn. int.Parse follows the
+            // designer. The later checks therefore still see 0 and warn. double.Parse follows the
             // thread culture set in the constructor.
-            if (txtHourCost.Text.Trim() == "" || int.Parse(txtHourCost.Text) <= 0)
+            if (txtHourCost.Text.Trim() == "" || double.Parse(txtHourCost.Text) <= 0)
                 this.txtHourCost.SetDefault();
 
-            if (this.txtMonthCost.Text.Trim() == "" || int.Parse(this.txtMonthCost.Text) <= 0)
+            if (this.txtMonthCost.Text.Trim() == "" || double.Parse(this.txtMonthCost.Text) <= 0)
                 this.txtMonthCost.SetDefault();
 
-            if (txtDayCost.Text.Trim() == "" || int.Parse(this.txtDayCost.Text) <= 0)
+            if (txtDayCost.Text.Trim() == "" || double.Parse(this.txtDayCost.Text) <= 0)
                 txtDayCost.SetDefault();
                         
 
@@ -527,7 +527,7 @@ namespace IxnoLio
                 }
             }
 
-            if (txtHourCost.Text.Trim() == "" || int.Parse(this.txtHourCost.Text) <= 0)
+            if (txtHourCost.Text.Trim() == "" || double.Parse(this.txtHourCost.Text) <= 0)
             {
 
 
@@ -546,7 +546,7 @@ namespace IxnoLio
                 
 
             }
-            if (txtDayCost.Text.Trim() == "" || int.Parse(this.txtDayCost.Text) <= 0)
+            if (txtDayCost.Text.Trim() == "" || double.Parse(this.txtDayCost.Text) <= 0)
             {
 
                 if (clsMain.SystemLanguage == clsMain.Langs.Arabic)
@@ -560,7 +560,7 @@ namespace IxnoLio
                 }
                 txtDayCost.Focus();
             }
-            if (this.txtMonthCost.Text.Trim() == "" || int.Parse(this.txtMonthCost.Text) <= 0)
+            if (this.txtMonthCost.Text.Trim() == "" || double.Parse(this.txtMonthCost.Text) <= 0)
             {
 
                 if (clsMain.SystemLanguage == clsMain.Langs.Arabic)

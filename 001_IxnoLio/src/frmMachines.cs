@@ -394,30 +394,30 @@ namespace IxnoLio
 
         private void btnSave_Click(object sender, EventArgs e)
         {
-            // || short-circuits, so int.Parse only runs on non-empty text. An empty or
+            // || short-circuits, so double.Parse only runs on non-empty text. An empty or
             // non-positive number is reset through SetDefault first. For price and other costs
             // this is their only check; the later checks stop the save for the other four.
-            if (txtWorkHours.Text.Trim() == "" || int.Parse(txtWorkHours.Text) <= 0)
+            if (txtWorkHours.Text.Trim() == "" || double.Parse(txtWorkHours.Text) <= 0)
             {
                 txtWorkHours.SetDefault();
             }
-            if (txtHourCost.Text.Trim() == "" || int.Parse(txtHourCost.Text) <= 0)
+            if (txtHourCost.Text.Trim() == "" || double.Parse(txtHourCost.Text) <= 0)
             {
                 txtHourCost.SetDefault();
             }
-            if (txtMonthCost.Text.Trim() == "" || int.Parse(txtMonthCost.Text) <= 0)
+            if (txtMonthCost.Text.Trim() == "" || double.Parse(txtMonthCost.Text) <= 0)
             {
                 txtMonthCost.SetDefault();
             }
-            if (txtPrice.Text.Trim() == "" || int.Parse(txtPrice.Text) <= 0)
+            if (txtPrice.Text.Trim() == "" || double.Parse(txtPrice.Text) <= 0)
             {
                 txtPrice.SetDefault();
             }
-            if (txtDayCost.Text.Trim() == "" || int.Parse(txtDayCost.Text) <= 0)
+            if (txtDayCost.Text.Trim() == "" || double.Parse(txtDayCost.Text) <= 0)
             {
                 txtDayCost.SetDefault();
             }
-            if (txtOtherCosts.Text.Trim() == "" || int.Parse(txtOtherCosts.Text) <= 0)
+            if (txtOtherCosts.Text.Trim() == "" || double.Parse(txtOtherCosts.Text) <= 0)
             {
                 txtOtherCosts.SetDefault();
             }
@@ -461,7 +461,7 @@ namespace IxnoLio
                 return;
             }
 
-            if (txtWorkHours.Text.Trim() == "" || int.Parse(txtWorkHours.Text) <= 0)
+            if (txtWorkHours.Text.Trim() == "" || double.Parse(txtWorkHours.Text) <= 0)
             {
                 if (clsMain.SystemLanguage == clsMain.Langs.Arabic)
                 {
@@ -479,7 +479,7 @@ namespace IxnoLio
                 return;
             }
 
-            if (txtHourCost.Text.Trim() == "" || int.Parse(txtHourCost.Text) <= 0)
+            if (txtHourCost.Text.Trim() == "" || double.Parse(txtHourCost.Text) <= 0)
             {
                 if (clsMain.SystemLanguage == clsMain.Langs.Arabic)
                 {
@@ -496,7 +496,7 @@ namespace IxnoLio
                 return;
             }
 
-            if (txtDayCost.Text.Trim() == "" || int.Parse(txtDayCost.Text) <= 0)
+            if (txtDayCost.Text.Trim() == "" || double.Parse(txtDayCost.Text) <= 0)
             {
                 if (clsMain.SystemLanguage == clsMain.Langs.Arabic)
                 {
@@ -513,7 +513,7 @@ namespace IxnoLio
                 return;
             }
 
-            if (txtMonthCost.Text.Trim() == "" || int.Parse(txtMonthCost.Text) <= 0)
+            if (txtMonthCost.Text.Trim() == "" || double.Parse(txtMonthCost.Text) <= 0)
             {
                 if (clsMain.SystemLanguage == clsMain.Langs.Arabic)
                 {

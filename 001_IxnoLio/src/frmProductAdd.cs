@@ -171,12 +171,13 @@ namespace IxnoLio
 						// Each width is a percentage of the grid width, taken by column index. For
 						// example, with an 800 px grid the item name column gets 800 × 25 / 100 =
 						// 200 px. Hidden columns have 0, and the visible sizes add up to 95.
-						// GridSizes needs one entry for each of the 9 columns.
-						Col.Width = (int) (dgv.Width * (Double.Parse(GridSizes[Col.Index].ToString()) / 100));
+						// GridSizes needs one entry for each of the 9 columns. A width below the column's
+						// MinimumWidth is raised to it (Mono throws on a smaller one).
+						Col.Width = Math.Max(Col.MinimumWidth, (int) (dgv.Width * (Double.Parse(GridSizes[Col.Index].ToString()) / 100)));
 					}
 				} else {
 					foreach (DataGridViewColumn Col in dgv.Columns) {
-						Col.Width = (int) (dgv.Width * (Double.Parse(GridSizes[Col.Index].ToString()) / 100));
+						Col.Width = Math.Max(Col.MinimumWidth, (int) (dgv.Width * (Double.Parse(GridSizes[Col.Index].ToString()) / 100)));
 					}
 				}
 			}

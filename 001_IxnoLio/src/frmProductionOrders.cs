@@ -68,6 +68,7 @@ namespace IxnoLio
             // follows the system language.
             clsFunctions.FillComboBox(ref cmbItems, "Inventory.Items", clsMain.SystemLanguage == clsMain.Langs.Arabic ? "ItemArabicName" : "ItemEnglishName", "ItemID", " WHERE IsItem = 1");
             clsFunctions.FillComboBox(ref cmbStore, "Inventory.Stores", clsMain.SystemLanguage == clsMain.Langs.Arabic ? "StoreArabicName" : "StoreEnglishName", "StoreID");
+            clsFunctions.FillComboBox(ref cmbCustomer, "Inventory.Customers", clsMain.SystemLanguage == clsMain.Langs.Arabic ? "CustomerArabicName" : "CustomerEnglishName", "CustomerID");
             BuildGrid();
             clsFunctions.SetControlFocus(txtSerial);
         }
@@ -154,7 +155,7 @@ namespace IxnoLio
                             }
                             if (!orderReader.IsDBNull(2))
                             {
-                                cmbCustomer.SelectedValue = orderReader["CustomerID"].ToString();
+                                cmbCustomer.SelectedValue = orderReader["CustomerID"];
                             }
                             if (!orderReader.IsDBNull(3))
                             {
@@ -203,7 +204,7 @@ namespace IxnoLio
                                         }
                                         if (!transReader.IsDBNull(1))
                                         {
-                                            cmbStore.SelectedValue = transReader["StoreID"].ToString();
+                                            cmbStore.SelectedValue = transReader["StoreID"];
                                         }
                                         transReader.Close();
                                         transReader.Dispose();
@@ -302,6 +303,7 @@ namespace IxnoLio
                             // dates, so a new order can be entered under it.
                             orderReader.Close();
                             orderReader.Dispose();
+                            dgv.Rows.Clear();
                             dtpConfirmationDate.Value = DateTime.Now;
                             dtpStartDate.Value = DateTime.Now;
                             dtpEndDate.Value = DateTime.Now;
@@ -428,15 +430,16 @@ namespace IxnoLio
                         // Width is a percentage of the current grid width, truncated to int. For
                         // example, a 600-pixel grid and a GridSizes entry of 20 give 120 pixels.
                         // column.Index is used, not DisplayIndex, so a width stays with its column
-                        // after the user drags columns around.
-                        column.Width = (int)(dgv.Width * (double.Parse(GridSizes[column.Index].ToString()) / 100d));
+                        // after the user drags columns around. A width below the column's
+                        // MinimumWidth is raised to it (Mono throws on a smaller one).
+                        column.Width = Math.Max(column.MinimumWidth, (int)(dgv.Width * (double.Parse(GridSizes[column.Index].ToString()) / 100d)));
                     }
                 }
                 else
                 {
                     foreach (DataGridViewColumn column in dgv.Columns)
                     {
-                        column.Width = (int)(dgv.Width * (double.Parse(GridSizes[column.Index].ToString()) / 100d));
+                        column.Width = Math.Max(column.MinimumWidth, (int)(dgv.Width * (double.Parse(GridSizes[column.Index].ToString()) / 100d)));
                     }
                 }
             }
@@ -671,19 +674,30 @@ namespace IxnoLio
                         transaction.Rollback();
                         return;
                     }
+                    // The voucher issues the raw materials of each line (Inventory.ItemsMaterials),
+                    // in the quantities the check above asked for. Line serials are 1-based.
+                    int serial = 0;
                     for (int rowIndex = 0; rowIndex <= dgv.Rows.Count - 1; rowIndex++)
                     {
-                        // Line serials are 1-based and follow the grid's row order.
-                        transDetail.Serial = rowIndex + 1;
-                        transDetail.ItemID = clsMain.GetInteger(dgv.Rows[rowIndex].Cells[0].Value);
-                        transDetail.UnitID = clsMain.GetInteger(dgv.Rows[rowIndex].Cells[2].Value);
-                        transDetail.UnitQty = clsMain.GetFloat(dgv.Rows[rowIndex].Cells[4].Value);
-                        transDetail.UnitPrice = clsMain.GetFloat(dgv.Rows[rowIndex].Cells[6].Value);
-                        transDetail.TotalVal = clsMain.GetFloat(dgv.Rows[rowIndex].Cells[7].Value);
-                        // UnitQty is the quantity as entered in the chosen unit. Qty is the hidden
-                        // equivalent quantity in base units.
-                        transDetail.Qty = clsMain.GetFloat(dgv.Rows[rowIndex].Cells[5].Value);
-                        transDetail.Save(transaction);
+                        DataTable materials = new DataTable();
+                        using (SqlDataAdapter adapter = new SqlDataAdapter("SELECT IM.MaterialID, IM.UnitID, IM.EquivalentQuantity, (IM.EquivalentQuantity * IU.EquivalentQuantity) AS TotalQuantity, IU.UnitPrice FROM Inventory.ItemsMaterials AS IM LEFT OUTER JOIN Inventory.ItemsUnit AS IU ON IM.UnitID = IU.UnitID AND IM.MaterialID = IU.ItemID WHERE IM.ItemsID = @ItemsID ORDER BY IM.SortID", clsMain.CN))
+                        {
+                            adapter.SelectCommand.Transaction = transaction;
+                            adapter.SelectCommand.Parameters.AddWithValue("@ItemsID", clsMain.GetInteger(dgv.Rows[rowIndex].Cells[0].Value));
+                            adapter.Fill(materials);
+                        }
+                        foreach (DataRow material in materials.Rows)
+                        {
+                            transDetail.Serial = ++serial;
+                            transDetail.ItemID = clsMain.GetInteger(material["MaterialID"]);
+                            transDetail.UnitID = clsMain.GetInteger(material["UnitID"]);
+                            // UnitQty is in the material's unit, Qty in its base units.
+                            transDetail.UnitQty = clsMain.GetFloat(dgv.Rows[rowIndex].Cells[5].Value) * clsMain.GetFloat(material["EquivalentQuantity"]);
+                            transDetail.Qty = clsMain.GetFloat(dgv.Rows[rowIndex].Cells[5].Value) * clsMain.GetFloat(material["TotalQuantity"]);
+                            transDetail.UnitPrice = clsMain.GetFloat(material["UnitPrice"]);
+                            transDetail.TotalVal = transDetail.UnitQty * transDetail.UnitPrice;
+                            transDetail.Save(transaction);
+                        }
                     }
                 }
                 // Detail rows are written whether or not an issue transaction was made. Every cell
@@ -763,6 +777,10 @@ namespace IxnoLio
             }
             catch (Exception ex)
             {
+                if (transaction != null && transaction.Connection != null)
+                {
+                    transaction.Rollback();
+                }
                 MessageBox.Show("(IxnoLio) detected the following error: \n\r\n\rError source:  " + ex.Source + "\n\rError description:  " + ex.Message.ToString(), "Save Data - General Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
             }
         }
@@ -797,11 +815,11 @@ namespace IxnoLio
                 }
                 if (answer == DialogResult.Yes)
                 {
-                    using (SqlCommand command = new SqlCommand("[Financial].[sp_orders]", clsMain.CN))
+                    using (SqlCommand command = new SqlCommand("[Production].[sp_ProductionOrders]", clsMain.CN))
                     {
                         command.CommandType = CommandType.StoredProcedure;
                         command.Parameters.AddWithValue("@ProcessType", 2);
-                        command.Parameters.AddWithValue("@orderID", txtSerial.Text);
+                        command.Parameters.AddWithValue("@OrderID", txtSerial.Text);
                         command.ExecuteNonQuery();
                     }
                 }
@@ -855,10 +873,10 @@ namespace IxnoLio
             if (e.KeyCode == Keys.F1)
             {
                 frmSearch search = new frmSearch(txtSerial);
-                search.TableName = "Financial.orders";
-                search.SearchField = clsMain.SystemLanguage == clsMain.Langs.Arabic ? "orderArabicName" : "orderEnglishName";
-                search.ReturnField = "orderID";
-                search.Text = "بحث البنوك";
+                search.TableName = TableName;
+                search.SearchField = "OrderNumber";
+                search.ReturnField = PKName;
+                search.Text = "بحث أوامر التصنيع";
                 search.ShowDialog();
             }
         }
@@ -914,6 +932,10 @@ namespace IxnoLio
 
         private void btnAddAbove_Click(object sender, EventArgs e)
         {
+            if (dgv.Rows.Count > 0)
+            {
+                dgv.InsertRowAbove();
+            }
         }
 
         private void cmbItems_SelectionChangeCommitted(object sender, EventArgs e)

@@ -354,7 +354,7 @@ namespace IxnoLio
             SqlTransaction trans = null;
 
             //StageCost
-            if (txtStageCost.Text.Trim() == "" || int.Parse(txtStageCost.Text) <= 0)
+            if (txtStageCost.Text.Trim() == "" || double.Parse(txtStageCost.Text) <= 0)
             { txtStageCost.SetDefault(); }
 
             //Check NULL Serial
@@ -394,7 +394,7 @@ namespace IxnoLio
             }
 
             //StageCost
-            if (txtStageCost.Text.Trim() == "" || int.Parse(txtStageCost.Text) <= 0)
+            if (txtStageCost.Text.Trim() == "" || double.Parse(txtStageCost.Text) <= 0)
             {
                 if (clsMain.SystemLanguage == clsMain.Langs.Arabic)
                 {

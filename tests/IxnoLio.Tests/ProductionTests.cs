@@ -1,0 +1,345 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+
+namespace IxnoLio.Tests
+{
+    /// <summary>The production tab: machines, labour costs, workers, stages, production orders, closing an order and the finished-product receipt.</summary>
+    [Collection("erp")]
+    public class ProductionTests
+    {
+        public ProductionTests(Erp erp) { }
+
+        /// <summary>Opens a screen from its ribbon button handler, as a click does, and returns the MDI child it shows.</summary>
+        static T Open<T>(MDI_MainForm main, string handler) where T : Form
+        {
+            typeof(MDI_MainForm).GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(main, new object[] { main, EventArgs.Empty });
+            Gui.Pump();
+            return main.MdiChildren.OfType<T>().Single();
+        }
+
+        static T Get<T>(Form form, string name) where T : Control
+        {
+            return (T)form.Controls.Find(name, true)[0];
+        }
+
+        static void Set(Form form, string name, string text)
+        {
+            Get<Control>(form, name).Text = text;
+        }
+
+        static void Click(Form form, string name)
+        {
+            Get<Button>(form, name).PerformClick();
+            Gui.Pump(100);
+        }
+
+        /// <summary>Types a key in record <paramref name="id"/> and opens it with OK (Enter/F5), as the head mode of every screen does.</summary>
+        static void OpenRecord(Form form, object id)
+        {
+            Set(form, "txtSerial", id.ToString());
+            Click(form, "btnOkay");
+        }
+
+        /// <summary>Runs <paramref name="body"/> with the main window shown, answering every message box; closes all windows at the end.</summary>
+        static List<string> WithMain(DialogResult answer, Action<MDI_MainForm> body)
+        {
+            var texts = new List<string>();
+            using (var main = new MDI_MainForm())
+            {
+                main.Show();
+                Gui.Pump();
+                using (Gui.AnswerMessages(texts, answer))
+                {
+                    try { body(main); }
+                    finally
+                    {
+                        foreach (Form child in main.MdiChildren) child.Close();
+                        Gui.Pump();
+                    }
+                }
+            }
+            return texts;
+        }
+
+        static int NewRow(string table, string key, string columns, params object[] values)
+        {
+            int id = Erp.NextId(table, key);
+            var all = new object[values.Length + 1];
+            all[0] = id;
+            Array.Copy(values, 0, all, 1, values.Length);
+            Erp.Scalar("INSERT INTO " + table + " (" + key + ", " + columns + ") VALUES (" + string.Join(", ", Enumerable.Range(0, all.Length).Select(i => "@p" + i)) + ")", all);
+            return id;
+        }
+
+        /// <summary>A store, a unit, a manufactured item and one raw material of it (2 per item) with 100 of the material in the store.</summary>
+        static void NewProduct(out int store, out int unit, out int item, out int material)
+        {
+            store = NewRow("Inventory.Stores", "StoreID", "StoreArabicName", "مخزن الإنتاج");
+            unit = NewRow("Inventory.Units", "UnitID", "UnitArabicName", "قطعة");
+            item = NewRow("Inventory.Items", "ItemID", "ItemArabicName, IsItem", "كرسي", true);
+            material = NewRow("Inventory.Items", "ItemID", "ItemArabicName, IsItem", "خشب", false);
+            Erp.Scalar("INSERT INTO Inventory.ItemsUnit (ItemID, UnitID, EquivalentQuantity, UnitPrice, SortID) VALUES (@p0, @p2, 1, 50, 1), (@p1, @p2, 1, 3, 1)", item, material, unit);
+            Erp.Scalar("INSERT INTO Inventory.ItemsMaterials (ItemsID, MaterialID, UnitID, EquivalentQuantity, SortID) VALUES (@p0, @p1, @p2, 2, 1)", item, material, unit);
+            var head = new Cls_TransHead { TransType = 1, StoreID = store };
+            head.TransID = int.Parse(head.NewSerial(null));
+            Assert.True(head.Save(null));
+            Assert.True(new Cls_TransDetail { TransType = 1, StoreID = store, TransID = head.TransID, Serial = 1, ItemID = material, UnitID = unit, UnitQty = 100, Qty = 100, UnitPrice = 3, TotalVal = 300 }.Save(null));
+        }
+
+        /// <summary>Enters an order with one line of 4 of <paramref name="item"/> and saves it, answering the materials question with <paramref name="issue"/>.</summary>
+        static List<string> SaveOrder(int order, int customer, int store, int unit, int item, DialogResult issue)
+        {
+            return WithMain(issue, main =>
+            {
+                var form = Open<frmProductionOrders>(main, "btnProductionOrders_Click");
+                OpenRecord(form, order);
+                Set(form, "txtOrderDescription", "أمر كراسي " + order);
+                if (customer != 0) Get<ComboBox>(form, "cmbCustomer").SelectedValue = customer;
+                Get<DateTimePicker>(form, "dtpStartDate").Value = DateTime.Today;
+                Set(form, "txtDelivery", "10");
+                var items = Get<ComboBox>(form, "cmbItems");
+                items.SelectedValue = item;
+                Gui.Raise(items, "OnSelectionChangeCommitted", EventArgs.Empty);
+                Get<ComboBox>(form, "cmbUnits").SelectedValue = unit;
+                Set(form, "txtQuantity", "4");
+                Get<DateTimePicker>(form, "dtpStartItem").Value = DateTime.Today.AddDays(1);
+                Get<DateTimePicker>(form, "dtpEndItem").Value = DateTime.Today.AddDays(3);
+                Click(form, "btnAddItem");
+                Assert.Equal(1, Get<DataGridView>(form, "dgv").Rows.Count);
+                if (store != 0) Get<ComboBox>(form, "cmbStore").SelectedValue = store;
+                Click(form, "btnSave");
+            });
+        }
+
+        [Fact]
+        public void AMachineIsSavedWithDecimalCosts()
+        {
+            Gui.Run(() =>
+            {
+                int id = Erp.NextId("Production.Machines", "MachineID");
+                var texts = WithMain(DialogResult.OK, main =>
+                {
+                    var form = Open<frmMachines>(main, "btnMachines_Click");
+                    OpenRecord(form, id);
+                    Set(form, "txtArabicName", "مكبس");
+                    Set(form, "txtWorkHours", "8");
+                    Set(form, "txtHourCost", "12.5");
+                    Set(form, "txtDayCost", "100");
+                    Set(form, "txtMonthCost", "3000");
+                    Click(form, "btnSave");
+                    Assert.True(Get<Button>(form, "btnOkay").Enabled);
+                    OpenRecord(form, id);
+                    Assert.Equal("مكبس", Get<Control>(form, "txtArabicName").Text);
+                    Set(form, "txtHourCost", "15");
+                    Click(form, "btnSave");
+                });
+                Assert.Empty(texts);
+                Assert.Equal(15m, Erp.Scalar("SELECT MachineHourCosts FROM Production.Machines WHERE MachineID = @p0", id));
+            });
+        }
+
+        [Fact]
+        public void ALabourCostIsSavedAndAWorkerTakesItsDepartmentFromIt()
+        {
+            Gui.Run(() =>
+            {
+                int labour = Erp.NextId("Production.EmploymentCosts", "EmploymentID");
+                int worker = Erp.NextId("Production.Employees", "EmployeeID");
+                var texts = WithMain(DialogResult.OK, main =>
+                {
+                    var costs = Open<frmEmploymentCosts>(main, "btnEmploymentCost_Click");
+                    OpenRecord(costs, labour);
+                    Set(costs, "txtArabicName", "نجار " + labour);
+                    Set(costs, "txtHourCost", "12.5");
+                    Set(costs, "txtDayCost", "100");
+                    Set(costs, "txtMonthCost", "2500");
+                    Click(costs, "btnSave");
+                    Assert.True(Get<Button>(costs, "btnOkay").Enabled);
+
+                    var workers = Open<frmEmployees>(main, "btnProductionEmployees_Click");
+                    OpenRecord(workers, worker);
+                    Set(workers, "txtArabicName", "أحمد");
+                    Get<ComboBox>(workers, "cmbEmployment").SelectedValue = labour;
+                    Click(workers, "btnSave");
+                    OpenRecord(workers, worker);
+                    Assert.Equal(labour, Get<ComboBox>(workers, "cmbEmployment").SelectedValue);
+                    Click(workers, "btnClear");
+                });
+                Assert.Empty(texts);
+                Assert.Equal(12.5m, Erp.Scalar("SELECT EmploymentHourCost FROM Production.EmploymentCosts WHERE EmploymentID = @p0", labour));
+                Assert.Equal(labour, Erp.Scalar("SELECT EmploymentID FROM Production.Employees WHERE EmployeeID = @p0", worker));
+            });
+        }
+
+        [Fact]
+        public void AStageWithALabourAndAMachineLineIsSavedWithItsSummedCost()
+        {
+            Gui.Run(() =>
+            {
+                int labour = NewRow("Production.EmploymentCosts", "EmploymentID", "EmploymentArabicName, EmploymentWork, EmploymentHourCost", "دهان", "دهان", 12.5m);
+                int machine = NewRow("Production.Machines", "MachineID", "MachineArabicName, MachineWork, MachineWorkHour, MachineHourCosts", "منشار", "قص", 2.5m, 40m);
+                int stage = Erp.NextId("Production.ProductionStages", "StageID");
+                var texts = WithMain(DialogResult.OK, main =>
+                {
+                    var form = Open<frmProductionStages>(main, "btnStages_Click");
+                    OpenRecord(form, stage);
+                    Set(form, "txtArabicName", "تجميع");
+                    var labourID = Get<Control>(form, "txtEmploymentID");
+                    labourID.Text = labour.ToString();
+                    Gui.Raise(labourID, "OnKeyDown", new KeyEventArgs(Keys.Return));
+                    Assert.Equal("دهان", Get<Control>(form, "txtEmploymentName").Text);
+                    Set(form, "txtEmploymentCount", "3");
+                    Click(form, "btnAddEmployment");
+                    Get<TabControl>(form, "tabControl1").SelectedIndex = 1;
+                    var machineID = Get<Control>(form, "txtMachineID");
+                    machineID.Text = machine.ToString();
+                    Gui.Raise(machineID, "OnKeyDown", new KeyEventArgs(Keys.Return));
+                    Click(form, "btnAddMachine");
+                    Assert.Equal(137.5, double.Parse(Get<Control>(form, "txtStageCost").Text));
+                    Click(form, "btnSave");
+                    Assert.True(Get<Button>(form, "btnOkay").Enabled);
+                });
+                Assert.Empty(texts);
+                Assert.Equal(137.5m, Erp.Scalar("SELECT StageCost FROM Production.ProductionStages WHERE StageID = @p0", stage));
+                Assert.Equal(3, Erp.Scalar("SELECT EmployeesCount FROM Production.StageEmployment WHERE StageID = @p0 AND EmploymentID = @p1", stage, labour));
+                Assert.Equal(2.5m, Erp.Scalar("SELECT MachineWorkHours FROM Production.StageMachines WHERE StageID = @p0 AND MachineID = @p1", stage, machine));
+            });
+        }
+
+        [Fact]
+        public void AnOrderWithALineIsSavedForItsCustomerThenDeleted()
+        {
+            Gui.Run(() =>
+            {
+                NewProduct(out int store, out int unit, out int item, out int material);
+                int customer = NewRow("Inventory.Customers", "CustomerID", "CustomerArabicName", "عميل الإنتاج");
+                int order = Erp.NextId("Production.ProductionOrders", "OrderID");
+                var texts = SaveOrder(order, customer, 0, unit, item, DialogResult.No);
+                Assert.Single(texts);
+                Assert.Equal(customer, Erp.Scalar("SELECT CustomerID FROM Production.ProductionOrders WHERE OrderID = @p0", order));
+                Assert.Equal(4m, Erp.Scalar("SELECT Quantity FROM Production.ProductionOrderDetails WHERE ProductionOrderID = @p0 AND ItemID = @p1", order, item));
+                Assert.Equal(0, Erp.Scalar("SELECT COUNT(*) FROM Inventory.TransHead WHERE TransType = 2 AND OrderID = @p0", order));
+
+                texts = WithMain(DialogResult.Yes, main =>
+                {
+                    var form = Open<frmProductionOrders>(main, "btnProductionOrders_Click");
+                    Assert.Contains(Get<ComboBox>(form, "cmbCustomer").Items.Cast<System.Data.DataRowView>(), r => (int)r["CustomerID"] == customer);
+                    OpenRecord(form, order);
+                    Assert.Equal(customer, Get<ComboBox>(form, "cmbCustomer").SelectedValue);
+                    Assert.Equal(1, Get<DataGridView>(form, "dgv").Rows.Count);
+                    Click(form, "btnDelete");
+                });
+                Assert.Single(texts);
+                Assert.Equal(0, Erp.Scalar("SELECT COUNT(*) FROM Production.ProductionOrders WHERE OrderID = @p0", order));
+                Assert.Equal(0, Erp.Scalar("SELECT COUNT(*) FROM Production.ProductionOrderDetails WHERE ProductionOrderID = @p0", order));
+            });
+        }
+
+        [Fact]
+        public void SavingAnOrderIssuesItsRawMaterialsFromTheStore()
+        {
+            Gui.Run(() =>
+            {
+                NewProduct(out int store, out int unit, out int item, out int material);
+                int order = Erp.NextId("Production.ProductionOrders", "OrderID");
+                var texts = SaveOrder(order, 0, store, unit, item, DialogResult.Yes);
+                Assert.Single(texts);
+                Assert.Equal(material, Erp.Scalar("SELECT D.ItemID FROM Inventory.TransDetail AS D INNER JOIN Inventory.TransHead AS H ON H.TransType = D.TransType AND H.StoreID = D.StoreID AND H.TransID = D.TransID WHERE H.TransType = 2 AND H.OrderID = @p0", order));
+                Assert.Equal(92f, clsMainLogic.GetItemBalance(material, store));
+                Assert.Equal(0f, clsMainLogic.GetItemBalance(item, store));
+                Assert.Equal(1, Erp.Scalar("SELECT COUNT(*) FROM Production.ProductionOrderDetails WHERE ProductionOrderID = @p0", order));
+            });
+        }
+
+        [Fact]
+        public void AnOrderIsNotIssuedWhenItsMaterialsAreShort()
+        {
+            Gui.Run(() =>
+            {
+                NewProduct(out int store, out int unit, out int item, out int material);
+                Erp.Scalar("UPDATE Inventory.ItemsMaterials SET EquivalentQuantity = 30 WHERE ItemsID = @p0", item);
+                int order = Erp.NextId("Production.ProductionOrders", "OrderID");
+                var texts = SaveOrder(order, 0, store, unit, item, DialogResult.Yes);
+                Assert.Contains(texts, t => t.Contains("خشب"));
+                Assert.Equal(0, Erp.Scalar("SELECT COUNT(*) FROM Production.ProductionOrders WHERE OrderID = @p0", order));
+                Assert.Equal(100f, clsMainLogic.GetItemBalance(material, store));
+            });
+        }
+
+        [Fact]
+        public void ClosingAnOrderSetsItEndedWithItsDate()
+        {
+            Gui.Run(() =>
+            {
+                int order = NewRow("Production.ProductionOrders", "OrderID", "OrderNumber, BeginingDate, DeliveringDays, IsEnd", "أمر للإغلاق " + DateTime.Now.Ticks, DateTime.Today, 5, false);
+                var texts = new List<string>();
+                using (var main = new MDI_MainForm())
+                using (var answers = Gui.AnswerMessages(texts, DialogResult.Yes))
+                using (var user = new Timer { Interval = 300 })
+                {
+                    main.Show();
+                    user.Tick += (s, e) =>
+                    {
+                        var form = Application.OpenForms.OfType<frmCloseOrder>().FirstOrDefault();
+                        if (form == null) return;
+                        user.Stop();
+                        var orders = Get<ComboBox>(form, "cmbOrders");
+                        orders.SelectedValue = order;
+                        Gui.Raise(orders, "OnSelectionChangeCommitted", EventArgs.Empty);
+                        Assert.Equal(order.ToString(), Get<Control>(form, "txtOrderID").Text);
+                        Get<DateTimePicker>(form, "dtpEndedIn").Value = DateTime.Today.AddDays(-1);
+                        Get<Button>(form, "btnSave").PerformClick();
+                        form.Close();
+                    };
+                    user.Start();
+                    typeof(MDI_MainForm).GetMethod("btnCloseOrder_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(main, new object[] { main, EventArgs.Empty });
+                }
+                Assert.Single(texts);
+                Assert.Equal(true, Erp.Scalar("SELECT IsEnd FROM Production.ProductionOrders WHERE OrderID = @p0", order));
+                Assert.Equal(DateTime.Today.AddDays(-1), Erp.Scalar("SELECT EndedIn FROM Production.ProductionOrders WHERE OrderID = @p0", order));
+            });
+        }
+
+        [Fact]
+        public void AFinishedProductIsReceivedOnlyFromAnOrderEndedByTheVoucherDate()
+        {
+            Gui.Run(() =>
+            {
+                NewProduct(out int store, out int unit, out int item, out int material);
+                int order = NewRow("Production.ProductionOrders", "OrderID", "OrderNumber, BeginingDate, DeliveringDays, IsEnd", "أمر منتج تام", DateTime.Today, 5, false);
+                Erp.Scalar("INSERT INTO Production.ProductionOrderDetails (ProductionOrderID, SortID, ItemID, UnitID, Quantity, EquvilentQuantity, UnitCost, ItemTotalCost) VALUES (@p0, 1, @p1, @p2, 4, 4, 50, 200)", order, item, unit);
+                int voucher = 0;
+                var texts = WithMain(DialogResult.OK, main =>
+                {
+                    var form = Open<frmProductAdd>(main, "btnProductAdd_Click");
+                    Get<ComboBox>(form, "cmbStore").SelectedValue = store;
+                    voucher = int.Parse(new Cls_TransHead { TransType = 1, StoreID = store }.NewSerial(null));
+                    OpenRecord(form, voucher);
+                    var orderID = Get<Control>(form, "txtOrderID");
+                    orderID.Text = order.ToString();
+                    Gui.Raise(orderID, "OnLeave", EventArgs.Empty);
+                    var dgv = Get<DataGridView>(form, "dgv");
+                    Assert.Equal(1, dgv.Rows.Count);
+                    Click(form, "btnSave");
+                    Erp.Scalar("UPDATE Production.ProductionOrders SET IsEnd = 1, EndedIn = @p1 WHERE OrderID = @p0", order, DateTime.Today.AddDays(1));
+                    Click(form, "btnSave");
+                    Assert.Equal(0f, clsMainLogic.GetItemBalance(item, store));
+                    Erp.Scalar("UPDATE Production.ProductionOrders SET EndedIn = @p1 WHERE OrderID = @p0", order, DateTime.Today);
+                    dgv.Rows[0].Cells[5].Value = "5";
+                    dgv.CurrentCell = dgv.Rows[0].Cells[5];
+                    Gui.Raise(dgv, "OnCellEndEdit", new DataGridViewCellEventArgs(5, 0));
+                    Assert.Equal("250", Get<Control>(form, "txtTransTotal").Text);
+                    Click(form, "btnSave");
+                    Assert.True(Get<Button>(form, "btnOkay").Enabled);
+                });
+                Assert.Equal(2, texts.Count);
+                Assert.Equal(order, Erp.Scalar("SELECT OrderID FROM Inventory.TransHead WHERE TransType = 1 AND StoreID = @p0 AND TransID = @p1", store, voucher));
+                Assert.Equal(5f, clsMainLogic.GetItemBalance(item, store));
+            });
+        }
+    }
+}
