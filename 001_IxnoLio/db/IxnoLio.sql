@@ -706,10 +706,9 @@ GO
 -- Functions
 -- ============================================================================================
 
--- Balance of an account (debit - credit over the lines of vouchers not deleted), as a whole
--- number: the caller parses it with int.Parse.
+-- Balance of an account (debit - credit over the lines of vouchers not deleted).
 CREATE FUNCTION Accounts.GetAccountBalance (@AccountID int)
-RETURNS int
+RETURNS decimal(18, 2)
 AS
 BEGIN
     DECLARE @Balance decimal(18, 2)
@@ -717,7 +716,7 @@ BEGIN
     FROM Accounts.JournalDetails AS D
     INNER JOIN Accounts.Journal AS J ON J.EntryID = D.EntryID
     WHERE D.AccountID = @AccountID AND J.IsDeleted = 0
-    RETURN CONVERT(int, ISNULL(@Balance, 0))
+    RETURN ISNULL(@Balance, 0)
 END
 GO
 
@@ -890,7 +889,7 @@ GO
 -- debit - credit.
 CREATE PROCEDURE Accounts.CheckBalance
     @AccountID int,
-    @NewAmount int,
+    @NewAmount decimal(18, 2),
     @AccType nvarchar(1),
     @Balance float OUTPUT
 AS

@@ -219,6 +219,27 @@ namespace IxnoLio
         }
 
         /// <summary>
+        /// Delete key. Mono's DataGridView removes the selected rows without raising
+        /// UserDeletingRow, which the voucher lists handle, so it is raised here for each selected
+        /// row as .NET does; a row is removed unless the handler cancels or already removed it.
+        /// </summary>
+        protected override bool ProcessDataGridViewKey(KeyEventArgs e)
+        {
+            if (e.KeyCode != Keys.Delete || !this.AllowUserToDeleteRows || this.IsCurrentCellInEditMode || this.SelectedRows.Count == 0)
+                return base.ProcessDataGridViewKey(e);
+            foreach (DataGridViewRow row in this.SelectedRows.Cast<DataGridViewRow>().ToList())
+            {
+                if (row.Index < 0 || row.IsNewRow) continue;
+                DataGridViewRowCancelEventArgs args = new DataGridViewRowCancelEventArgs(row);
+                this.OnUserDeletingRow(args);
+                if (args.Cancel || row.Index < 0) continue;
+                this.Rows.Remove(row);
+                this.OnUserDeletedRow(new DataGridViewRowEventArgs(row));
+            }
+            return true;
+        }
+
+        /// <summary>
         /// AutoNumber the rows in HeaderRow
         /// </summary>
         public void AutoNumberRows()
@@ -486,22 +507,22 @@ namespace IxnoLio
             switch (iType)
             {
                 case "2":
-                    if (int.Parse(iBalance) == 0)
+                    if (decimal.Parse(iBalance) == 0)
                     {
-                        if (int.Parse(iBalance) - int.Parse(this.GetCellValue(3)) >= 0) { break; }
+                        if (decimal.Parse(iBalance) - decimal.Parse(this.GetCellValue(3)) >= 0) { break; }
                         if (clsMain.SystemLanguage == clsMain.Langs.Arabic) { dialogResult = MessageBox.Show("رصيد الحساب : ( " + GetCellText(1) + " ) مصنف على أنه مدين فقط، إتمامك لهذه العملية سيحول نوع الرصيد إلى دائن.\n\rهل تريد إتمام تسجيل الحركة ؟؟", "تحذير تغيير طبيعة الرصيد", MessageBoxButtons.YesNo, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, (MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading)); }                        
                         else if (clsMain.SystemLanguage == clsMain.Langs.English) { dialogResult = MessageBox.Show("The balance nature of account ( " + GetCellText(1) + " ) is 'Debit'. If you commit this action, the current balance will be converted to 'Credit'\n\rDo you want to continue this action ??", "Balance nature changed !!", MessageBoxButtons.YesNo, MessageBoxIcon.Warning); }
 
                         break;
                     }
-                    else if (int.Parse(iBalance) > 0)
+                    else if (decimal.Parse(iBalance) > 0)
                     {
-                        if (int.Parse(iBalance) - int.Parse(this.GetCellValue(3)) >= 0) { break; }
+                        if (decimal.Parse(iBalance) - decimal.Parse(this.GetCellValue(3)) >= 0) { break; }
                         if (clsMain.SystemLanguage == clsMain.Langs.Arabic) { dialogResult = MessageBox.Show("رصيد الحساب : ( " + GetCellText(1) + " ) مصنف على أنه مدين فقط، إتمامك لهذه العملية سيحول نوع الرصيد إلى دائن.\n\rهل تريد إتمام تسجيل الحركة ؟؟", "تحذير تغيير طبيعة الرصيد", MessageBoxButtons.YesNo, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, (MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading)); }
                         else if (clsMain.SystemLanguage == clsMain.Langs.English) { dialogResult = MessageBox.Show("The balance nature of account ( " + GetCellText(1) + " ) is 'Debit'. If you commit this action, the current balance will be converted to 'Credit'\n\rDo you want to continue this action ??", "Balance nature changed !!", MessageBoxButtons.YesNo, MessageBoxIcon.Warning); }
                         break;
                     }
-                    else if (int.Parse(iBalance) < 0 && int.Parse(iBalance) - int.Parse(this.GetCellValue(3)) < 0)
+                    else if (decimal.Parse(iBalance) < 0 && decimal.Parse(iBalance) - decimal.Parse(this.GetCellValue(3)) < 0)
                     {
                         if (clsMain.SystemLanguage == clsMain.Langs.Arabic) { dialogResult = MessageBox.Show("رصيد الحساب : ( " + GetCellText(1) + " ) مصنف على أنه مدين فقط، إتمامك لهذه العملية سيحول نوع الرصيد إلى دائن.\n\rهل تريد إتمام تسجيل الحركة ؟؟", "تحذير تغيير طبيعة الرصيد", MessageBoxButtons.YesNo, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, (MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading)); }
                         else if (clsMain.SystemLanguage == clsMain.Langs.English) { dialogResult = MessageBox.Show("The balance nature of account ( " + GetCellText(1) + " ) is 'Debit'. If you commit this action, the current balance will be converted to 'Credit'\n\rDo you want to continue this action ??", "Balance nature changed !!", MessageBoxButtons.YesNo, MessageBoxIcon.Warning); }
@@ -509,21 +530,21 @@ namespace IxnoLio
                     }
                     break;
                 case "1":
-                    if (int.Parse(iBalance) == 0)
+                    if (decimal.Parse(iBalance) == 0)
                     {
-                        if (int.Parse(iBalance) - int.Parse(this.GetCellValue(2)) >= 0) { break; }
+                        if (decimal.Parse(iBalance) - decimal.Parse(this.GetCellValue(2)) >= 0) { break; }
                         if (clsMain.SystemLanguage == clsMain.Langs.Arabic) { dialogResult = MessageBox.Show("رصيد الحساب : ( " + GetCellText(1) + " ) مصنف على أنه دائن فقط، إتمامك لهذه العملية سيحول نوع الرصيد إلى مدين.\n\rهل تريد إتمام تسجيل الحركة ؟؟", "تحذير تغيير طبيعة الرصيد", MessageBoxButtons.YesNo, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, (MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading)); }
                         else if (clsMain.SystemLanguage == clsMain.Langs.English) { dialogResult = MessageBox.Show("The balance nature of account ( " + GetCellText(1) + " ) is 'Credit'. If you commit this action, the current balance will be converted to 'Debit'\n\rDo you want to continue this action ??", "Balance nature changed !!", MessageBoxButtons.YesNo, MessageBoxIcon.Warning); }
                         break;
                     }
-                    else if (int.Parse(iBalance) > 0)
+                    else if (decimal.Parse(iBalance) > 0)
                     {
-                        if (int.Parse(iBalance) - int.Parse(this.GetCellValue(2)) >= 0) { break; }
+                        if (decimal.Parse(iBalance) - decimal.Parse(this.GetCellValue(2)) >= 0) { break; }
                         if (clsMain.SystemLanguage == clsMain.Langs.Arabic) { dialogResult = MessageBox.Show("رصيد الحساب : ( " + GetCellText(1) + " ) مصنف على أنه دائن فقط، إتمامك لهذه العملية سيحول نوع الرصيد إلى مدين.\n\rهل تريد إتمام تسجيل الحركة ؟؟", "تحذير تغيير طبيعة الرصيد", MessageBoxButtons.YesNo, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, (MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading)); }
                         else if (clsMain.SystemLanguage == clsMain.Langs.English) { dialogResult = MessageBox.Show("The balance nature of account ( " + GetCellText(1) + " ) is 'Credit'. If you commit this action, the current balance will be converted to 'Debit'\n\rDo you want to continue this action ??", "Balance nature changed !!", MessageBoxButtons.YesNo, MessageBoxIcon.Warning); }
                         break;
                     }
-                    else if (int.Parse(iBalance) < 0 && int.Parse(iBalance) - int.Parse(this.GetCellValue(2)) < 0)
+                    else if (decimal.Parse(iBalance) < 0 && decimal.Parse(iBalance) - decimal.Parse(this.GetCellValue(2)) < 0)
                     {
                         if (clsMain.SystemLanguage == clsMain.Langs.Arabic) { dialogResult = MessageBox.Show("رصيد الحساب : ( " + GetCellText(1) + " ) مصنف على أنه دائن فقط، إتمامك لهذه العملية سيحول نوع الرصيد إلى مدين.\n\rهل تريد إتمام تسجيل الحركة ؟؟", "تحذير تغيير طبيعة الرصيد", MessageBoxButtons.YesNo, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, (MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading)); }
                         else if (clsMain.SystemLanguage == clsMain.Langs.English) { dialogResult = MessageBox.Show("The balance nature of account ( " + GetCellText(1) + " ) is 'Credit'. If you commit this action, the current balance will be converted to 'Debit'\n\rDo you want to continue this action ??", "Balance nature changed !!", MessageBoxButtons.YesNo, MessageBoxIcon.Warning); }

@@ -272,10 +272,10 @@ namespace IxnoLio
                             // columns at positions 2 to 8, 11 and 12.
                             if (!dr.IsDBNull(2)) txtArabicName.Text = dr["AccountArabicName"].ToString();
                             if (!dr.IsDBNull(3)) txtEnglishName.Text = dr["AccountEnglishName"].ToString();
-                            if (!dr.IsDBNull(4)) cmbNature.SelectedValue = dr["AccountNature"].ToString();
-                            if (!dr.IsDBNull(5)) cmbParentAccount.SelectedValue = dr["ParentID"].ToString();
+                            if (!dr.IsDBNull(4)) cmbNature.SelectedValue = dr["AccountNature"];
+                            if (!dr.IsDBNull(5)) cmbParentAccount.SelectedValue = dr["ParentID"];
                             if (!dr.IsDBNull(6)) txtSortingLevel.Text = dr["AccountSortLevel"].ToString();
-                            if (!dr.IsDBNull(7)) cmbFinalAccount.SelectedValue = dr["FinalAccount"].ToString();
+                            if (!dr.IsDBNull(7)) cmbFinalAccount.SelectedValue = dr["FinalAccount"];
                             if (!dr.IsDBNull(8)) txtLevel.Text = dr["AccountLevel"].ToString();
                             // Any text other than "False", including "True", checks the box.
                             if (!dr.IsDBNull(11)) chkLocked.Checked = dr["IsLocked"].ToString() == "False" ? false : true;
@@ -315,6 +315,10 @@ namespace IxnoLio
                             dr.Dispose();
 
                             txtSortingLevel.ReadOnly = true;
+                            // Until a parent is chosen, a new account is a root account: level 1
+                            // and the next code among the roots.
+                            txtLevel.Text = "1";
+                            txtCode.Text = clsFunctions.GetSQLValue("SELECT ISNULL(COUNT(*), 0) + 1 FROM Accounts.AccountsTree WHERE ParentID IS NULL");
 
                             SwitchingObjects();
                             clsFunctions.SetControlFocus(txtArabicName);
@@ -619,23 +623,6 @@ namespace IxnoLio
                 return;
             }
 
-            // A parent is required here, so a save from this form always sends a ParentID and
-            // never creates a root account.
-            if (cmbParentAccount.SelectedIndex == -1)
-            {
-                if (clsMain.SystemLanguage == clsMain.Langs.Arabic)
-                {
-                    MessageBox.Show("عفواً ... يُرجى تحديد اسم الحساب الأب، والتابع له الحساب الحالي.", "قيمة فارغة", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
-                }
-                else if (clsMain.SystemLanguage == clsMain.Langs.English)
-                {
-                    MessageBox.Show("Sorry, you have to specify the parent account of the current.", "Null value", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
-                }
-
-                clsFunctions.SetControlFocus(cmbParentAccount);
-                return;
-            }
-
             if (txtLevel.Text.Trim() == "")
             {
                 if (clsMain.SystemLanguage == clsMain.Langs.Arabic)
@@ -651,14 +638,10 @@ namespace IxnoLio
                 return;
             }
 
-            // Reached only after the parent check above, so SelectedItem is a row of the table
-            // bound in FillParentsCombo.
-            DataRow row = ((System.Data.DataRowView)cmbParentAccount.SelectedItem).Row;
-
             // Refuses a parent that already has lines in Accounts.JournalDetails. The count is
             // over a single serial, so it is "0" or "1", and GetSQLValue's text is compared with
-            // "0".
-            if (clsFunctions.GetSQLValue("SELECT ISNULL(COUNT(DISTINCT(A.AccountSerial)), 0) FROM Accounts.AccountsTree AS A INNER JOIN Accounts.JournalDetails AS D ON A.AccountSerial = D.AccountID WHERE A.AccountSerial = " + row[PKName].ToString()) != "0")
+            // "0". A root account has no parent to check.
+            if (cmbParentAccount.SelectedIndex != -1 && clsFunctions.GetSQLValue("SELECT ISNULL(COUNT(DISTINCT(A.AccountSerial)), 0) FROM Accounts.AccountsTree AS A INNER JOIN Accounts.JournalDetails AS D ON A.AccountSerial = D.AccountID WHERE A.AccountSerial = " + ((DataRowView)cmbParentAccount.SelectedItem).Row[PKName].ToString()) != "0")
             {
                 if (clsMain.SystemLanguage == clsMain.Langs.Arabic)
                 {
@@ -1238,9 +1221,11 @@ namespace IxnoLio
             // that account.
             if (pnlDetails.Enabled)
             {
-                // Setting SelectedValue from code does not raise SelectionChangeCommitted, so
-                // txtLevel and txtCode keep their current values here.
-                cmbParentAccount.SelectedValue = tree.SelectedNode.Tag;
+                // Setting SelectedValue from code does not raise SelectionChangeCommitted, so its
+                // handler is called to give txtLevel and txtCode the chosen parent's values. The
+                // Tag holds the serial as text, and the combo's values are numbers.
+                cmbParentAccount.SelectedValue = int.Parse(tree.SelectedNode.Tag.ToString());
+                cmbParentAccount_SelectionChangeCommitted(cmbParentAccount, EventArgs.Empty);
             }
             else
             {

@@ -543,6 +543,9 @@ namespace IxnoLio
                             MessageBox.Show("Selected vouchers have been deleted.", "Deleted", MessageBoxButtons.OK, MessageBoxIcon.Information);
                         }
                         FillDataGrid();
+                        // All the selected rows are purged above and the grid is refilled, so the
+                        // grid's own removal of this row is cancelled.
+                        e.Cancel = true;
                     }
                 }
 

@@ -24,7 +24,7 @@ namespace IxnoLio
         string[] EnglishGridHeaders = new string[] { "Account Code", "Account Name", "Debit", "Credit", "Description", "Supported ?", "", "" };
         /// <summary>
         /// Sizes are percentages of the grid width and total 95, leaving room for the row header.
-        /// The two hidden columns get 0.
+        /// The two hidden columns get 0, which CustomizeGrid raises to the column's MinimumWidth.
         /// </summary>
         double[] GridSizes = new double[] { 10.00, 23.00, 15.00, 15.00, 25.00, 7.00, 0.00, 0.00 };
         /// <summary>
@@ -156,7 +156,7 @@ namespace IxnoLio
                         c.HeaderText = ArabicGridHeaders[c.Index];
                         // Example: a grid 1000 px wide gives Debit 15% = 150 px and Account Name
                         // 23% = 230 px.
-                        c.Width = (int)(dgv.Width * (double.Parse(GridSizes[c.Index].ToString()) / 100));
+                        c.Width = Math.Max(c.MinimumWidth, (int)(dgv.Width * (double.Parse(GridSizes[c.Index].ToString()) / 100)));
                     }
                 }
                 else
@@ -164,7 +164,7 @@ namespace IxnoLio
                     foreach (DataGridViewColumn c in dgv.Columns)
                     {
                         c.HeaderText = EnglishGridHeaders[c.Index];
-                        c.Width = (int)(dgv.Width * (double.Parse(GridSizes[c.Index].ToString()) / 100));
+                        c.Width = Math.Max(c.MinimumWidth, (int)(dgv.Width * (double.Parse(GridSizes[c.Index].ToString()) / 100)));
                     }
                 }
             }
@@ -444,8 +444,8 @@ namespace IxnoLio
                 }
             }
 
-            int TempValue = 0;
-            if (!int.TryParse(txtCredit.Text, out TempValue) && !int.TryParse(txtCredit.Text, out TempValue))
+            double TempValue = 0;
+            if (!double.TryParse(txtDebit.Text, out TempValue) && !double.TryParse(txtCredit.Text, out TempValue))
             {
                 if (clsMain.SystemLanguage == clsMain.Langs.Arabic)
                 {
@@ -960,7 +960,7 @@ namespace IxnoLio
             if (dgv.Rows.Count <= 0) { dgv.Rows.Add(); return false; }
 
             // Validate ALL Rows
-            if (dgv.GetCellValue(dgv.CurrentRow.Index, 5) == "")
+            if (dgv.GetCellText(dgv.CurrentRow.Index, 6) == "")
             {
                 if (clsMain.SystemLanguage == clsMain.Langs.Arabic)
                 {
@@ -1028,15 +1028,15 @@ namespace IxnoLio
                 // CheckBalance returns the resulting balance through the @Balance output
                 // parameter. Its sign is tested below against the account's balance nature.
                 Command.CommandType = CommandType.StoredProcedure;
-                Command.Parameters.Add("@AccountID", SqlDbType.Int).Value = dgv.GetCellText(5);
-                Command.Parameters.Add("@NewAmount", SqlDbType.Int).Value = (double.Parse(dgv.GetCellValue(3)) > 0 ? dgv.GetCellValue(3) : dgv.GetCellValue(4));
-                Command.Parameters.Add("@AccType", SqlDbType.Char, 1).Value = (dgv.GetCellValue(6) == "1" ? 'D' : 'C');
+                Command.Parameters.Add("@AccountID", SqlDbType.Int).Value = dgv.GetCellText(6);
+                Command.Parameters.Add("@NewAmount", SqlDbType.Decimal).Value = (double.Parse(dgv.GetCellValue(2)) > 0 ? dgv.GetCellValue(2) : dgv.GetCellValue(3));
+                Command.Parameters.Add("@AccType", SqlDbType.Char, 1).Value = (dgv.GetCellValue(7) == "1" ? 'D' : 'C');
                 SqlParameter Balance = Command.Parameters.Add("@Balance", SqlDbType.Float); Balance.Direction = ParameterDirection.Output;
                 Command.ExecuteNonQuery(); Bal = double.Parse(Balance.Value.ToString()); Command.Dispose();
             }
 
             // Change Account's Balance Nature
-            if (dgv.GetCellText(6) == "1" && Bal < 0)
+            if (dgv.GetCellText(7) == "1" && Bal < 0)
             {
                 if (clsMain.SystemLanguage == clsMain.Langs.Arabic)
                 {
@@ -1054,7 +1054,7 @@ namespace IxnoLio
                 // Answering Yes accepts a balance that moves to the other side.
                 if (Result == DialogResult.No) { return false; }
             }
-            else if (dgv.GetCellText(6) == "2" && Bal > 0)
+            else if (dgv.GetCellText(7) == "2" && Bal > 0)
             {
                 if (clsMain.SystemLanguage == clsMain.Langs.Arabic)
                 {
