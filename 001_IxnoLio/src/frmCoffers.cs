@@ -150,7 +150,7 @@ namespace IxnoLio
                             if (!dr.IsDBNull(3))
                                 txtTeller.Text = dr["CofferTeller"].ToString();
                             if (!dr.IsDBNull(4))
-                                this.cmbBranch.SelectedValue = dr["BranchID"].ToString();
+                                this.cmbBranch.SelectedValue = dr["BranchID"];
 
                             dr.Close();
                             dr.Dispose();

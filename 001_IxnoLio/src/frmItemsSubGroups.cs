@@ -761,7 +761,7 @@ namespace IxnoLio
                             }
                             if (!reader.IsDBNull(3))
                             {
-                                this.cmbGroup.SelectedValue = reader["GroupID"].ToString();
+                                this.cmbGroup.SelectedValue = reader["GroupID"];
                             }
                             reader.Close();
                             reader.Dispose();

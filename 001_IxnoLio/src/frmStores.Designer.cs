@@ -487,7 +487,7 @@ namespace IxnoLio
                             }
                             if (!dr.IsDBNull(6))
                             {
-                                cmbBranch.SelectedValue = dr["BranchID"].ToString();
+                                cmbBranch.SelectedValue = dr["BranchID"];
                             }
                             dr.Close();
                             dr.Dispose();
