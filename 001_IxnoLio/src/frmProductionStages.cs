@@ -152,6 +152,11 @@ namespace IxnoLio
         {
             try
             {
+                // Mono raises RowsRemoved even when an empty grid is cleared, and that recomputes
+                // txtStageCost, so the grids are cleared before the stored cost is read.
+                dgvEmployment.Rows.Clear();
+                dgvMachines.Rows.Clear();
+
                 //Get Master Data
                 using (SqlCommand cmd = new SqlCommand("[Production].[sp_ProductionStages]", clsMain.CN))
                 {
@@ -178,7 +183,6 @@ namespace IxnoLio
                 }
 
                 //Get Employment
-                dgvEmployment.Rows.Clear();
                 using (SqlCommand cmd = new SqlCommand(
 
                         "SELECT E.EmploymentID, C.EmploymentArabicName, C.EmploymentEnglishName, C.EmploymentWork, C.EmploymentHourCost, E.EmployeesCount " +
@@ -213,7 +217,6 @@ namespace IxnoLio
 
 
                 //Get Machines
-                dgvMachines.Rows.Clear();
                 using (SqlCommand cmd = new SqlCommand(
 
                         "SELECT S.MachineID, M.MachineArabicName, M.MachineEnglishName, M.MachineWork, M.MachineHourCosts, S.MachineWorkHours " +

@@ -202,6 +202,9 @@ namespace IxnoLio.Tests
                     Assert.Equal(137.5, double.Parse(Get<Control>(form, "txtStageCost").Text));
                     Click(form, "btnSave");
                     Assert.True(Get<Button>(form, "btnOkay").Enabled);
+                    OpenRecord(form, stage);
+                    Assert.Equal(137.5, double.Parse(Get<Control>(form, "txtStageCost").Text));
+                    Click(form, "btnClear");
                 });
                 Assert.Empty(texts);
                 Assert.Equal(137.5m, Erp.Scalar("SELECT StageCost FROM Production.ProductionStages WHERE StageID = @p0", stage));
