@@ -240,6 +240,29 @@ namespace IxnoLio
         }
 
         /// <summary>
+        /// Mouse press. Mono's DataGridView raises CellEnter and CellClick before it selects the
+        /// pressed cell, and a press on a row header selects that row without making it current.
+        /// The voucher forms copy the selected line back in those handlers, so the cell is selected
+        /// first and the header's row made current here, as .NET has them when the handlers run.
+        /// </summary>
+        protected override void OnMouseDown(MouseEventArgs e)
+        {
+            HitTestInfo hit = this.HitTest(e.X, e.Y);
+            if (e.Button == MouseButtons.Left && Control.ModifierKeys == Keys.None && hit.RowIndex >= 0
+                && (this.SelectionMode == DataGridViewSelectionMode.RowHeaderSelect || this.SelectionMode == DataGridViewSelectionMode.CellSelect))
+            {
+                if (hit.Type == DataGridViewHitTestType.Cell)
+                {
+                    this.ClearSelection();
+                    this[hit.ColumnIndex, hit.RowIndex].Selected = true;
+                }
+                else if (hit.Type == DataGridViewHitTestType.RowHeader && this.CurrentCell != null)
+                    this.CurrentCell = this[this.CurrentCell.ColumnIndex, hit.RowIndex];
+            }
+            base.OnMouseDown(e);
+        }
+
+        /// <summary>
         /// AutoNumber the rows in HeaderRow
         /// </summary>
         public void AutoNumberRows()

@@ -1590,12 +1590,12 @@ namespace IxnoLio
                 if (isAddition)
                 {
                     // calc item new cost
-                    price = ((balance * cost + qty * unitPrice)) / (balance + qty);
+                    price = ((balance * cost + unitQty * unitPrice)) / (balance + qty);
                 }
                 else
                 {
                     // calc item new cost
-                    price = ((balance * cost - qty * unitPrice)) / (balance - qty);
+                    price = ((balance * cost - unitQty * unitPrice)) / (balance - qty);
                 }
 
                 // set item new cost

@@ -211,17 +211,17 @@ namespace IxnoLio.Tests
                 var form = Open(main, "btnAddition_Click");
                 OpenVoucher(form, stock.Store);
                 Party(form, stock);
-                Line(form, stock.Items[0], stock.Piece, "10", "4");
+                Line(form, stock.Items[0], stock.Piece, "12", "4");
                 Key(form, Keys.F2);
                 OpenVoucher(form, stock.Store);
                 Party(form, stock);
-                Line(form, stock.Items[0], stock.Piece, "30", "8");
+                Line(form, stock.Items[0], stock.Box, "1", "120");
                 Key(form, Keys.F2);
                 Assert.Empty(texts);
             });
-            // (10 x 4 + 30 x 8) / 40
+            // (12 pieces x 4 + 1 box x 120) / 24 pieces
             Assert.Equal(7m, Convert.ToDecimal(Erp.Scalar("SELECT ItemCost FROM Inventory.Items WHERE ItemID = @p0", stock.Items[0])));
-            Assert.Equal(40m, stock.Balance(stock.Items[0]));
+            Assert.Equal(24m, stock.Balance(stock.Items[0]));
         }
 
         [Fact]
@@ -284,9 +284,9 @@ namespace IxnoLio.Tests
                 Assert.Equal(15f, clsMain.GetFloat(grid.Rows[1].Cells[9].Value));
                 Assert.Equal(35f, clsMain.GetFloat(Find(form, "txtTransTotal").Text));
 
-                // the first line back into the boxes, changed and put back
-                grid.CurrentCell = grid.Rows[0].Cells[2];
-                Gui.Raise(grid, "OnCellClick", new DataGridViewCellEventArgs(2, 0));
+                // the first line back into the boxes by a click on it, changed and put back
+                var cell = grid.GetCellDisplayRectangle(2, 0, false);
+                Gui.Raise(grid, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, cell.X + 5, cell.Y + 5, 0));
                 Assert.Equal("2", Find(form, "txtUnitQty").Text);
                 Find(form, "txtUnitQty").Text = "4";
                 Key(Find(form, "txtDiscountValue"), Keys.Return);
