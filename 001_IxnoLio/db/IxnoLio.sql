@@ -1277,6 +1277,7 @@ END
 GO
 
 -- Items: 1 saves, 4 reads. The form writes the item's units, materials and stages itself.
+-- The size, cost and limit boxes arrive as text and may be empty: empty is NULL.
 CREATE PROCEDURE Inventory.sp_Items
     @ProsessType int,
     @ItemID int = NULL,
@@ -1284,12 +1285,12 @@ CREATE PROCEDURE Inventory.sp_Items
     @ItemArabicName nvarchar(200) = NULL,
     @ItemEnglishName nvarchar(200) = NULL,
     @ItemGroup int = NULL,
-    @ItemHeight decimal(18, 4) = NULL,
-    @ItemWidth decimal(18, 4) = NULL,
-    @ItemArea decimal(18, 4) = NULL,
-    @ItemCost decimal(18, 4) = NULL,
-    @ReOrderPoint decimal(18, 4) = NULL,
-    @MaxQuantity decimal(18, 4) = NULL,
+    @ItemHeight nvarchar(50) = NULL,
+    @ItemWidth nvarchar(50) = NULL,
+    @ItemArea nvarchar(50) = NULL,
+    @ItemCost nvarchar(50) = NULL,
+    @ReOrderPoint nvarchar(50) = NULL,
+    @MaxQuantity nvarchar(50) = NULL,
     @HasSerial bit = 0,
     @HasExpireDate bit = 0,
     @ItemSubGroup int = NULL,
@@ -1302,12 +1303,12 @@ BEGIN
         SELECT @Count = COUNT(*) FROM Inventory.Items WHERE ItemID = @ItemID
         IF @Count = 0
             INSERT INTO Inventory.Items (ItemID, ItemBarcode, ItemArabicName, ItemEnglishName, ItemGroup, ItemHeight, ItemWidth, ItemArea, ItemCost, ReOrderPoint, MaxQuantity, HasSerial, HasExpireDate, ItemSubGroup, IsItem)
-            VALUES (@ItemID, @ItemBarcode, @ItemArabicName, @ItemEnglishName, @ItemGroup, @ItemHeight, @ItemWidth, @ItemArea, @ItemCost, @ReOrderPoint, @MaxQuantity, ISNULL(@HasSerial, 0), ISNULL(@HasExpireDate, 0), @ItemSubGroup, ISNULL(@IsItem, 0))
+            VALUES (@ItemID, @ItemBarcode, @ItemArabicName, @ItemEnglishName, @ItemGroup, NULLIF(@ItemHeight, N''), NULLIF(@ItemWidth, N''), NULLIF(@ItemArea, N''), NULLIF(@ItemCost, N''), NULLIF(@ReOrderPoint, N''), NULLIF(@MaxQuantity, N''), ISNULL(@HasSerial, 0), ISNULL(@HasExpireDate, 0), @ItemSubGroup, ISNULL(@IsItem, 0))
         ELSE
             UPDATE Inventory.Items
             SET ItemBarcode = @ItemBarcode, ItemArabicName = @ItemArabicName, ItemEnglishName = @ItemEnglishName,
-                ItemGroup = @ItemGroup, ItemHeight = @ItemHeight, ItemWidth = @ItemWidth, ItemArea = @ItemArea,
-                ItemCost = @ItemCost, ReOrderPoint = @ReOrderPoint, MaxQuantity = @MaxQuantity,
+                ItemGroup = @ItemGroup, ItemHeight = NULLIF(@ItemHeight, N''), ItemWidth = NULLIF(@ItemWidth, N''), ItemArea = NULLIF(@ItemArea, N''),
+                ItemCost = NULLIF(@ItemCost, N''), ReOrderPoint = NULLIF(@ReOrderPoint, N''), MaxQuantity = NULLIF(@MaxQuantity, N''),
                 HasSerial = ISNULL(@HasSerial, 0), HasExpireDate = ISNULL(@HasExpireDate, 0), ItemSubGroup = @ItemSubGroup,
                 IsItem = ISNULL(@IsItem, 0)
             WHERE ItemID = @ItemID
@@ -1714,7 +1715,7 @@ BEGIN
 END
 GO
 
--- 2 deletes a raw material with its units.
+-- 2 deletes a raw material with its units. Empty size and limit boxes (text) are NULL.
 CREATE PROCEDURE Production.sp_RawMaterials
     @ProsessType int,
     @MaterialID int = NULL,
@@ -1722,11 +1723,11 @@ CREATE PROCEDURE Production.sp_RawMaterials
     @MaterialArabicName nvarchar(200) = NULL,
     @MaterialEnglishName nvarchar(200) = NULL,
     @MaterialGroup int = NULL,
-    @MaterialHeight decimal(18, 4) = NULL,
-    @MaterialWidth decimal(18, 4) = NULL,
-    @MaterialArea decimal(18, 4) = NULL,
-    @ReOrderPoint decimal(18, 4) = NULL,
-    @MaxQuantity decimal(18, 4) = NULL,
+    @MaterialHeight nvarchar(50) = NULL,
+    @MaterialWidth nvarchar(50) = NULL,
+    @MaterialArea nvarchar(50) = NULL,
+    @ReOrderPoint nvarchar(50) = NULL,
+    @MaxQuantity nvarchar(50) = NULL,
     @MaterialSubGroup int = NULL
 AS
 BEGIN
@@ -1736,12 +1737,12 @@ BEGIN
         SELECT @Count = COUNT(*) FROM Production.RawMaterials WHERE MaterialID = @MaterialID
         IF @Count = 0
             INSERT INTO Production.RawMaterials (MaterialID, MaterialBarcode, MaterialArabicName, MaterialEnglishName, MaterialGroup, MaterialHeight, MaterialWidth, MaterialArea, ReOrderPoint, MaxQuantity, MaterialSubGroup)
-            VALUES (@MaterialID, @MaterialBarcode, @MaterialArabicName, @MaterialEnglishName, @MaterialGroup, @MaterialHeight, @MaterialWidth, @MaterialArea, @ReOrderPoint, @MaxQuantity, @MaterialSubGroup)
+            VALUES (@MaterialID, @MaterialBarcode, @MaterialArabicName, @MaterialEnglishName, @MaterialGroup, NULLIF(@MaterialHeight, N''), NULLIF(@MaterialWidth, N''), NULLIF(@MaterialArea, N''), NULLIF(@ReOrderPoint, N''), NULLIF(@MaxQuantity, N''), @MaterialSubGroup)
         ELSE
             UPDATE Production.RawMaterials
             SET MaterialBarcode = @MaterialBarcode, MaterialArabicName = @MaterialArabicName, MaterialEnglishName = @MaterialEnglishName,
-                MaterialGroup = @MaterialGroup, MaterialHeight = @MaterialHeight, MaterialWidth = @MaterialWidth,
-                MaterialArea = @MaterialArea, ReOrderPoint = @ReOrderPoint, MaxQuantity = @MaxQuantity,
+                MaterialGroup = @MaterialGroup, MaterialHeight = NULLIF(@MaterialHeight, N''), MaterialWidth = NULLIF(@MaterialWidth, N''),
+                MaterialArea = NULLIF(@MaterialArea, N''), ReOrderPoint = NULLIF(@ReOrderPoint, N''), MaxQuantity = NULLIF(@MaxQuantity, N''),
                 MaterialSubGroup = @MaterialSubGroup
             WHERE MaterialID = @MaterialID
     END

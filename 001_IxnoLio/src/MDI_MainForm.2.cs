@@ -661,6 +661,27 @@ namespace IxnoLio
         }
 
         /// <summary>
+        /// Same single-instance pattern, keyed on the transTypes field.
+        /// </summary>
+        private void btnTransTypes_Click(object sender, EventArgs e)
+        {
+            if (transTypes == null)
+            {
+                transTypes = new frmTransTypes();
+                clsFunctions.ShowChildForm(transTypes, this);
+                transTypes.Refresh();
+            }
+            else
+            {
+                if (clsMain.SystemLanguage == 0) // arabic
+                    MessageBox.Show("عفواً ... النافذة المطلوب عرضها قيد العرض بالفعل.", "إدارة التحكم بالنوافذ", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
+                else  // english
+                    MessageBox.Show("Sorry, the required window is already opened now !!", "Windows control management", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                transTypes.BringToFront();
+            }
+        }
+
+        /// <summary>
         /// Same single-instance pattern, keyed on the OpenBalance field.
         /// </summary>
         private void btnOpenBalance_Click(object sender, EventArgs e)

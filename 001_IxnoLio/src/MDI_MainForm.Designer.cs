@@ -168,6 +168,7 @@ namespace IxnoLio
         private Elegant.Ui.Button btnCustomers;
         private Elegant.Ui.Button btnSuppliers;
         private Elegant.Ui.Button btnOpenBalance;
+        private Elegant.Ui.Button btnTransTypes;
         private Elegant.Ui.RibbonGroup ribbonGroup5;
         private Elegant.Ui.Button btnAddition;
         private Elegant.Ui.Button btnReturnedAddition;

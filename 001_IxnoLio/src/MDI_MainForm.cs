@@ -22,6 +22,7 @@ namespace IxnoLio
    this.btnCustomers = new Elegant.Ui.Button();
    this.btnSuppliers = new Elegant.Ui.Button();
    this.btnOpenBalance = new Elegant.Ui.Button();
+   this.btnTransTypes = new Elegant.Ui.Button();
    this.ribbonGroup5 = new Elegant.Ui.RibbonGroup();
    this.btnAddition = new Elegant.Ui.Button();
    this.btnReturnedAddition = new Elegant.Ui.Button();
@@ -233,6 +234,7 @@ namespace IxnoLio
    this.ribbonGroup4.Controls.Add(this.btnCustomers);
    this.ribbonGroup4.Controls.Add(this.btnSuppliers);
    this.ribbonGroup4.Controls.Add(this.btnOpenBalance);
+   this.ribbonGroup4.Controls.Add(this.btnTransTypes);
    this.ribbonGroup4.FlowDirection = System.Windows.Forms.FlowDirection.TopDown;
    this.ribbonGroup4.Id = "4f406760-cb9a-42e9-a4a2-d20e4605f5f9";
    this.ribbonGroup4.Location = new System.Drawing.Point(60, 3);
@@ -296,6 +298,17 @@ namespace IxnoLio
    this.btnOpenBalance.Tag = "";
    this.btnOpenBalance.Text = "الأرصدة الافتتاحية";
    this.btnOpenBalance.Click += new System.EventHandler(this.btnOpenBalance_Click);
+   // 
+   // btnTransTypes
+   // 
+   this.btnTransTypes.Id = "d71c3669-2efb-4f1a-b9e2-d78789fc597c";
+   this.btnTransTypes.Location = new System.Drawing.Point(141, 2);
+   this.btnTransTypes.Name = "btnTransTypes";
+   this.btnTransTypes.Size = new System.Drawing.Size(45, 72);
+   this.btnTransTypes.TabIndex = 5;
+   this.btnTransTypes.Tag = "";
+   this.btnTransTypes.Text = "أنواع الحركات";
+   this.btnTransTypes.Click += new System.EventHandler(this.btnTransTypes_Click);
    // 
    // ribbonGroup5
    // 

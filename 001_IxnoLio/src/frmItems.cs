@@ -30,8 +30,8 @@ namespace IxnoLio
         #region Constractor & Destractor
         public frmItems()
         {
-            // The thread culture is set before InitializeComponent. It governs every int.Parse and
-            // float.Parse of prices and quantities in this form, and the ToString formatting of
+            // The thread culture is set before InitializeComponent. It governs every float.Parse
+            // of prices and quantities in this form, and the ToString formatting of
             // numbers loaded from the database. Only CurrentCulture changes; resource lookup in
             // ApplyResources follows CurrentUICulture, which is left as it is.
             if (clsMain.SystemLanguage == clsMain.Langs.Arabic)
@@ -172,6 +172,8 @@ namespace IxnoLio
             cmbStages.DataSource = null;
             cmbStages.SelectedIndex = -1;
             txt_Quantity.Text = String.Empty;
+            dgv.Rows.Clear();
+            dgvStages.Rows.Clear();
             chkExpired.Checked = false;
             chkSerial.Checked = false;
         }
@@ -233,7 +235,7 @@ namespace IxnoLio
                             if (!dr.IsDBNull(1)) txtBarcode.Text = dr["ItemBarcode"].ToString();
                             if (!dr.IsDBNull(2)) txtArabicName.Text = dr["ItemArabicName"].ToString();
                             if (!dr.IsDBNull(3)) txtEnglishName.Text = dr["ItemEnglishName"].ToString();
-                            if (!dr.IsDBNull(4)) cmbGroup.SelectedValue = dr["ItemGroup"].ToString();
+                            if (!dr.IsDBNull(4)) cmbGroup.SelectedValue = dr["ItemGroup"];
                             if (!dr.IsDBNull(5)) txtHeight.Text = dr["ItemHeight"].ToString();
                             if (!dr.IsDBNull(6)) txtWidth.Text = dr["ItemWidth"].ToString();
                             if (!dr.IsDBNull(7)) txtArea.Text = dr["ItemArea"].ToString();
@@ -328,8 +330,9 @@ namespace IxnoLio
 
                     dgv.Rows.Clear();
                     // Cells follow the select list. The name columns take the Arabic or English
-                    // text according to the system language.
-                    using (System.Data.SqlClient.SqlCommand cmd = new System.Data.SqlClient.SqlCommand("select b.MaterialID  ,a.ItemArabicName ,a.ItemEnglishName ,b.UnitID ,c.UnitArabicName ,c.UnitEnglishName,b.EquivalentQuantity ,b.SortID  from Inventory.Items as a inner join Inventory.ItemsMaterials as b on a.ItemID  =b.MaterialID  inner join Inventory .Units as c on b.UnitID = c.UnitID where ItemsID = @ItemID order by SortID asc", clsMain.CN))
+                    // text according to the system language. The last column is the material
+                    // unit's price, as btnAdd_1_Click puts in column 5.
+                    using (System.Data.SqlClient.SqlCommand cmd = new System.Data.SqlClient.SqlCommand("select b.MaterialID  ,a.ItemArabicName ,a.ItemEnglishName ,b.UnitID ,c.UnitArabicName ,c.UnitEnglishName,b.EquivalentQuantity ,(select d.UnitPrice from Inventory.ItemsUnit as d where d.ItemID = b.MaterialID and d.UnitID = b.UnitID)  from Inventory.Items as a inner join Inventory.ItemsMaterials as b on a.ItemID  =b.MaterialID  inner join Inventory .Units as c on b.UnitID = c.UnitID where ItemsID = @ItemID order by SortID asc", clsMain.CN))
                     {
                         cmd.CommandType = System.Data.CommandType.Text;
                         cmd.Parameters.AddWithValue("@ItemID", txtSerial.Text);
@@ -526,7 +529,7 @@ namespace IxnoLio
             dgv.Columns.Add("UnitArabicName", clsMain.SystemLanguage == clsMain.Langs.Arabic ? "اسم الوحدة" : "Unit Name");
             dgv.Columns.Add("EquivalentQuantity", clsMain.SystemLanguage == clsMain.Langs.Arabic ? "الكمية" : "Quanitiy ");
             dgv.Columns.Add("UnitPrice", clsMain.SystemLanguage == clsMain.Langs.Arabic ? "سعر الوحده" : "Unit Price");
-            dgv.Columns[5].Visible = false; // Hiding Column Sort Id
+            dgv.Columns[5].Visible = false; // Hiding Column Unit Price
 
             dgvStages.Columns.Add("StageID", clsMain.SystemLanguage == clsMain.Langs.Arabic ? "كود المرحله" : "Stage ID");
             dgvStages.Columns.Add("StageArabicName", clsMain.SystemLanguage == clsMain.Langs.Arabic ? "اسم المرحله" : "Stage Name");
@@ -613,7 +616,7 @@ namespace IxnoLio
                 if (cmbRetailUnit.SelectedIndex > -1)
                 {
                     // This empty-text check runs before the retail-unit-required check and before
-                    // the int.Parse calls. By the time the retail quantity and price are parsed,
+                    // the float.Parse calls. By the time the retail quantity and price are parsed,
                     // their text is non-empty.
                     if (txtRetailPrice.Text.Trim() == "" || lblRetailQuantity.Text.Trim() == "")
                     {
@@ -652,44 +655,43 @@ namespace IxnoLio
 
                 }
 
-                // Quantities and prices are parsed with int.Parse under the thread culture, so
-                // these checks accept whole numbers only.
-                if (int.Parse(lblRetailQuantity.Text) <= 0)
+                // Quantities and prices are parsed with float.Parse under the thread culture.
+                if (float.Parse(lblRetailQuantity.Text) <= 0)
                 {
                     MessageBox.Show("عفواً ... يُرجى ادخال الكميه اكبر من الصفر.", "قيمة غير منطقيه", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
                     clsFunctions.SetControlFocus(lblRetailQuantity);
                     return;
                 }
 
-                if (int.Parse(txtRetailPrice.Text) <= 0)
+                if (float.Parse(txtRetailPrice.Text) <= 0)
                 {
                     MessageBox.Show("عفواً ... يُرجى ادخال السعر اكبر من الصفر.", "قيمة غير منطقيه", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
                     clsFunctions.SetControlFocus(txtRetailPrice);
                     return;
                 }
 
-                if (cmbWholesaleUnit_1.SelectedIndex != -1 && int.Parse(txtWholesaleQuantity_1.Text) <= 0)
+                if (cmbWholesaleUnit_1.SelectedIndex != -1 && float.Parse(txtWholesaleQuantity_1.Text) <= 0)
                 {
                     MessageBox.Show("عفواً ... يُرجى ادخال الكميه اكبر من الصفر.", "قيمة غير منطقيه", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
                     clsFunctions.SetControlFocus(txtWholesaleQuantity_1);
                     return;
                 }
 
-                if (cmbWholesaleUnit_1.SelectedIndex != -1 && int.Parse(txtWholesalePrice_1.Text) <= 0)
+                if (cmbWholesaleUnit_1.SelectedIndex != -1 && float.Parse(txtWholesalePrice_1.Text) <= 0)
                 {
                     MessageBox.Show("عفواً ... يُرجى ادخال السعر اكبر من الصفر.", "قيمة غير منطقيه", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
                     clsFunctions.SetControlFocus(txtWholesalePrice_1);
                     return;
                 }
 
-                if (cmbWholesaleUnit_2.SelectedIndex != -1 && int.Parse(txtWholesaleQuantity_2.Text) <= 0)
+                if (cmbWholesaleUnit_2.SelectedIndex != -1 && float.Parse(txtWholesaleQuantity_2.Text) <= 0)
                 {
                     MessageBox.Show("عفواً ... يُرجى ادخال الكميه اكبر من الصفر.", "قيمة غير منطقيه", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
                     clsFunctions.SetControlFocus(txtWholesaleQuantity_2);
                     return;
                 }
 
-                if (cmbWholesaleUnit_2.SelectedIndex != -1 && int.Parse(txtWholesalePrice_2.Text) <= 0)
+                if (cmbWholesaleUnit_2.SelectedIndex != -1 && float.Parse(txtWholesalePrice_2.Text) <= 0)
                 {
                     MessageBox.Show("عفواً ... يُرجى ادخال السعر اكبر من الصفر.", "قيمة غير منطقيه", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
                     clsFunctions.SetControlFocus(txtWholesalePrice_2);
@@ -699,14 +701,14 @@ namespace IxnoLio
                 // Equivalent quantities must not shrink from retail to wholesale 1 to wholesale 2;
                 // equal values pass. Example: 1, 12, 144 passes, while retail 12 with wholesale 1
                 // at 10 is rejected.
-                if (cmbWholesaleUnit_1.SelectedIndex != -1 && int.Parse(txtWholesaleQuantity_1.Text) < int.Parse(lblRetailQuantity.Text))
+                if (cmbWholesaleUnit_1.SelectedIndex != -1 && float.Parse(txtWholesaleQuantity_1.Text) < float.Parse(lblRetailQuantity.Text))
                 {
                     MessageBox.Show("عفواً ... يُرجى ان يكون الكميه المعادلة لوحده الجمله 1 اكبر من او يساوى الكميه لوحدة التجزئه.", "قيمة غير منطقيه", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
                     clsFunctions.SetControlFocus(txtWholesaleQuantity_1);
                     return;
                 }
 
-                if (cmbWholesaleUnit_2.SelectedIndex != -1 && int.Parse(txtWholesaleQuantity_2.Text) < int.Parse(txtWholesaleQuantity_1.Text))
+                if (cmbWholesaleUnit_2.SelectedIndex != -1 && float.Parse(txtWholesaleQuantity_2.Text) < float.Parse(txtWholesaleQuantity_1.Text))
                 {
                     MessageBox.Show("عفواً ... يُرجى ان يكون الكميه المعادلة لوحده الجمله 2 اكبر من او يساوى الكميه لوحدة الجمله 1.", "قيمة غير منطقيه", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
                     clsFunctions.SetControlFocus(txtWholesaleQuantity_2);
@@ -806,56 +808,56 @@ namespace IxnoLio
                     return;
                 }
 
-                if (int.Parse(lblRetailQuantity.Text) <= 0)
+                if (float.Parse(lblRetailQuantity.Text) <= 0)
                 {
                     MessageBox.Show("Sorry Quantity Must be Greater Than Zero", "illogical Value", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
                     clsFunctions.SetControlFocus(lblRetailQuantity);
                     return;
                 }
 
-                if (int.Parse(txtRetailPrice.Text) <= 0)
+                if (float.Parse(txtRetailPrice.Text) <= 0)
                 {
                     MessageBox.Show("Sorry Price Must be Greater Than Zero", "illogical Value", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
                     clsFunctions.SetControlFocus(txtRetailPrice);
                     return;
                 }
 
-                if (cmbWholesaleUnit_1.SelectedIndex != -1 && int.Parse(txtWholesaleQuantity_1.Text) <= 0)
+                if (cmbWholesaleUnit_1.SelectedIndex != -1 && float.Parse(txtWholesaleQuantity_1.Text) <= 0)
                 {
                     MessageBox.Show("Sorry Quantity Must be Greater Than Zero", "illogical Value", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
                     clsFunctions.SetControlFocus(txtWholesaleQuantity_1);
                     return;
                 }
 
-                if (cmbWholesaleUnit_1.SelectedIndex != -1 && int.Parse(txtWholesalePrice_1.Text) <= 0)
+                if (cmbWholesaleUnit_1.SelectedIndex != -1 && float.Parse(txtWholesalePrice_1.Text) <= 0)
                 {
                     MessageBox.Show("Sorry Price Must be Greater Than Zero", "illogical Value", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
                     clsFunctions.SetControlFocus(txtWholesalePrice_1);
                     return;
                 }
 
-                if (cmbWholesaleUnit_2.SelectedIndex != -1 && int.Parse(txtWholesaleQuantity_2.Text) <= 0)
+                if (cmbWholesaleUnit_2.SelectedIndex != -1 && float.Parse(txtWholesaleQuantity_2.Text) <= 0)
                 {
                     MessageBox.Show("Sorry Quantity Must be Greater Than Zero", "illogical Value", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
                     clsFunctions.SetControlFocus(txtWholesaleQuantity_2);
                     return;
                 }
 
-                if (cmbWholesaleUnit_2.SelectedIndex != -1 && int.Parse(txtWholesalePrice_2.Text) <= 0)
+                if (cmbWholesaleUnit_2.SelectedIndex != -1 && float.Parse(txtWholesalePrice_2.Text) <= 0)
                 {
                     MessageBox.Show("Sorry Price Must be Greater Than Zero", "illogical Value", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
                     clsFunctions.SetControlFocus(txtWholesalePrice_2);
                     return;
                 }
 
-                if (cmbWholesaleUnit_1.SelectedIndex != -1 && int.Parse(txtWholesaleQuantity_1.Text) < int.Parse(lblRetailQuantity.Text))
+                if (cmbWholesaleUnit_1.SelectedIndex != -1 && float.Parse(txtWholesaleQuantity_1.Text) < float.Parse(lblRetailQuantity.Text))
                 {
                     MessageBox.Show("Sorry Quantity for Wholesale 1 greater than or equal Quantity Of Reatil Unit ", "illogical Value", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
                     clsFunctions.SetControlFocus(txtWholesaleQuantity_1);
                     return;
                 }
 
-                if (cmbWholesaleUnit_2.SelectedIndex != -1 && int.Parse(txtWholesaleQuantity_2.Text) < int.Parse(txtWholesaleQuantity_1.Text))
+                if (cmbWholesaleUnit_2.SelectedIndex != -1 && float.Parse(txtWholesaleQuantity_2.Text) < float.Parse(txtWholesaleQuantity_1.Text))
                 {
                     MessageBox.Show("Sorry Quantity for Wholesale 2 greater than or equal Quantity Of Wholesale 1 ", "illogical Value", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
                     clsFunctions.SetControlFocus(txtWholesaleQuantity_2);
@@ -890,8 +892,7 @@ namespace IxnoLio
                     // The combined material and stage cost must stay strictly below the retail
                     // price; an equal value is rejected. Example: materials 2 × 3.5 + 1 × 4 = 11
                     // plus stages 2 + 1.5 gives 14.5, so a retail price of 15 passes and 14.5
-                    // fails. The price is parsed as float here, where the earlier check parsed it
-                    // as int.
+                    // fails.
                     sum = materialTotalCost + stagesTotalCost;
                     if (sum >= float.Parse(txtRetailPrice.Text.Trim()))
                     {
@@ -1132,8 +1133,8 @@ namespace IxnoLio
 
         }
         /// <summary>
-        /// Deletes the item's unit data after confirmation. An empty ID is refused before any
-        /// transaction starts.
+        /// Deletes the item after confirmation: sp_ItemsUnit 2 removes it with its units, materials
+        /// and stages. An empty ID is refused before any transaction starts.
         /// </summary>
         private void btnDelete_Click(object sender, EventArgs e)
         {
@@ -1540,32 +1541,6 @@ namespace IxnoLio
                     MessageBox.Show("Sorry .. data hasn't been completed, so you can not commit the current row ", "Data Validation", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 }
                 cmbStages.Focus();
-                return;
-            }
-            if (cmbUnits.SelectedIndex == -1)
-            {
-                if (clsMain.SystemLanguage == clsMain.Langs.Arabic)
-                {
-                    MessageBox.Show("عفواً .. لم تكتمل البيانات لاعتماد البيان الحالي", "التحقق من البيانات", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
-                }
-                else
-                {
-                    MessageBox.Show("Sorry .. data hasn't been completed, so you can not commit the current row ", "Data Validation", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
-                }
-                cmbUnits.Focus();
-                return;
-            }
-            if (txt_Quantity.Text == "")
-            {
-                if (clsMain.SystemLanguage == clsMain.Langs.Arabic)
-                {
-                    MessageBox.Show("عفواً .. لم تكتمل البيانات لاعتماد البيان الحالي", "التحقق من البيانات", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
-                }
-                else
-                {
-                    MessageBox.Show("Sorry .. data hasn't been completed, so you can not commit the current row ", "Data Validation", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
-                }
-                txt_Quantity.Focus();
                 return;
             }
 

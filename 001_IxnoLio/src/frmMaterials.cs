@@ -23,7 +23,7 @@ namespace IxnoLio
 
 		public frmMaterials()
 		{
-			// CurrentCulture is set before the controls are built, and it governs int.Parse and
+			// CurrentCulture is set before the controls are built, and it governs float.Parse and
 			// ToString for the rest of this thread, not just this form.
 			if (clsMain.SystemLanguage == clsMain.Langs.Arabic) {
 				System.Globalization.CultureInfo culture1 = new System.Globalization.CultureInfo("ar-EG");
@@ -139,7 +139,7 @@ namespace IxnoLio
 								txtEnglishName.Text = Reader["MaterialEnglishName"].ToString();
 							}
 							if (!Reader.IsDBNull(4)) {
-								cmbGroup.SelectedValue = Reader["MaterialGroup"].ToString();
+								cmbGroup.SelectedValue = Reader["MaterialGroup"];
 							}
 							if (!Reader.IsDBNull(5)) {
 								txtHeight.Text = Reader["MaterialHeight"].ToString();
@@ -360,35 +360,35 @@ namespace IxnoLio
 					MessageBox.Show("عفواً ... يُرجى ادخال وحده التجزئه.", "قيمة فارغة", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
 					clsFunctions.SetControlFocus(this.cmbRetailUnit);
 					return;
-				} else if (int.Parse(this.txtRetailQuantity.Text) <= 0) {
+				} else if (float.Parse(this.txtRetailQuantity.Text) <= 0) {
 					MessageBox.Show("عفواً ... يُرجى ادخال الكميه اكبر من الصفر.", "قيمة غير منطقيه", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
 					clsFunctions.SetControlFocus(this.txtRetailQuantity);
 					return;
-				} else if (int.Parse(this.txtRetailPrice.Text) <= 0) {
+				} else if (float.Parse(this.txtRetailPrice.Text) <= 0) {
 					MessageBox.Show("عفواً ... يُرجى ادخال السعر اكبر من الصفر.", "قيمة غير منطقيه", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
 					clsFunctions.SetControlFocus(this.txtRetailPrice);
 					return;
-				} else if (cmbWholesaleUnit_1.SelectedIndex != -1 && int.Parse(this.txtWholesaleQuantity_1.Text) <= 0) {
+				} else if (cmbWholesaleUnit_1.SelectedIndex != -1 && float.Parse(this.txtWholesaleQuantity_1.Text) <= 0) {
 					MessageBox.Show("عفواً ... يُرجى ادخال الكميه اكبر من الصفر.", "قيمة غير منطقيه", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
 					clsFunctions.SetControlFocus(this.txtWholesaleQuantity_1);
 					return;
-				} else if (cmbWholesaleUnit_1.SelectedIndex != -1 && int.Parse(this.txtWholesalePrice_1.Text) <= 0) {
+				} else if (cmbWholesaleUnit_1.SelectedIndex != -1 && float.Parse(this.txtWholesalePrice_1.Text) <= 0) {
 					MessageBox.Show("عفواً ... يُرجى ادخال السعر اكبر من الصفر.", "قيمة غير منطقيه", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
 					clsFunctions.SetControlFocus(this.txtWholesalePrice_1);
 					return;
-				} else if (cmbWholesaleUnit_2.SelectedIndex != -1 && int.Parse(this.txtWholesaleQuantity_2.Text) <= 0) {
+				} else if (cmbWholesaleUnit_2.SelectedIndex != -1 && float.Parse(this.txtWholesaleQuantity_2.Text) <= 0) {
 					MessageBox.Show("عفواً ... يُرجى ادخال الكميه اكبر من الصفر.", "قيمة غير منطقيه", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
 					clsFunctions.SetControlFocus(this.txtWholesaleQuantity_2);
 					return;
-				} else if (cmbWholesaleUnit_2.SelectedIndex != -1 && int.Parse(this.txtWholesalePrice_2.Text) <= 0) {
+				} else if (cmbWholesaleUnit_2.SelectedIndex != -1 && float.Parse(this.txtWholesalePrice_2.Text) <= 0) {
 					MessageBox.Show("عفواً ... يُرجى ادخال السعر اكبر من الصفر.", "قيمة غير منطقيه", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
 					clsFunctions.SetControlFocus(this.txtWholesalePrice_2);
 					return;
-				} else if (cmbWholesaleUnit_1.SelectedIndex != -1 && int.Parse(this.txtWholesaleQuantity_1.Text) < int.Parse(this.txtRetailQuantity.Text)) {
+				} else if (cmbWholesaleUnit_1.SelectedIndex != -1 && float.Parse(this.txtWholesaleQuantity_1.Text) < float.Parse(this.txtRetailQuantity.Text)) {
 					MessageBox.Show("عفواً ... يُرجى ان يكون الكميه المعادلة لوحده الجمله 1 اكبر من او يساوى الكميه لوحدة التجزئه.", "قيمة غير منطقيه", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
 					clsFunctions.SetControlFocus(this.txtWholesaleQuantity_1);
 					return;
-				} else if (cmbWholesaleUnit_2.SelectedIndex != -1 && int.Parse(this.txtWholesaleQuantity_2.Text) < int.Parse(this.txtWholesaleQuantity_1.Text)) {
+				} else if (cmbWholesaleUnit_2.SelectedIndex != -1 && float.Parse(this.txtWholesaleQuantity_2.Text) < float.Parse(this.txtWholesaleQuantity_1.Text)) {
 					MessageBox.Show("عفواً ... يُرجى ان يكون الكميه المعادلة لوحده الجمله 2 اكبر من او يساوى الكميه لوحدة الجمله 1.", "قيمة غير منطقيه", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
 					clsFunctions.SetControlFocus(this.txtWholesaleQuantity_2);
 					return;
@@ -414,35 +414,35 @@ namespace IxnoLio
 					MessageBox.Show("Sorry, you have to write retail Unit.", "Null value", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
 					clsFunctions.SetControlFocus(this.cmbRetailUnit);
 					return;
-				} else if (int.Parse(this.txtRetailQuantity.Text) <= 0) {
+				} else if (float.Parse(this.txtRetailQuantity.Text) <= 0) {
 					MessageBox.Show("Sorry Quantity Must be Greater Than Zero", "illogical Value", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
 					clsFunctions.SetControlFocus(this.txtRetailQuantity);
 					return;
-				} else if (int.Parse(this.txtRetailPrice.Text) <= 0) {
+				} else if (float.Parse(this.txtRetailPrice.Text) <= 0) {
 					MessageBox.Show("Sorry Price Must be Greater Than Zero", "illogical Value", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
 					clsFunctions.SetControlFocus(this.txtRetailPrice);
 					return;
-				} else if (cmbWholesaleUnit_1.SelectedIndex != -1 && int.Parse(this.txtWholesaleQuantity_1.Text) <= 0) {
+				} else if (cmbWholesaleUnit_1.SelectedIndex != -1 && float.Parse(this.txtWholesaleQuantity_1.Text) <= 0) {
 					MessageBox.Show("Sorry Quantity Must be Greater Than Zero", "illogical Value", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
 					clsFunctions.SetControlFocus(this.txtWholesaleQuantity_1);
 					return;
-				} else if (cmbWholesaleUnit_1.SelectedIndex != -1 && int.Parse(this.txtWholesalePrice_1.Text) <= 0) {
+				} else if (cmbWholesaleUnit_1.SelectedIndex != -1 && float.Parse(this.txtWholesalePrice_1.Text) <= 0) {
 					MessageBox.Show("Sorry Price Must be Greater Than Zero", "illogical Value", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
 					clsFunctions.SetControlFocus(this.txtWholesalePrice_1);
 					return;
-				} else if (cmbWholesaleUnit_2.SelectedIndex != -1 && int.Parse(this.txtWholesaleQuantity_2.Text) <= 0) {
+				} else if (cmbWholesaleUnit_2.SelectedIndex != -1 && float.Parse(this.txtWholesaleQuantity_2.Text) <= 0) {
 					MessageBox.Show("Sorry Quantity Must be Greater Than Zero", "illogical Value", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
 					clsFunctions.SetControlFocus(this.txtWholesaleQuantity_2);
 					return;
-				} else if (cmbWholesaleUnit_2.SelectedIndex != -1 && int.Parse(this.txtWholesalePrice_2.Text) <= 0) {
+				} else if (cmbWholesaleUnit_2.SelectedIndex != -1 && float.Parse(this.txtWholesalePrice_2.Text) <= 0) {
 					MessageBox.Show("Sorry Price Must be Greater Than Zero", "illogical Value", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
 					clsFunctions.SetControlFocus(this.txtWholesalePrice_2);
 					return;
-				} else if (cmbWholesaleUnit_1.SelectedIndex != -1 && int.Parse(this.txtWholesaleQuantity_1.Text) < int.Parse(this.txtRetailQuantity.Text)) {
+				} else if (cmbWholesaleUnit_1.SelectedIndex != -1 && float.Parse(this.txtWholesaleQuantity_1.Text) < float.Parse(this.txtRetailQuantity.Text)) {
 					MessageBox.Show("Sorry Quantity for Wholesale 1 greater than or equal Quantity Of Reatil Unit ", "illogical Value", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
 					clsFunctions.SetControlFocus(this.txtWholesaleQuantity_1);
 					return;
-				} else if (cmbWholesaleUnit_2.SelectedIndex != -1 && int.Parse(this.txtWholesaleQuantity_2.Text) < int.Parse(this.txtWholesaleQuantity_1.Text)) {
+				} else if (cmbWholesaleUnit_2.SelectedIndex != -1 && float.Parse(this.txtWholesaleQuantity_2.Text) < float.Parse(this.txtWholesaleQuantity_1.Text)) {
 					MessageBox.Show("Sorry Quantity for Wholesale 2 greater than or equal Quantity Of Wholesale 1 ", "illogical Value", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
 					clsFunctions.SetControlFocus(this.txtWholesaleQuantity_2);
 					return;
@@ -663,10 +663,10 @@ namespace IxnoLio
 				btnOkay.PerformClick();
 			} else if (e.KeyCode == Keys.F1) {
 				frmSearch SearchForm = new frmSearch(txtSerial);
-				SearchForm.TableName = "Inventory.vw_ItemsSubGroups";
-				SearchForm.SearchField = ((clsMain.SystemLanguage == clsMain.Langs.Arabic) ? "SubGroupArabicName" : "SubGroupEnglishName");
-				SearchForm.ReturnField = "SubGroupID";
-				SearchForm.Text = "بحث المجموعات الفرعيه";
+				SearchForm.TableName = TableName;
+				SearchForm.SearchField = ((clsMain.SystemLanguage == clsMain.Langs.Arabic) ? "MaterialArabicName" : "MaterialEnglishName");
+				SearchForm.ReturnField = PKName;
+				SearchForm.Text = "بحث المواد الخام";
 				SearchForm.ShowDialog();
 			}
 
