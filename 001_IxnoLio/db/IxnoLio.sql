@@ -1898,6 +1898,11 @@ INSERT INTO Accounts.ReportsDictionary (ReportId, ReportArabicName, ReportEnglis
 INSERT INTO Accounts.ReportsDictionary (ReportId, ReportArabicName, ReportEnglishName) VALUES (20, N'تقرير جرد المخازن', N'Stock Count Report')
 GO
 
+-- The statement the report designer (frmReportGenerator) lays out and the income statement
+-- menu computes (clsReportGenerator.LoadReport(1), report 9 with @ReportID = 1).
+INSERT INTO Accounts.ReportGenerator (ReportID, ArabicReportName, EnglishReportName) VALUES (1, N'قائمة الدخل', N'Income Statement')
+GO
+
 -- The ranges of each report, in the order the range form shows them and sends their parameters.
 -- Account ranges take AccountSerial values, Date ranges dd/MM/yyyy text, TransType the fixed type
 -- of the report (it has no To parameter).

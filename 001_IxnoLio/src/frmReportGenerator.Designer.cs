@@ -162,7 +162,7 @@ namespace IxnoLio
 			dataGridViewCellStyle2.WrapMode = System.Windows.Forms.DataGridViewTriState.True;
 			this.dgv.ColumnHeadersDefaultCellStyle = dataGridViewCellStyle2;
 			this.dgv.HandleEnterKey = false;
-			this.dgv.HandleEnterKeyForJournalForm = true;
+			this.dgv.HandleEnterKeyForJournalForm = false;
 			this.dgv.MultiSelect = false;
 			this.dgv.Name = "dgv";
 			this.dgv.NumberOfColumnsToMove = 0;

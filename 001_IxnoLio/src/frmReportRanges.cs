@@ -260,7 +260,6 @@ namespace IxnoLio
             this.PanelStore.Size = new Size(0x2bb, 0x1d);
             this.PanelStore.TabIndex = 5;
             this.PanelStore.Visible = false;
-            this.cmbTStore.Anchor = AnchorStyles.Top | AnchorStyles.Right;
             this.cmbTStore.AutoCompleteMode = AutoCompleteMode.SuggestAppend;
             this.cmbTStore.AutoCompleteSource = AutoCompleteSource.ListItems;
             this.cmbTStore.DropDownStyle = ComboBoxStyle.DropDownList;
@@ -269,7 +268,6 @@ namespace IxnoLio
             this.cmbTStore.Name = "cmbTStore";
             this.cmbTStore.Size = new Size(0x7a, 0x15);
             this.cmbTStore.TabIndex = 4;
-            this.cmbFStore.Anchor = AnchorStyles.Top | AnchorStyles.Right;
             this.cmbFStore.AutoCompleteMode = AutoCompleteMode.SuggestAppend;
             this.cmbFStore.AutoCompleteSource = AutoCompleteSource.ListItems;
             this.cmbFStore.DropDownStyle = ComboBoxStyle.DropDownList;
@@ -1385,7 +1383,7 @@ namespace IxnoLio
                     // TransType has no panel in ShowRanges. Its value is fixed by the report id,
                     // and ids without a case send an empty string. txtFromTransID_KeyDown and
                     // txtToTransID_KeyDown filter their searches with the same id-to-value table
-                    // for ids 11 to 17, so keep the tables in step.
+                    // for ids 11 to 19, so keep the tables in step.
                     case "TransType":
                         this.oViewer.RangeName = this.oRanges.FromParamName;
                         switch (this.sReportId)
@@ -1924,6 +1922,14 @@ namespace IxnoLio
                             search.FilterValue1 = "7";
                             break;
 
+                        case "18":
+                            search.FilterValue1 = "8";
+                            break;
+
+                        case "19":
+                            search.FilterValue1 = "9";
+                            break;
+
                         default:
                             search.FilterValue1 = "";
                             break;
@@ -1999,6 +2005,14 @@ namespace IxnoLio
 
                         case "17":
                             search.FilterValue1 = "7";
+                            break;
+
+                        case "18":
+                            search.FilterValue1 = "8";
+                            break;
+
+                        case "19":
+                            search.FilterValue1 = "9";
                             break;
 
                         default:
