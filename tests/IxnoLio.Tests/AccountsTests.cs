@@ -16,11 +16,6 @@ namespace IxnoLio.Tests
     {
         public AccountsTests(Erp erp) { }
 
-        static T Get<T>(Control parent, string name) where T : Control
-        {
-            return (T)parent.Controls.Find(name, true)[0];
-        }
-
         /// <summary>Runs a ribbon button's handler, or any other private handler of a form.</summary>
         static void Handler(object form, string name, EventArgs args = null)
         {
@@ -97,10 +92,10 @@ namespace IxnoLio.Tests
         static UltraGridView NewJournalVoucher(frmGeneralJournal journal, out int id)
         {
             id = Erp.NextId("Accounts.Journal", "EntryID");
-            Get<Control>(journal, "txtSerial").Text = id.ToString();
-            Get<Button>(journal, "btnOkay").PerformClick();
+            Gui.Get<Control>(journal, "txtSerial").Text = id.ToString();
+            Gui.Get<Button>(journal, "btnOkay").PerformClick();
             Gui.Pump();
-            return Get<UltraGridView>(journal, "dgv");
+            return Gui.Get<UltraGridView>(journal, "dgv");
         }
 
         /// <summary>Types a line as the user does: the account code, leaving the cell, then the amounts; the row is left last.</summary>
@@ -140,25 +135,25 @@ namespace IxnoLio.Tests
                     main.Show();
                     using (WhenShown<frmAccountsPeriods>(periods =>
                     {
-                        Get<Control>(periods, "txtSerial").Text = id.ToString();
-                        Get<Button>(periods, "btnOkay").PerformClick();
-                        Get<DateTimePicker>(periods, "dtpStartsIn").Value = new DateTime(2040, 1, 1);
-                        Get<DateTimePicker>(periods, "dtpEndsIn").Value = new DateTime(2040, 12, 31);
-                        Get<CheckBox>(periods, "chkIsActive").Checked = true;
-                        Get<Button>(periods, "btnSave").PerformClick();
-                        var grid = Get<DataGridView>(periods, "dgv");
+                        Gui.Get<Control>(periods, "txtSerial").Text = id.ToString();
+                        Gui.Get<Button>(periods, "btnOkay").PerformClick();
+                        Gui.Get<DateTimePicker>(periods, "dtpStartsIn").Value = new DateTime(2040, 1, 1);
+                        Gui.Get<DateTimePicker>(periods, "dtpEndsIn").Value = new DateTime(2040, 12, 31);
+                        Gui.Get<CheckBox>(periods, "chkIsActive").Checked = true;
+                        Gui.Get<Button>(periods, "btnSave").PerformClick();
+                        var grid = Gui.Get<DataGridView>(periods, "dgv");
                         grid.CurrentCell = Row(grid, id).Cells[0];
-                        Get<Button>(periods, "btnSetActive").PerformClick();
+                        Gui.Get<Button>(periods, "btnSetActive").PerformClick();
                         active.Add(clsMain.AccountingPeriod);
                         active.Add(Convert.ToInt32(Erp.Scalar("SELECT ActivePeriod FROM Accounts.Settings")));
                         // The seeded period is made the current one again, as the other tests expect it.
                         grid.CurrentCell = Row(grid, 1).Cells[0];
-                        Get<Button>(periods, "btnSetActive").PerformClick();
-                        Get<Button>(periods, "btnExit").PerformClick();
+                        Gui.Get<Button>(periods, "btnSetActive").PerformClick();
+                        Gui.Get<Button>(periods, "btnExit").PerformClick();
                     }))
                         Handler(main, "btnPeriods_Click");
                     Assert.Null(MDI_MainForm.periods);
-                    using (WhenShown<frmAccountsPeriods>(periods => Get<Button>(periods, "btnExit").PerformClick()))
+                    using (WhenShown<frmAccountsPeriods>(periods => Gui.Get<Button>(periods, "btnExit").PerformClick()))
                         Handler(main, "btnPeriods_Click");
                     Assert.Null(MDI_MainForm.periods);
                     main.Close();
@@ -182,40 +177,40 @@ namespace IxnoLio.Tests
                     Func<string, int> open = name =>
                     {
                         int serial = Erp.NextId("Accounts.AccountsTree", "AccountSerial");
-                        Get<Control>(form, "txtSerial").Text = serial.ToString();
-                        Get<Button>(form, "btnOkay").PerformClick();
-                        Get<Control>(form, "txtArabicName").Text = name;
-                        Get<ComboBox>(form, "cmbNature").SelectedIndex = 0;
-                        Get<ComboBox>(form, "cmbFinalAccount").SelectedIndex = 0;
+                        Gui.Get<Control>(form, "txtSerial").Text = serial.ToString();
+                        Gui.Get<Button>(form, "btnOkay").PerformClick();
+                        Gui.Get<Control>(form, "txtArabicName").Text = name;
+                        Gui.Get<ComboBox>(form, "cmbNature").SelectedIndex = 0;
+                        Gui.Get<ComboBox>(form, "cmbFinalAccount").SelectedIndex = 0;
                         return serial;
                     };
                     string rootCode = (Convert.ToInt32(Erp.Scalar("SELECT COUNT(*) FROM Accounts.AccountsTree WHERE ParentID IS NULL")) + 1).ToString();
                     int root = open("أصول الاختبار");
-                    Assert.Equal(rootCode, Get<Control>(form, "txtCode").Text);
-                    Assert.Equal("1", Get<Control>(form, "txtLevel").Text);
-                    Get<Button>(form, "btnSave").PerformClick();
+                    Assert.Equal(rootCode, Gui.Get<Control>(form, "txtCode").Text);
+                    Assert.Equal("1", Gui.Get<Control>(form, "txtLevel").Text);
+                    Gui.Get<Button>(form, "btnSave").PerformClick();
 
                     // A child picked in the parents' list.
                     int child = open("نقدية الاختبار");
-                    var parents = Get<ComboBox>(form, "cmbParentAccount");
+                    var parents = Gui.Get<ComboBox>(form, "cmbParentAccount");
                     parents.SelectedValue = root;
                     Gui.Raise(parents, "OnSelectionChangeCommitted", EventArgs.Empty);
-                    Get<Button>(form, "btnSave").PerformClick();
+                    Gui.Get<Button>(form, "btnSave").PerformClick();
 
                     // A second child by double-clicking the root's node in the tree.
                     int second = open("بنك الاختبار");
-                    var tree = Get<TreeView>(form, "tree");
+                    var tree = Gui.Get<TreeView>(form, "tree");
                     tree.SelectedNode = tree.Nodes.Cast<TreeNode>().Single(n => n.Tag.ToString() == root.ToString());
                     Gui.Raise(tree, "OnDoubleClick", EventArgs.Empty);
-                    Assert.Equal("2", Get<Control>(form, "txtCode").Text);
-                    Get<Button>(form, "btnSave").PerformClick();
+                    Assert.Equal("2", Gui.Get<Control>(form, "txtCode").Text);
+                    Gui.Get<Button>(form, "btnSave").PerformClick();
 
                     // Opened again from the tree, the child shows its parent and its own part of the code.
                     tree.SelectedNode = tree.Nodes.Cast<TreeNode>().Single(n => n.Tag.ToString() == root.ToString()).Nodes.Cast<TreeNode>().Single(n => n.Tag.ToString() == second.ToString());
                     Gui.Raise(tree, "OnDoubleClick", EventArgs.Empty);
                     Assert.Equal(root, parents.SelectedValue);
-                    Assert.Equal("2", Get<Control>(form, "txtCode").Text);
-                    Get<Button>(form, "btnDelete").PerformClick();
+                    Assert.Equal("2", Gui.Get<Control>(form, "txtCode").Text);
+                    Gui.Get<Button>(form, "btnDelete").PerformClick();
 
                     Assert.Equal(DBNull.Value, Erp.Scalar("SELECT ParentID FROM Accounts.AccountsTree WHERE AccountSerial = @p0", root));
                     Assert.Equal(rootCode, Code(root));
@@ -236,7 +231,7 @@ namespace IxnoLio.Tests
             var texts = new List<string>();
             Gui.Run(() => WithChild<frmAccountsTree>("btnAccountsTree_Click", (main, form) =>
             {
-                var tree = Get<TreeView>(form, "tree");
+                var tree = Gui.Get<TreeView>(form, "tree");
                 TreeNode target = tree.Nodes.Cast<TreeNode>().Single(n => n.Tag.ToString() == to.ToString());
                 TreeNode dragged = tree.Nodes.Cast<TreeNode>().Single(n => n.Tag.ToString() == from.ToString()).Nodes[0];
                 var at = tree.PointToScreen(new System.Drawing.Point(target.Bounds.X + 2, target.Bounds.Y + 2));
@@ -260,14 +255,14 @@ namespace IxnoLio.Tests
                 using (Gui.AnswerMessages(texts, DialogResult.Yes))
                 {
                     var dgv = NewJournalVoucher(journal, out id);
-                    Get<Control>(journal, "txtDescription").Text = "قيد كسور";
+                    Gui.Get<Control>(journal, "txtDescription").Text = "قيد كسور";
                     TypeLine(dgv, 0, Code(cash), "150.25", "0");
                     TypeLine(dgv, 1, Code(bank), "0", "150.25");
                     LeaveRows(dgv);
                     Assert.Equal("صندوق القيود", dgv[1, 0].Value);
-                    Assert.Equal("150.25", Get<Control>(journal, "txtDebit").Text);
-                    Assert.Equal("150.25", Get<Control>(journal, "txtCredit").Text);
-                    Get<Button>(journal, "btnSave").PerformClick();
+                    Assert.Equal("150.25", Gui.Get<Control>(journal, "txtDebit").Text);
+                    Assert.Equal("150.25", Gui.Get<Control>(journal, "txtCredit").Text);
+                    Gui.Get<Button>(journal, "btnSave").PerformClick();
                 }
             }));
             Assert.Empty(texts);
@@ -289,22 +284,22 @@ namespace IxnoLio.Tests
                     TypeLine(dgv, 0, Code(cash), "100", "0");
                     TypeLine(dgv, 1, Code(bank), "0", "90.5");
                     LeaveRows(dgv);
-                    var save = Get<Button>(journal, "btnSave");
+                    var save = Gui.Get<Button>(journal, "btnSave");
                     save.PerformClick();
 
                     dgv[3, 1].Value = "100";
                     LeaveRows(dgv);
-                    Get<DateTimePicker>(journal, "dtpDate").Value = clsMain.PeriodEndDate.AddDays(1);
+                    Gui.Get<DateTimePicker>(journal, "dtpDate").Value = clsMain.PeriodEndDate.AddDays(1);
                     save.PerformClick();
 
-                    Get<DateTimePicker>(journal, "dtpDate").Value = clsMain.PeriodStartDate;
+                    Gui.Get<DateTimePicker>(journal, "dtpDate").Value = clsMain.PeriodStartDate;
                     clsMain.IsClosedPeriod = true;
                     try { save.PerformClick(); }
                     finally { clsMain.IsClosedPeriod = false; }
                     clsMain.IsActivePeriod = false;
                     try { save.PerformClick(); }
                     finally { clsMain.IsActivePeriod = true; }
-                    Get<Button>(journal, "btnClear").PerformClick();
+                    Gui.Get<Button>(journal, "btnClear").PerformClick();
                 }
             }));
             Assert.Equal(4, texts.Count);
@@ -334,20 +329,20 @@ namespace IxnoLio.Tests
                     TypeLine(dgv, 0, Code(leaf), "75.5", "0");
                     TypeLine(dgv, 1, Code(other), "0", "75.5");
                     LeaveRows(dgv);
-                    Get<Button>(journal, "btnReverse").PerformClick();
+                    Gui.Get<Button>(journal, "btnReverse").PerformClick();
                     Assert.Equal(new object[] { "0", "75.5", "75.5", "0" }, new[] { dgv[2, 0].Value, dgv[3, 0].Value, dgv[2, 1].Value, dgv[3, 1].Value });
 
                     // Insert-above checks the current line first: its account, its one side and the account's balance.
                     dgv.CurrentCell = dgv[4, 1];
                     dgv.Rows[1].Selected = true;
-                    Get<Button>(journal, "btnAddAbove").PerformClick();
+                    Gui.Get<Button>(journal, "btnAddAbove").PerformClick();
                     Assert.Equal(3, dgv.Rows.Count);
                     Assert.Equal(Code(other), dgv[0, 2].Value);
 
-                    Get<Button>(journal, "btnDeleteAllLines").PerformClick();
+                    Gui.Get<Button>(journal, "btnDeleteAllLines").PerformClick();
                     Assert.Equal(0, dgv.Rows.Count);
-                    Assert.Equal("0", Get<Control>(journal, "txtDebit").Text);
-                    Get<Button>(journal, "btnClear").PerformClick();
+                    Assert.Equal("0", Gui.Get<Control>(journal, "txtDebit").Text);
+                    Gui.Get<Button>(journal, "btnClear").PerformClick();
                 }
             }));
             Assert.Equal(2, texts.Count);
@@ -366,45 +361,45 @@ namespace IxnoLio.Tests
                 {
                     WithChild<frmUnPostedVouchers>("btnUnPosted_Click", (main, list) =>
                     {
-                        Row(Get<DataGridView>(list, "dgv"), id).Cells[5].Value = true;
-                        Get<Button>(list, "btnSave").PerformClick();
+                        Row(Gui.Get<DataGridView>(list, "dgv"), id).Cells[5].Value = true;
+                        Gui.Get<Button>(list, "btnSave").PerformClick();
                     });
                     Assert.Equal(true, Journal(id, "Poested"));
 
                     WithChild<frmPostedVouchers>("btnPosted_Click", (main, list) =>
                     {
-                        Row(Get<DataGridView>(list, "dgv"), id).Cells[5].Value = true;
-                        Get<Button>(list, "btnSave").PerformClick();
+                        Row(Gui.Get<DataGridView>(list, "dgv"), id).Cells[5].Value = true;
+                        Gui.Get<Button>(list, "btnSave").PerformClick();
                     });
                     Assert.Equal(false, Journal(id, "Poested"));
                     Assert.Equal(DBNull.Value, Journal(id, "PostedIn"));
 
                     WithChild<frmGeneralJournal>("btnJournalEntries_Click", (main, journal) =>
                     {
-                        Get<Control>(journal, "txtSerial").Text = id.ToString();
-                        Get<Button>(journal, "btnOkay").PerformClick();
-                        Assert.Equal(2, Get<UltraGridView>(journal, "dgv").Rows.Count);
-                        Get<Button>(journal, "btnDelete").PerformClick();
+                        Gui.Get<Control>(journal, "txtSerial").Text = id.ToString();
+                        Gui.Get<Button>(journal, "btnOkay").PerformClick();
+                        Assert.Equal(2, Gui.Get<UltraGridView>(journal, "dgv").Rows.Count);
+                        Gui.Get<Button>(journal, "btnDelete").PerformClick();
                     });
                     Assert.Equal(true, Journal(id, "IsDeleted"));
 
                     WithChild<frmDeletedVouchers>("btnDeleted_Click", (main, list) =>
                     {
-                        var dgv = Get<DataGridView>(list, "dgv");
+                        var dgv = Gui.Get<DataGridView>(list, "dgv");
                         Row(dgv, id).Cells[5].Value = true;
-                        Get<Button>(list, "btnSave").PerformClick();
+                        Gui.Get<Button>(list, "btnSave").PerformClick();
                         Assert.Equal(false, Journal(id, "IsDeleted"));
 
                         // Deleted again from the unposted list, then purged: only the selected voucher goes.
                         WithChild<frmUnPostedVouchers>("btnUnPosted_Click", (main2, unposted) =>
                         {
-                            var grid = Get<DataGridView>(unposted, "dgv");
+                            var grid = Gui.Get<DataGridView>(unposted, "dgv");
                             grid.ClearSelection();
                             Row(grid, id).Selected = true;
                             Gui.Raise(grid, "OnKeyDown", new KeyEventArgs(Keys.Delete));
                         });
                         Assert.Equal(true, Journal(id, "IsDeleted"));
-                        Get<Button>(list, "btnRefresh").PerformClick();
+                        Gui.Get<Button>(list, "btnRefresh").PerformClick();
                         dgv.ClearSelection();
                         Row(dgv, id).Selected = true;
                         Gui.Raise(dgv, "OnKeyDown", new KeyEventArgs(Keys.Delete));
@@ -426,13 +421,13 @@ namespace IxnoLio.Tests
             var lines = new List<string>();
             Gui.Run(() => WithChild<frmUnPostedVouchers>("btnUnPosted_Click", (main, list) =>
             {
-                var dgv = Get<DataGridView>(list, "dgv");
+                var dgv = Gui.Get<DataGridView>(list, "dgv");
                 dgv.CurrentCell = Row(dgv, id).Cells[0];
                 using (WhenShown<frmVoucherPreview>(preview =>
                 {
-                    foreach (DataGridViewRow row in Get<DataGridView>(preview, "dgv").Rows)
+                    foreach (DataGridViewRow row in Gui.Get<DataGridView>(preview, "dgv").Rows)
                         lines.Add(string.Join("|", row.Cells[0].Value, row.Cells[1].Value, row.Cells[2].Value, row.Cells[3].Value));
-                    lines.Add(Get<Control>(preview, "txtDebit").Text + "|" + Get<Control>(preview, "txtCredit").Text);
+                    lines.Add(Gui.Get<Control>(preview, "txtDebit").Text + "|" + Gui.Get<Control>(preview, "txtCredit").Text);
                     preview.Close();
                 }))
                     Gui.Raise(dgv, "OnDoubleClick", EventArgs.Empty);

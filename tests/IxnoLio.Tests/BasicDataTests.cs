@@ -13,60 +13,18 @@ namespace IxnoLio.Tests
     {
         public BasicDataTests(Erp erp) { }
 
-        /// <summary>Runs a ribbon button's handler as a click does and returns the MDI child on top.</summary>
-        static Form Open(MDI_MainForm main, string handler)
-        {
-            typeof(MDI_MainForm).GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(main, new object[] { main, EventArgs.Empty });
-            Gui.Pump();
-            return main.MdiChildren.Single();
-        }
-
-        static T Get<T>(Form form, string name) where T : Control
-        {
-            return (T)form.Controls.Find(name, true)[0];
-        }
-
         /// <summary>A key pressed on the screen: the form sees it first (KeyPreview), the ID box handles Enter and F1.</summary>
         static void Key(Form form, Keys key, string control = null)
         {
-            Gui.Raise(control == null ? form : Get<Control>(form, control), "OnKeyDown", new KeyEventArgs(key));
+            Gui.Raise(control == null ? form : Gui.Get<Control>(form, control), "OnKeyDown", new KeyEventArgs(key));
             Gui.Pump(100);
         }
 
         /// <summary>Opens record <paramref name="id"/> from the ID box with Enter.</summary>
         static void OpenRecord(Form form, object id)
         {
-            Get<Control>(form, "txtSerial").Text = id.ToString();
+            Gui.Get<Control>(form, "txtSerial").Text = id.ToString();
             Key(form, Keys.Return, "txtSerial");
-        }
-
-        /// <summary>Runs <paramref name="body"/> with the main window shown, answering every message box with Yes; closes all windows at the end.</summary>
-        static List<string> WithMain(Action<MDI_MainForm> body)
-        {
-            var texts = new List<string>();
-            using (var main = new MDI_MainForm())
-            {
-                main.Show();
-                Gui.Pump();
-                using (Gui.AnswerMessages(texts, DialogResult.Yes))
-                {
-                    try { body(main); }
-                    finally
-                    {
-                        foreach (Form child in main.MdiChildren) child.Close();
-                        Gui.Pump();
-                    }
-                }
-            }
-            return texts;
-        }
-
-        static int NewRow(string table, string key, string columns, params object[] values)
-        {
-            int id = Erp.NextId(table, key);
-            var all = new object[] { id }.Concat(values).ToArray();
-            Erp.Scalar("INSERT INTO " + table + " (" + key + ", " + columns + ") VALUES (" + string.Join(", ", Enumerable.Range(0, all.Length).Select(i => "@p" + i)) + ")", all);
-            return id;
         }
 
         [Theory]
@@ -82,41 +40,41 @@ namespace IxnoLio.Tests
         {
             Gui.Run(() =>
             {
-                int parent = parentCombo == "cmbGroup" ? NewRow("Inventory.ItemsGroups", "GroupID", "GroupArabicName", "مجموعة البيانات")
-                    : parentCombo != null ? NewRow("Branches.Branches", "BranchID", "BranchArabicName", "فرع البيانات") : 0;
+                int parent = parentCombo == "cmbGroup" ? Erp.NewRow("Inventory.ItemsGroups", "GroupID", "GroupArabicName", "مجموعة البيانات")
+                    : parentCombo != null ? Erp.NewRow("Branches.Branches", "BranchID", "BranchArabicName", "فرع البيانات") : 0;
                 int id = 0;
-                var texts = WithMain(main =>
+                var texts = Gui.WithMain(DialogResult.Yes, main =>
                 {
-                    var form = Open(main, handler);
-                    Assert.False(Get<Button>(form, "btnSave").Enabled);
-                    var serial = Get<Control>(form, "txtSerial");
+                    var form = Gui.Open<Form>(main, handler);
+                    Assert.False(Gui.Get<Button>(form, "btnSave").Enabled);
+                    var serial = Gui.Get<Control>(form, "txtSerial");
                     Gui.Raise(serial, "OnEnter", EventArgs.Empty);
                     id = Erp.NextId(table, key);
                     Assert.Equal(id.ToString(), serial.Text);
                     Key(form, Keys.Return, "txtSerial");
-                    Assert.True(Get<Button>(form, "btnSave").Enabled);
+                    Assert.True(Gui.Get<Button>(form, "btnSave").Enabled);
                     Assert.Equal(clsMain.StationName, Erp.Scalar("SELECT StationName FROM dbo.NetworkProtector WHERE FormName = @p0 AND FormValue = @p1", form.Name, id.ToString()));
 
-                    Get<Control>(form, "txtArabicName").Text = "سجل " + id;
-                    if (parentCombo != null) Get<ComboBox>(form, parentCombo).SelectedValue = parent;
+                    Gui.Get<Control>(form, "txtArabicName").Text = "سجل " + id;
+                    if (parentCombo != null) Gui.Get<ComboBox>(form, parentCombo).SelectedValue = parent;
                     Key(form, Keys.F2);
-                    Assert.False(Get<Button>(form, "btnSave").Enabled);
+                    Assert.False(Gui.Get<Button>(form, "btnSave").Enabled);
                     Assert.Equal("سجل " + id, Erp.Scalar("SELECT " + nameColumn + " FROM " + table + " WHERE " + key + " = @p0", id));
 
-                    var grid = Get<DataGridView>(form, "dgv");
+                    var grid = Gui.Get<DataGridView>(form, "dgv");
                     grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().Single(r => r.Cells[0].Value.Equals(id)).Cells[0];
                     Gui.Raise(grid, "OnDoubleClick", EventArgs.Empty);
                     Gui.Pump(100);
-                    Assert.Equal("سجل " + id, Get<Control>(form, "txtArabicName").Text);
-                    if (parentCombo != null) Assert.Equal(parent, Get<ComboBox>(form, parentCombo).SelectedValue);
-                    Get<Control>(form, "txtEnglishName").Text = "Record " + id;
+                    Assert.Equal("سجل " + id, Gui.Get<Control>(form, "txtArabicName").Text);
+                    if (parentCombo != null) Assert.Equal(parent, Gui.Get<ComboBox>(form, parentCombo).SelectedValue);
+                    Gui.Get<Control>(form, "txtEnglishName").Text = "Record " + id;
                     Key(form, Keys.F2);
                     Assert.Equal("Record " + id, Erp.Scalar("SELECT " + nameColumn.Replace("Arabic", "English") + " FROM " + table + " WHERE " + key + " = @p0", id));
 
-                    Assert.Same(form, Open(main, handler));
+                    Assert.Same(form, Gui.Open<Form>(main, handler));
                     Key(form, Keys.Escape);
                     Assert.Empty(main.MdiChildren);
-                    Assert.NotSame(form, Open(main, handler));
+                    Assert.NotSame(form, Gui.Open<Form>(main, handler));
                 });
                 Assert.Single(texts);
                 Assert.Contains("قيد العرض بالفعل", texts[0]);
@@ -128,17 +86,17 @@ namespace IxnoLio.Tests
         {
             Gui.Run(() =>
             {
-                int branch = NewRow("Branches.Branches", "BranchID", "BranchArabicName", "فرع له مخزن");
-                NewRow("Inventory.Stores", "StoreID", "StoreArabicName, BranchID", "مخزن الفرع", branch);
-                int unit = NewRow("Inventory.Units", "UnitID", "UnitArabicName", "وحدة صنف");
-                int item = NewRow("Inventory.Items", "ItemID", "ItemArabicName, IsItem", "صنف الوحدة", true);
+                int branch = Erp.NewRow("Branches.Branches", "BranchID", "BranchArabicName", "فرع له مخزن");
+                Erp.NewRow("Inventory.Stores", "StoreID", "StoreArabicName, BranchID", "مخزن الفرع", branch);
+                int unit = Erp.NewRow("Inventory.Units", "UnitID", "UnitArabicName", "وحدة صنف");
+                int item = Erp.NewRow("Inventory.Items", "ItemID", "ItemArabicName, IsItem", "صنف الوحدة", true);
                 Erp.Scalar("INSERT INTO Inventory.ItemsUnit (ItemID, UnitID, EquivalentQuantity, UnitPrice, SortID) VALUES (@p0, @p1, 1, 5, 1)", item, unit);
-                int colour = NewRow("Inventory.ItemsColors", "ColorID", "ColorArabicName", "لون يحذف");
-                var texts = WithMain(main =>
+                int colour = Erp.NewRow("Inventory.ItemsColors", "ColorID", "ColorArabicName", "لون يحذف");
+                var texts = Gui.WithMain(DialogResult.Yes, main =>
                 {
                     foreach (var record in new[] { Tuple.Create("btnBranches_Click", branch), Tuple.Create("btnUnits_Click", unit), Tuple.Create("btnColors_Click", colour) })
                     {
-                        var form = Open(main, record.Item1);
+                        var form = Gui.Open<Form>(main, record.Item1);
                         OpenRecord(form, record.Item2);
                         Key(form, Keys.F6);
                         form.Close();
@@ -162,15 +120,15 @@ namespace IxnoLio.Tests
                 int branch = Erp.NextId("Branches.Branches", "BranchID");
                 int store = Erp.NextId("Inventory.Stores", "StoreID");
                 int subGroup = Erp.NextId("Inventory.ItemsSubGroups", "SubGroupID");
-                var texts = WithMain(main =>
+                var texts = Gui.WithMain(DialogResult.Yes, main =>
                 {
                     foreach (var record in new[] { Tuple.Create("btnBranches_Click", branch, ""), Tuple.Create("btnStores_Click", store, "مخزن بلا فرع"), Tuple.Create("btnSubGroubs_Click", subGroup, "فرعية بلا مجموعة") })
                     {
-                        var form = Open(main, record.Item1);
+                        var form = Gui.Open<Form>(main, record.Item1);
                         OpenRecord(form, record.Item2);
-                        Get<Control>(form, "txtArabicName").Text = record.Item3;
+                        Gui.Get<Control>(form, "txtArabicName").Text = record.Item3;
                         Key(form, Keys.F2);
-                        Assert.True(Get<Button>(form, "btnSave").Enabled);
+                        Assert.True(Gui.Get<Button>(form, "btnSave").Enabled);
                         Key(form, Keys.Escape);
                         Key(form, Keys.Escape);
                     }
@@ -187,14 +145,14 @@ namespace IxnoLio.Tests
         {
             Gui.Run(() =>
             {
-                int bank = NewRow("Financial.Banks", "BankID", "BankArabicName", "بنك محجوز");
+                int bank = Erp.NewRow("Financial.Banks", "BankID", "BankArabicName", "بنك محجوز");
                 Erp.Scalar("INSERT INTO dbo.NetworkProtector (FormName, FormValue, SystemName, StationName) VALUES (N'frmBanks', @p0, @p1, N'BANK-PC')", bank.ToString(), clsMain.SystemName);
-                var texts = WithMain(main =>
+                var texts = Gui.WithMain(DialogResult.Yes, main =>
                 {
-                    var form = Open(main, "btnBanks_Click");
+                    var form = Gui.Open<Form>(main, "btnBanks_Click");
                     OpenRecord(form, bank);
-                    Assert.False(Get<Button>(form, "btnSave").Enabled);
-                    Assert.Equal("", Get<Control>(form, "txtArabicName").Text);
+                    Assert.False(Gui.Get<Button>(form, "btnSave").Enabled);
+                    Assert.Equal("", Gui.Get<Control>(form, "txtArabicName").Text);
                 });
                 Assert.Single(texts);
                 Assert.Contains("BANK-PC", texts[0]);
@@ -207,11 +165,11 @@ namespace IxnoLio.Tests
         {
             Gui.Run(() =>
             {
-                int colour = NewRow("Inventory.ItemsColors", "ColorID", "ColorArabicName", "لون البحث الفيروزي");
+                int colour = Erp.NewRow("Inventory.ItemsColors", "ColorID", "ColorArabicName", "لون البحث الفيروزي");
                 string found = null;
-                WithMain(main =>
+                Gui.WithMain(DialogResult.Yes, main =>
                 {
-                    var form = Open(main, "btnColors_Click");
+                    var form = Gui.Open<Form>(main, "btnColors_Click");
                     using (var timer = new Timer { Interval = 200 })
                     {
                         timer.Tick += (s, e) =>
@@ -219,13 +177,13 @@ namespace IxnoLio.Tests
                             var search = Application.OpenForms.OfType<frmSearch>().FirstOrDefault(f => f.Visible);
                             if (search == null) return;
                             timer.Stop();
-                            Get<Control>(search, "txtSearch").Text = "الفيروزي";
-                            Get<Button>(search, "btnOkay").PerformClick();
+                            Gui.Get<Control>(search, "txtSearch").Text = "الفيروزي";
+                            Gui.Get<Button>(search, "btnOkay").PerformClick();
                         };
                         timer.Start();
                         Key(form, Keys.F1, "txtSerial");
                     }
-                    found = Get<Control>(form, "txtSerial").Text;
+                    found = Gui.Get<Control>(form, "txtSerial").Text;
                 });
                 Assert.Equal(colour.ToString(), found);
             });

@@ -1,6 +1,7 @@
 using System;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Reflection;
@@ -72,6 +73,15 @@ namespace IxnoLio.Tests
         public static int NextId(string table, string field)
         {
             return Convert.ToInt32(Scalar("SELECT ISNULL(MAX(" + field + "), 0) + 1 FROM " + table));
+        }
+
+        /// <summary>Puts in a row under the next free key and returns that key.</summary>
+        public static int NewRow(string table, string key, string columns, params object[] values)
+        {
+            int id = NextId(table, key);
+            var all = new object[] { id }.Concat(values).ToArray();
+            Scalar("INSERT INTO " + table + " (" + key + ", " + columns + ") VALUES (" + string.Join(", ", Enumerable.Range(0, all.Length).Select(i => "@p" + i)) + ")", all);
+            return id;
         }
 
         static string FindRoot()

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.Diagnostics;
+using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
@@ -65,6 +66,47 @@ namespace IxnoLio.Tests
                 timer.Start();
                 Application.Run(context);
             }
+        }
+
+        /// <summary>Runs a ribbon button's handler as a click does and returns the MDI child it shows.</summary>
+        public static T Open<T>(MDI_MainForm main, string handler) where T : Form
+        {
+            typeof(MDI_MainForm).GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(main, new object[] { main, EventArgs.Empty });
+            Pump();
+            return main.MdiChildren.OfType<T>().Single();
+        }
+
+        public static T Get<T>(Control parent, string name) where T : Control
+        {
+            return (T)parent.Controls.Find(name, true)[0];
+        }
+
+        /// <summary>
+        /// Runs <paramref name="body"/> with the main window shown, answering every message box with <paramref name="answer"/>;
+        /// closes all windows at the end, confirming the close of a record still open.
+        /// </summary>
+        public static List<string> WithMain(DialogResult answer, Action<MDI_MainForm> body)
+        {
+            var texts = new List<string>();
+            using (var main = new MDI_MainForm())
+            {
+                main.Show();
+                Pump();
+                try
+                {
+                    using (AnswerMessages(texts, answer))
+                        body(main);
+                }
+                finally
+                {
+                    using (AnswerMessages(new List<string>(), DialogResult.Yes))
+                    {
+                        foreach (Form child in main.MdiChildren) child.Close();
+                        Pump();
+                    }
+                }
+            }
+            return texts;
         }
 
         /// <summary>Raises a control's protected On* method, as a key press or focus change would.</summary>

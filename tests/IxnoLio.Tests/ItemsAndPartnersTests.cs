@@ -14,48 +14,35 @@ namespace IxnoLio.Tests
     {
         public ItemsAndPartnersTests(Erp erp) { }
 
-        /// <summary>Opens a screen from its ribbon button handler, as a click does, and returns the MDI child it shows.</summary>
-        static T Open<T>(MDI_MainForm main, string handler) where T : Form
-        {
-            typeof(MDI_MainForm).GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(main, new object[] { main, EventArgs.Empty });
-            Gui.Pump();
-            return main.MdiChildren.OfType<T>().Single();
-        }
-
-        static T Get<T>(Form form, string name) where T : Control
-        {
-            return (T)form.Controls.Find(name, true)[0];
-        }
-
         static void Set(Form form, string name, string text)
         {
-            Get<Control>(form, name).Text = text;
+            Gui.Get<Control>(form, name).Text = text;
         }
 
         static void Click(Form form, string name)
         {
-            Get<Button>(form, name).PerformClick();
+            Gui.Get<Button>(form, name).PerformClick();
             Gui.Pump(100);
         }
 
         /// <summary>Chooses a list entry by value and commits it, as a user's pick does.</summary>
         static void Pick(Form form, string name, object value)
         {
-            var combo = Get<ComboBox>(form, name);
+            var combo = Gui.Get<ComboBox>(form, name);
             combo.SelectedValue = value;
             Gui.Raise(combo, "OnSelectionChangeCommitted", EventArgs.Empty);
         }
 
         static void PickIndex(Form form, string name, int index)
         {
-            var combo = Get<ComboBox>(form, name);
+            var combo = Gui.Get<ComboBox>(form, name);
             combo.SelectedIndex = index;
             Gui.Raise(combo, "OnSelectionChangeCommitted", EventArgs.Empty);
         }
 
         static void ShowTab(Form form, string page)
         {
-            Get<TabControl>(form, "tabMain").SelectedTab = Get<TabPage>(form, page);
+            Gui.Get<TabControl>(form, "tabMain").SelectedTab = Gui.Get<TabPage>(form, page);
             Gui.Pump(100);
         }
 
@@ -73,35 +60,7 @@ namespace IxnoLio.Tests
 
         static decimal Number(Form form, string name)
         {
-            return decimal.Parse(Get<Control>(form, name).Text, CultureInfo.InvariantCulture);
-        }
-
-        /// <summary>
-        /// Runs <paramref name="body"/> with the main window shown, answering every message box; closes all windows at the
-        /// end, confirming the close of a record still open.
-        /// </summary>
-        static List<string> WithMain(DialogResult answer, Action<MDI_MainForm> body)
-        {
-            var texts = new List<string>();
-            using (var main = new MDI_MainForm())
-            {
-                main.Show();
-                Gui.Pump();
-                try
-                {
-                    using (Gui.AnswerMessages(texts, answer))
-                        body(main);
-                }
-                finally
-                {
-                    using (Gui.AnswerMessages(new List<string>(), DialogResult.Yes))
-                    {
-                        foreach (Form child in main.MdiChildren) child.Close();
-                        Gui.Pump();
-                    }
-                }
-            }
-            return texts;
+            return decimal.Parse(Gui.Get<Control>(form, name).Text, CultureInfo.InvariantCulture);
         }
 
         /// <summary>F1 in the ID box: the search window is filtered by <paramref name="text"/> and its first row taken with OK (closed when it lists nothing).</summary>
@@ -116,40 +75,30 @@ namespace IxnoLio.Tests
                     if (found == null) return;
                     timer.Stop();
                     Set(found, "txtSearch", text);
-                    Get<Button>(found, "btnOkay").PerformClick();
+                    Gui.Get<Button>(found, "btnOkay").PerformClick();
                     if (found.Visible) found.Close();
                 };
                 timer.Start();
-                Gui.Raise(Get<Control>(form, "txtSerial"), "OnKeyDown", new KeyEventArgs(Keys.F1));
+                Gui.Raise(Gui.Get<Control>(form, "txtSerial"), "OnKeyDown", new KeyEventArgs(Keys.F1));
             }
             return found;
-        }
-
-        static int NewRow(string table, string key, string columns, params object[] values)
-        {
-            int id = Erp.NextId(table, key);
-            var all = new object[values.Length + 1];
-            all[0] = id;
-            Array.Copy(values, 0, all, 1, values.Length);
-            Erp.Scalar("INSERT INTO " + table + " (" + key + ", " + columns + ") VALUES (" + string.Join(", ", Enumerable.Range(0, all.Length).Select(i => "@p" + i)) + ")", all);
-            return id;
         }
 
         /// <summary>A group with a sub-group, and two units.</summary>
         static void NewCodes(out int group, out int subGroup, out int piece, out int box)
         {
-            group = NewRow("Inventory.ItemsGroups", "GroupID", "GroupArabicName", "مجموعة الأصناف");
-            subGroup = NewRow("Inventory.ItemsSubGroups", "SubGroupID", "SubGroupArabicName, GroupID", "فرعية الأصناف", group);
-            piece = NewRow("Inventory.Units", "UnitID", "UnitArabicName", "قطعة");
-            box = NewRow("Inventory.Units", "UnitID", "UnitArabicName", "علبة");
+            group = Erp.NewRow("Inventory.ItemsGroups", "GroupID", "GroupArabicName", "مجموعة الأصناف");
+            subGroup = Erp.NewRow("Inventory.ItemsSubGroups", "SubGroupID", "SubGroupArabicName, GroupID", "فرعية الأصناف", group);
+            piece = Erp.NewRow("Inventory.Units", "UnitID", "UnitArabicName", "قطعة");
+            box = Erp.NewRow("Inventory.Units", "UnitID", "UnitArabicName", "علبة");
         }
 
         /// <summary>A raw material item (3 a piece) and a production stage costing 2, for the bill of materials of a manufactured item.</summary>
         static void NewParts(int piece, out int material, out int stage)
         {
-            material = NewRow("Inventory.Items", "ItemID", "ItemArabicName, IsItem", "خشب الأصناف", false);
+            material = Erp.NewRow("Inventory.Items", "ItemID", "ItemArabicName, IsItem", "خشب الأصناف", false);
             Erp.Scalar("INSERT INTO Inventory.ItemsUnit (ItemID, UnitID, EquivalentQuantity, UnitPrice, SortID) VALUES (@p0, @p1, 1, 3, 1)", material, piece);
-            stage = NewRow("Production.ProductionStages", "StageID", "StageArabicName, StageCost", "تجميع الأصناف", 2m);
+            stage = Erp.NewRow("Production.ProductionStages", "StageID", "StageArabicName, StageCost", "تجميع الأصناف", 2m);
         }
 
         /// <summary>Enters a manufactured item of 2 pieces of the material and the stage (cost 8) at a retail price, and saves it.</summary>
@@ -158,18 +107,18 @@ namespace IxnoLio.Tests
             OpenRecord(form, id);
             Set(form, "txtArabicName", "كرسي " + id);
             PickIndex(form, "cmbIsItem", 0);
-            Assert.Equal(3, Get<TabControl>(form, "tabMain").TabPages.Count);
+            Assert.Equal(3, Gui.Get<TabControl>(form, "tabMain").TabPages.Count);
             Pick(form, "cmbGroup", group);
-            Get<ComboBox>(form, "cmbRetailUnit").SelectedValue = piece;
+            Gui.Get<ComboBox>(form, "cmbRetailUnit").SelectedValue = piece;
             Set(form, "txtRetailPrice", price);
             ShowTab(form, "tabPage2");
             Pick(form, "cmbMaterials", material);
-            Get<ComboBox>(form, "cmbUnits").SelectedValue = piece;
+            Gui.Get<ComboBox>(form, "cmbUnits").SelectedValue = piece;
             Set(form, "txt_Quantity", "2");
             Click(form, "btnAdd_1");
             Click(form, "btnClear_1");
             ShowTab(form, "tabPage3");
-            Get<ComboBox>(form, "cmbStages").SelectedValue = stage;
+            Gui.Get<ComboBox>(form, "cmbStages").SelectedValue = stage;
             Click(form, "btnAddStages");
             ShowTab(form, "tabPage1");
             Key(form, Keys.F2);
@@ -182,36 +131,36 @@ namespace IxnoLio.Tests
             {
                 NewCodes(out int group, out int subGroup, out int piece, out int box);
                 int id = Erp.NextId("Inventory.Items", "ItemID");
-                var texts = WithMain(DialogResult.OK, main =>
+                var texts = Gui.WithMain(DialogResult.OK, main =>
                 {
-                    var form = Open<frmItems>(main, "btnItems_Click");
-                    Assert.False(Get<Button>(form, "btnSave").Enabled);
+                    var form = Gui.Open<frmItems>(main, "btnItems_Click");
+                    Assert.False(Gui.Get<Button>(form, "btnSave").Enabled);
                     OpenRecord(form, id);
                     Set(form, "txtArabicName", "صنف بالوحدات");
                     PickIndex(form, "cmbIsItem", 1);
                     Pick(form, "cmbGroup", group);
                     Pick(form, "cmbSubGroup", subGroup);
-                    Get<ComboBox>(form, "cmbRetailUnit").SelectedValue = piece;
+                    Gui.Get<ComboBox>(form, "cmbRetailUnit").SelectedValue = piece;
                     Set(form, "txtRetailPrice", "10.5");
-                    Get<ComboBox>(form, "cmbWholesaleUnit_1").SelectedValue = box;
+                    Gui.Get<ComboBox>(form, "cmbWholesaleUnit_1").SelectedValue = box;
                     Set(form, "txtWholesaleQuantity_1", "12");
                     Set(form, "txtWholesalePrice_1", "120");
                     Key(form, Keys.F2);
-                    Assert.True(Get<Button>(form, "btnOkay").Enabled);
+                    Assert.True(Gui.Get<Button>(form, "btnOkay").Enabled);
 
                     OpenRecord(form, id);
-                    Assert.Equal("صنف بالوحدات", Get<Control>(form, "txtArabicName").Text);
-                    Assert.Equal(1, Get<ComboBox>(form, "cmbIsItem").SelectedIndex);
-                    Assert.Equal(group, Get<ComboBox>(form, "cmbGroup").SelectedValue);
-                    Assert.Equal(subGroup, Get<ComboBox>(form, "cmbSubGroup").SelectedValue);
-                    Assert.Equal(piece, Get<ComboBox>(form, "cmbRetailUnit").SelectedValue);
+                    Assert.Equal("صنف بالوحدات", Gui.Get<Control>(form, "txtArabicName").Text);
+                    Assert.Equal(1, Gui.Get<ComboBox>(form, "cmbIsItem").SelectedIndex);
+                    Assert.Equal(group, Gui.Get<ComboBox>(form, "cmbGroup").SelectedValue);
+                    Assert.Equal(subGroup, Gui.Get<ComboBox>(form, "cmbSubGroup").SelectedValue);
+                    Assert.Equal(piece, Gui.Get<ComboBox>(form, "cmbRetailUnit").SelectedValue);
                     Assert.Equal(10.5m, Number(form, "txtRetailPrice"));
-                    Assert.Equal(box, Get<ComboBox>(form, "cmbWholesaleUnit_1").SelectedValue);
+                    Assert.Equal(box, Gui.Get<ComboBox>(form, "cmbWholesaleUnit_1").SelectedValue);
                     Assert.Equal(12m, Number(form, "txtWholesaleQuantity_1"));
                     // The reloaded quantities and prices ("1.0000", "10.50") are saved again as they are.
                     Set(form, "txtWholesalePrice_1", "119.75");
                     Key(form, Keys.F2);
-                    Assert.True(Get<Button>(form, "btnOkay").Enabled);
+                    Assert.True(Gui.Get<Button>(form, "btnOkay").Enabled);
                 });
                 Assert.Empty(texts);
                 Assert.Equal(2, Convert.ToInt32(Erp.Scalar("SELECT COUNT(*) FROM Inventory.ItemsUnit WHERE ItemID = @p0", id)));
@@ -228,20 +177,20 @@ namespace IxnoLio.Tests
                 NewCodes(out int group, out _, out int piece, out _);
                 NewParts(piece, out int material, out int stage);
                 int id = Erp.NextId("Inventory.Items", "ItemID");
-                var texts = WithMain(DialogResult.OK, main =>
+                var texts = Gui.WithMain(DialogResult.OK, main =>
                 {
-                    var form = Open<frmItems>(main, "btnItems_Click");
+                    var form = Gui.Open<frmItems>(main, "btnItems_Click");
                     EnterProduct(form, id, group, piece, material, stage, "20");
-                    Assert.True(Get<Button>(form, "btnOkay").Enabled);
-                    Assert.Equal(0, Get<DataGridView>(form, "dgv").Rows.Count);
+                    Assert.True(Gui.Get<Button>(form, "btnOkay").Enabled);
+                    Assert.Equal(0, Gui.Get<DataGridView>(form, "dgv").Rows.Count);
 
                     OpenRecord(form, id);
-                    Assert.Equal(0, Get<ComboBox>(form, "cmbIsItem").SelectedIndex);
-                    Assert.Equal(3, Get<TabControl>(form, "tabMain").TabPages.Count);
-                    var line = Get<DataGridView>(form, "dgv").Rows.Cast<DataGridViewRow>().Single();
+                    Assert.Equal(0, Gui.Get<ComboBox>(form, "cmbIsItem").SelectedIndex);
+                    Assert.Equal(3, Gui.Get<TabControl>(form, "tabMain").TabPages.Count);
+                    var line = Gui.Get<DataGridView>(form, "dgv").Rows.Cast<DataGridViewRow>().Single();
                     Assert.Equal(material.ToString(), line.Cells[0].Value);
                     Assert.Equal(2m, decimal.Parse((string)line.Cells[4].Value, CultureInfo.InvariantCulture));
-                    Assert.Equal(stage.ToString(), Get<DataGridView>(form, "dgvStages").Rows.Cast<DataGridViewRow>().Single().Cells[0].Value);
+                    Assert.Equal(stage.ToString(), Gui.Get<DataGridView>(form, "dgvStages").Rows.Cast<DataGridViewRow>().Single().Cells[0].Value);
                 });
                 Assert.Empty(texts);
                 Assert.True(Convert.ToBoolean(Erp.Scalar("SELECT IsItem FROM Inventory.Items WHERE ItemID = @p0", id)));
@@ -258,20 +207,20 @@ namespace IxnoLio.Tests
                 NewCodes(out int group, out _, out int piece, out _);
                 NewParts(piece, out int material, out int stage);
                 int id = Erp.NextId("Inventory.Items", "ItemID");
-                var texts = WithMain(DialogResult.OK, main =>
+                var texts = Gui.WithMain(DialogResult.OK, main =>
                 {
-                    var form = Open<frmItems>(main, "btnItems_Click");
+                    var form = Gui.Open<frmItems>(main, "btnItems_Click");
                     EnterProduct(form, id, group, piece, material, stage, "8");
-                    Assert.True(Get<Button>(form, "btnSave").Enabled);
+                    Assert.True(Gui.Get<Button>(form, "btnSave").Enabled);
                     Set(form, "txtRetailPrice", "8.5");
                     Key(form, Keys.F2);
-                    Assert.True(Get<Button>(form, "btnOkay").Enabled);
+                    Assert.True(Gui.Get<Button>(form, "btnOkay").Enabled);
 
                     // Reloaded, the material line is priced from its unit again, not by its order.
                     OpenRecord(form, id);
                     Set(form, "txtRetailPrice", "7.5");
                     Key(form, Keys.F2);
-                    Assert.True(Get<Button>(form, "btnSave").Enabled);
+                    Assert.True(Gui.Get<Button>(form, "btnSave").Enabled);
                 });
                 Assert.Equal(2, texts.Count);
                 Assert.All(texts, text => Assert.Contains("مجموع اسعار المواد الخام والمراحل", text));
@@ -288,15 +237,15 @@ namespace IxnoLio.Tests
                 NewParts(piece, out int material, out int stage);
                 int id = Erp.NextId("Inventory.Items", "ItemID");
                 frmSearch search = null;
-                var texts = WithMain(DialogResult.Yes, main =>
+                var texts = Gui.WithMain(DialogResult.Yes, main =>
                 {
-                    var form = Open<frmItems>(main, "btnItems_Click");
+                    var form = Gui.Open<frmItems>(main, "btnItems_Click");
                     EnterProduct(form, id, group, piece, material, stage, "20");
                     search = SearchWithF1(form, "كرسي " + id);
-                    Assert.Equal(id.ToString(), Get<Control>(form, "txtSerial").Text);
+                    Assert.Equal(id.ToString(), Gui.Get<Control>(form, "txtSerial").Text);
                     Click(form, "btnOkay");
                     Key(form, Keys.F6);
-                    Assert.True(Get<Button>(form, "btnOkay").Enabled);
+                    Assert.True(Gui.Get<Button>(form, "btnOkay").Enabled);
                 });
                 Assert.Equal("Inventory.Items", search.TableName);
                 Assert.Single(texts);
@@ -313,39 +262,39 @@ namespace IxnoLio.Tests
             {
                 NewCodes(out int group, out int subGroup, out int piece, out int box);
                 int id = Erp.NextId("Production.RawMaterials", "MaterialID");
-                var texts = WithMain(DialogResult.Yes, main =>
+                var texts = Gui.WithMain(DialogResult.Yes, main =>
                 {
-                    var form = Open<frmMaterials>(main, "btnMaterials_Click");
-                    Assert.False(Get<Button>(form, "btnSave").Enabled);
+                    var form = Gui.Open<frmMaterials>(main, "btnMaterials_Click");
+                    Assert.False(Gui.Get<Button>(form, "btnSave").Enabled);
                     OpenRecord(form, id);
                     Set(form, "txtArabicName", "مادة خام " + id);
                     Pick(form, "cmbGroup", group);
                     Pick(form, "cmbSubGroup", subGroup);
-                    Get<ComboBox>(form, "cmbRetailUnit").SelectedValue = piece;
+                    Gui.Get<ComboBox>(form, "cmbRetailUnit").SelectedValue = piece;
                     Set(form, "txtRetailQuantity", "1");
                     Set(form, "txtRetailPrice", "2.5");
-                    Get<ComboBox>(form, "cmbWholesaleUnit_1").SelectedValue = box;
+                    Gui.Get<ComboBox>(form, "cmbWholesaleUnit_1").SelectedValue = box;
                     Set(form, "txtWholesaleQuantity_1", "10");
                     Set(form, "txtWholesalePrice_1", "24");
                     Key(form, Keys.F2);
-                    Assert.True(Get<Button>(form, "btnOkay").Enabled);
+                    Assert.True(Gui.Get<Button>(form, "btnOkay").Enabled);
                     Assert.Equal(2, Convert.ToInt32(Erp.Scalar("SELECT COUNT(*) FROM Production.RawMaterialUnits WHERE MaterialID = @p0", id)));
 
                     var search = SearchWithF1(form, "مادة خام " + id);
                     Assert.Equal("Production.RawMaterials", search.TableName);
-                    Assert.Equal(id.ToString(), Get<Control>(form, "txtSerial").Text);
+                    Assert.Equal(id.ToString(), Gui.Get<Control>(form, "txtSerial").Text);
                     Click(form, "btnOkay");
-                    Assert.Equal(group, Get<ComboBox>(form, "cmbGroup").SelectedValue);
-                    Assert.Equal(subGroup, Get<ComboBox>(form, "cmbSubGroup").SelectedValue);
+                    Assert.Equal(group, Gui.Get<ComboBox>(form, "cmbGroup").SelectedValue);
+                    Assert.Equal(subGroup, Gui.Get<ComboBox>(form, "cmbSubGroup").SelectedValue);
                     Assert.Equal(2.5m, Number(form, "txtRetailPrice"));
                     Assert.Equal(10m, Number(form, "txtWholesaleQuantity_1"));
                     Key(form, Keys.F2);
-                    Assert.True(Get<Button>(form, "btnOkay").Enabled);
+                    Assert.True(Gui.Get<Button>(form, "btnOkay").Enabled);
                     Assert.Equal(24m, Convert.ToDecimal(Erp.Scalar("SELECT UnitPrice FROM Production.RawMaterialUnits WHERE MaterialID = @p0 AND SortID = 2", id)));
 
                     OpenRecord(form, id);
                     Key(form, Keys.F6);
-                    Assert.True(Get<Button>(form, "btnOkay").Enabled);
+                    Assert.True(Gui.Get<Button>(form, "btnOkay").Enabled);
                 });
                 Assert.Single(texts);
                 Assert.Equal(0, Convert.ToInt32(Erp.Scalar("SELECT COUNT(*) FROM Production.RawMaterials WHERE MaterialID = @p0", id)));
@@ -358,24 +307,24 @@ namespace IxnoLio.Tests
         {
             int id = Erp.NextId(table, key);
             string name = "شريك " + key + " " + id;
-            var texts = WithMain(DialogResult.Yes, main =>
+            var texts = Gui.WithMain(DialogResult.Yes, main =>
             {
-                var form = Open<T>(main, handler);
+                var form = Gui.Open<T>(main, handler);
                 OpenRecord(form, id);
                 Set(form, "txtArabicName", name);
                 Set(form, "txtPhone", "0123");
                 Set(form, "txtNotes", "ملاحظة");
                 Key(form, Keys.F2);
-                Assert.True(Get<Button>(form, "btnOkay").Enabled);
+                Assert.True(Gui.Get<Button>(form, "btnOkay").Enabled);
                 Assert.Equal("0123", Erp.Scalar("SELECT Phone FROM " + table + " WHERE " + key + " = @p0", id));
-                Assert.Contains(Get<DataGridView>(form, "dgv").Rows.Cast<DataGridViewRow>(), row => row.Cells[0].Value.ToString() == id.ToString());
+                Assert.Contains(Gui.Get<DataGridView>(form, "dgv").Rows.Cast<DataGridViewRow>(), row => row.Cells[0].Value.ToString() == id.ToString());
 
                 Assert.Equal(table, SearchWithF1(form, name).TableName);
-                Assert.Equal(id.ToString(), Get<Control>(form, "txtSerial").Text);
+                Assert.Equal(id.ToString(), Gui.Get<Control>(form, "txtSerial").Text);
                 Click(form, "btnOkay");
-                Assert.Equal("ملاحظة", Get<Control>(form, "txtNotes").Text);
+                Assert.Equal("ملاحظة", Gui.Get<Control>(form, "txtNotes").Text);
                 Key(form, Keys.F6);
-                Assert.True(Get<Button>(form, "btnOkay").Enabled);
+                Assert.True(Gui.Get<Button>(form, "btnOkay").Enabled);
             });
             Assert.Single(texts);
             Assert.Equal(0, Convert.ToInt32(Erp.Scalar("SELECT COUNT(*) FROM " + table + " WHERE " + key + " = @p0", id)));
@@ -398,17 +347,17 @@ namespace IxnoLio.Tests
             {
                 int id = Erp.NextId("Inventory.TransTypes", "TransTypeID");
                 var field = typeof(MDI_MainForm).GetField("transTypes", BindingFlags.Static | BindingFlags.NonPublic);
-                var texts = WithMain(DialogResult.OK, main =>
+                var texts = Gui.WithMain(DialogResult.OK, main =>
                 {
-                    var form = Open<frmTransTypes>(main, "btnTransTypes_Click");
+                    var form = Gui.Open<frmTransTypes>(main, "btnTransTypes_Click");
                     Assert.Same(form, field.GetValue(null));
                     OpenRecord(form, id);
                     Set(form, "txtArabicName", "هدايا");
-                    Get<ComboBox>(form, "cmbStockEffect").SelectedIndex = 1;
+                    Gui.Get<ComboBox>(form, "cmbStockEffect").SelectedIndex = 1;
                     Key(form, Keys.F2);
-                    Assert.True(Get<Button>(form, "btnOkay").Enabled);
+                    Assert.True(Gui.Get<Button>(form, "btnOkay").Enabled);
                     OpenRecord(form, id);
-                    Assert.Equal(1, Get<ComboBox>(form, "cmbStockEffect").SelectedIndex);
+                    Assert.Equal(1, Gui.Get<ComboBox>(form, "cmbStockEffect").SelectedIndex);
                 });
                 Assert.Empty(texts);
                 Assert.Null(field.GetValue(null));

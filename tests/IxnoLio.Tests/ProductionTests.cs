@@ -13,27 +13,14 @@ namespace IxnoLio.Tests
     {
         public ProductionTests(Erp erp) { }
 
-        /// <summary>Opens a screen from its ribbon button handler, as a click does, and returns the MDI child it shows.</summary>
-        static T Open<T>(MDI_MainForm main, string handler) where T : Form
-        {
-            typeof(MDI_MainForm).GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(main, new object[] { main, EventArgs.Empty });
-            Gui.Pump();
-            return main.MdiChildren.OfType<T>().Single();
-        }
-
-        static T Get<T>(Form form, string name) where T : Control
-        {
-            return (T)form.Controls.Find(name, true)[0];
-        }
-
         static void Set(Form form, string name, string text)
         {
-            Get<Control>(form, name).Text = text;
+            Gui.Get<Control>(form, name).Text = text;
         }
 
         static void Click(Form form, string name)
         {
-            Get<Button>(form, name).PerformClick();
+            Gui.Get<Button>(form, name).PerformClick();
             Gui.Pump(100);
         }
 
@@ -44,44 +31,13 @@ namespace IxnoLio.Tests
             Click(form, "btnOkay");
         }
 
-        /// <summary>Runs <paramref name="body"/> with the main window shown, answering every message box; closes all windows at the end.</summary>
-        static List<string> WithMain(DialogResult answer, Action<MDI_MainForm> body)
-        {
-            var texts = new List<string>();
-            using (var main = new MDI_MainForm())
-            {
-                main.Show();
-                Gui.Pump();
-                using (Gui.AnswerMessages(texts, answer))
-                {
-                    try { body(main); }
-                    finally
-                    {
-                        foreach (Form child in main.MdiChildren) child.Close();
-                        Gui.Pump();
-                    }
-                }
-            }
-            return texts;
-        }
-
-        static int NewRow(string table, string key, string columns, params object[] values)
-        {
-            int id = Erp.NextId(table, key);
-            var all = new object[values.Length + 1];
-            all[0] = id;
-            Array.Copy(values, 0, all, 1, values.Length);
-            Erp.Scalar("INSERT INTO " + table + " (" + key + ", " + columns + ") VALUES (" + string.Join(", ", Enumerable.Range(0, all.Length).Select(i => "@p" + i)) + ")", all);
-            return id;
-        }
-
         /// <summary>A store, a unit, a manufactured item and one raw material of it (2 per item) with 100 of the material in the store.</summary>
         static void NewProduct(out int store, out int unit, out int item, out int material)
         {
-            store = NewRow("Inventory.Stores", "StoreID", "StoreArabicName", "مخزن الإنتاج");
-            unit = NewRow("Inventory.Units", "UnitID", "UnitArabicName", "قطعة");
-            item = NewRow("Inventory.Items", "ItemID", "ItemArabicName, IsItem", "كرسي", true);
-            material = NewRow("Inventory.Items", "ItemID", "ItemArabicName, IsItem", "خشب", false);
+            store = Erp.NewRow("Inventory.Stores", "StoreID", "StoreArabicName", "مخزن الإنتاج");
+            unit = Erp.NewRow("Inventory.Units", "UnitID", "UnitArabicName", "قطعة");
+            item = Erp.NewRow("Inventory.Items", "ItemID", "ItemArabicName, IsItem", "كرسي", true);
+            material = Erp.NewRow("Inventory.Items", "ItemID", "ItemArabicName, IsItem", "خشب", false);
             Erp.Scalar("INSERT INTO Inventory.ItemsUnit (ItemID, UnitID, EquivalentQuantity, UnitPrice, SortID) VALUES (@p0, @p2, 1, 50, 1), (@p1, @p2, 1, 3, 1)", item, material, unit);
             Erp.Scalar("INSERT INTO Inventory.ItemsMaterials (ItemsID, MaterialID, UnitID, EquivalentQuantity, SortID) VALUES (@p0, @p1, @p2, 2, 1)", item, material, unit);
             var head = new Cls_TransHead { TransType = 1, StoreID = store };
@@ -93,24 +49,24 @@ namespace IxnoLio.Tests
         /// <summary>Enters an order with one line of 4 of <paramref name="item"/> and saves it, answering the materials question with <paramref name="issue"/>.</summary>
         static List<string> SaveOrder(int order, int customer, int store, int unit, int item, DialogResult issue)
         {
-            return WithMain(issue, main =>
+            return Gui.WithMain(issue, main =>
             {
-                var form = Open<frmProductionOrders>(main, "btnProductionOrders_Click");
+                var form = Gui.Open<frmProductionOrders>(main, "btnProductionOrders_Click");
                 OpenRecord(form, order);
                 Set(form, "txtOrderDescription", "أمر كراسي " + order);
-                if (customer != 0) Get<ComboBox>(form, "cmbCustomer").SelectedValue = customer;
-                Get<DateTimePicker>(form, "dtpStartDate").Value = DateTime.Today;
+                if (customer != 0) Gui.Get<ComboBox>(form, "cmbCustomer").SelectedValue = customer;
+                Gui.Get<DateTimePicker>(form, "dtpStartDate").Value = DateTime.Today;
                 Set(form, "txtDelivery", "10");
-                var items = Get<ComboBox>(form, "cmbItems");
+                var items = Gui.Get<ComboBox>(form, "cmbItems");
                 items.SelectedValue = item;
                 Gui.Raise(items, "OnSelectionChangeCommitted", EventArgs.Empty);
-                Get<ComboBox>(form, "cmbUnits").SelectedValue = unit;
+                Gui.Get<ComboBox>(form, "cmbUnits").SelectedValue = unit;
                 Set(form, "txtQuantity", "4");
-                Get<DateTimePicker>(form, "dtpStartItem").Value = DateTime.Today.AddDays(1);
-                Get<DateTimePicker>(form, "dtpEndItem").Value = DateTime.Today.AddDays(3);
+                Gui.Get<DateTimePicker>(form, "dtpStartItem").Value = DateTime.Today.AddDays(1);
+                Gui.Get<DateTimePicker>(form, "dtpEndItem").Value = DateTime.Today.AddDays(3);
                 Click(form, "btnAddItem");
-                Assert.Equal(1, Get<DataGridView>(form, "dgv").Rows.Count);
-                if (store != 0) Get<ComboBox>(form, "cmbStore").SelectedValue = store;
+                Assert.Equal(1, Gui.Get<DataGridView>(form, "dgv").Rows.Count);
+                if (store != 0) Gui.Get<ComboBox>(form, "cmbStore").SelectedValue = store;
                 Click(form, "btnSave");
             });
         }
@@ -121,9 +77,9 @@ namespace IxnoLio.Tests
             Gui.Run(() =>
             {
                 int id = Erp.NextId("Production.Machines", "MachineID");
-                var texts = WithMain(DialogResult.OK, main =>
+                var texts = Gui.WithMain(DialogResult.OK, main =>
                 {
-                    var form = Open<frmMachines>(main, "btnMachines_Click");
+                    var form = Gui.Open<frmMachines>(main, "btnMachines_Click");
                     OpenRecord(form, id);
                     Set(form, "txtArabicName", "مكبس");
                     Set(form, "txtWorkHours", "8");
@@ -131,9 +87,9 @@ namespace IxnoLio.Tests
                     Set(form, "txtDayCost", "100");
                     Set(form, "txtMonthCost", "3000");
                     Click(form, "btnSave");
-                    Assert.True(Get<Button>(form, "btnOkay").Enabled);
+                    Assert.True(Gui.Get<Button>(form, "btnOkay").Enabled);
                     OpenRecord(form, id);
-                    Assert.Equal("مكبس", Get<Control>(form, "txtArabicName").Text);
+                    Assert.Equal("مكبس", Gui.Get<Control>(form, "txtArabicName").Text);
                     Set(form, "txtHourCost", "15");
                     Click(form, "btnSave");
                 });
@@ -149,24 +105,24 @@ namespace IxnoLio.Tests
             {
                 int labour = Erp.NextId("Production.EmploymentCosts", "EmploymentID");
                 int worker = Erp.NextId("Production.Employees", "EmployeeID");
-                var texts = WithMain(DialogResult.OK, main =>
+                var texts = Gui.WithMain(DialogResult.OK, main =>
                 {
-                    var costs = Open<frmEmploymentCosts>(main, "btnEmploymentCost_Click");
+                    var costs = Gui.Open<frmEmploymentCosts>(main, "btnEmploymentCost_Click");
                     OpenRecord(costs, labour);
                     Set(costs, "txtArabicName", "نجار " + labour);
                     Set(costs, "txtHourCost", "12.5");
                     Set(costs, "txtDayCost", "100");
                     Set(costs, "txtMonthCost", "2500");
                     Click(costs, "btnSave");
-                    Assert.True(Get<Button>(costs, "btnOkay").Enabled);
+                    Assert.True(Gui.Get<Button>(costs, "btnOkay").Enabled);
 
-                    var workers = Open<frmEmployees>(main, "btnProductionEmployees_Click");
+                    var workers = Gui.Open<frmEmployees>(main, "btnProductionEmployees_Click");
                     OpenRecord(workers, worker);
                     Set(workers, "txtArabicName", "أحمد");
-                    Get<ComboBox>(workers, "cmbEmployment").SelectedValue = labour;
+                    Gui.Get<ComboBox>(workers, "cmbEmployment").SelectedValue = labour;
                     Click(workers, "btnSave");
                     OpenRecord(workers, worker);
-                    Assert.Equal(labour, Get<ComboBox>(workers, "cmbEmployment").SelectedValue);
+                    Assert.Equal(labour, Gui.Get<ComboBox>(workers, "cmbEmployment").SelectedValue);
                     Click(workers, "btnClear");
                 });
                 Assert.Empty(texts);
@@ -180,30 +136,30 @@ namespace IxnoLio.Tests
         {
             Gui.Run(() =>
             {
-                int labour = NewRow("Production.EmploymentCosts", "EmploymentID", "EmploymentArabicName, EmploymentWork, EmploymentHourCost", "دهان", "دهان", 12.5m);
-                int machine = NewRow("Production.Machines", "MachineID", "MachineArabicName, MachineWork, MachineWorkHour, MachineHourCosts", "منشار", "قص", 2.5m, 40m);
+                int labour = Erp.NewRow("Production.EmploymentCosts", "EmploymentID", "EmploymentArabicName, EmploymentWork, EmploymentHourCost", "دهان", "دهان", 12.5m);
+                int machine = Erp.NewRow("Production.Machines", "MachineID", "MachineArabicName, MachineWork, MachineWorkHour, MachineHourCosts", "منشار", "قص", 2.5m, 40m);
                 int stage = Erp.NextId("Production.ProductionStages", "StageID");
-                var texts = WithMain(DialogResult.OK, main =>
+                var texts = Gui.WithMain(DialogResult.OK, main =>
                 {
-                    var form = Open<frmProductionStages>(main, "btnStages_Click");
+                    var form = Gui.Open<frmProductionStages>(main, "btnStages_Click");
                     OpenRecord(form, stage);
                     Set(form, "txtArabicName", "تجميع");
-                    var labourID = Get<Control>(form, "txtEmploymentID");
+                    var labourID = Gui.Get<Control>(form, "txtEmploymentID");
                     labourID.Text = labour.ToString();
                     Gui.Raise(labourID, "OnKeyDown", new KeyEventArgs(Keys.Return));
-                    Assert.Equal("دهان", Get<Control>(form, "txtEmploymentName").Text);
+                    Assert.Equal("دهان", Gui.Get<Control>(form, "txtEmploymentName").Text);
                     Set(form, "txtEmploymentCount", "3");
                     Click(form, "btnAddEmployment");
-                    Get<TabControl>(form, "tabControl1").SelectedIndex = 1;
-                    var machineID = Get<Control>(form, "txtMachineID");
+                    Gui.Get<TabControl>(form, "tabControl1").SelectedIndex = 1;
+                    var machineID = Gui.Get<Control>(form, "txtMachineID");
                     machineID.Text = machine.ToString();
                     Gui.Raise(machineID, "OnKeyDown", new KeyEventArgs(Keys.Return));
                     Click(form, "btnAddMachine");
-                    Assert.Equal(137.5, double.Parse(Get<Control>(form, "txtStageCost").Text));
+                    Assert.Equal(137.5, double.Parse(Gui.Get<Control>(form, "txtStageCost").Text));
                     Click(form, "btnSave");
-                    Assert.True(Get<Button>(form, "btnOkay").Enabled);
+                    Assert.True(Gui.Get<Button>(form, "btnOkay").Enabled);
                     OpenRecord(form, stage);
-                    Assert.Equal(137.5, double.Parse(Get<Control>(form, "txtStageCost").Text));
+                    Assert.Equal(137.5, double.Parse(Gui.Get<Control>(form, "txtStageCost").Text));
                     Click(form, "btnClear");
                 });
                 Assert.Empty(texts);
@@ -219,7 +175,7 @@ namespace IxnoLio.Tests
             Gui.Run(() =>
             {
                 NewProduct(out int store, out int unit, out int item, out int material);
-                int customer = NewRow("Inventory.Customers", "CustomerID", "CustomerArabicName", "عميل الإنتاج");
+                int customer = Erp.NewRow("Inventory.Customers", "CustomerID", "CustomerArabicName", "عميل الإنتاج");
                 int order = Erp.NextId("Production.ProductionOrders", "OrderID");
                 var texts = SaveOrder(order, customer, 0, unit, item, DialogResult.No);
                 Assert.Single(texts);
@@ -227,13 +183,13 @@ namespace IxnoLio.Tests
                 Assert.Equal(4m, Erp.Scalar("SELECT Quantity FROM Production.ProductionOrderDetails WHERE ProductionOrderID = @p0 AND ItemID = @p1", order, item));
                 Assert.Equal(0, Erp.Scalar("SELECT COUNT(*) FROM Inventory.TransHead WHERE TransType = 2 AND OrderID = @p0", order));
 
-                texts = WithMain(DialogResult.Yes, main =>
+                texts = Gui.WithMain(DialogResult.Yes, main =>
                 {
-                    var form = Open<frmProductionOrders>(main, "btnProductionOrders_Click");
-                    Assert.Contains(Get<ComboBox>(form, "cmbCustomer").Items.Cast<System.Data.DataRowView>(), r => (int)r["CustomerID"] == customer);
+                    var form = Gui.Open<frmProductionOrders>(main, "btnProductionOrders_Click");
+                    Assert.Contains(Gui.Get<ComboBox>(form, "cmbCustomer").Items.Cast<System.Data.DataRowView>(), r => (int)r["CustomerID"] == customer);
                     OpenRecord(form, order);
-                    Assert.Equal(customer, Get<ComboBox>(form, "cmbCustomer").SelectedValue);
-                    Assert.Equal(1, Get<DataGridView>(form, "dgv").Rows.Count);
+                    Assert.Equal(customer, Gui.Get<ComboBox>(form, "cmbCustomer").SelectedValue);
+                    Assert.Equal(1, Gui.Get<DataGridView>(form, "dgv").Rows.Count);
                     Click(form, "btnDelete");
                 });
                 Assert.Single(texts);
@@ -278,7 +234,7 @@ namespace IxnoLio.Tests
         {
             Gui.Run(() =>
             {
-                int order = NewRow("Production.ProductionOrders", "OrderID", "OrderNumber, BeginingDate, DeliveringDays, IsEnd", "أمر للإغلاق " + DateTime.Now.Ticks, DateTime.Today, 5, false);
+                int order = Erp.NewRow("Production.ProductionOrders", "OrderID", "OrderNumber, BeginingDate, DeliveringDays, IsEnd", "أمر للإغلاق " + DateTime.Now.Ticks, DateTime.Today, 5, false);
                 var texts = new List<string>();
                 using (var main = new MDI_MainForm())
                 using (var answers = Gui.AnswerMessages(texts, DialogResult.Yes))
@@ -290,12 +246,12 @@ namespace IxnoLio.Tests
                         var form = Application.OpenForms.OfType<frmCloseOrder>().FirstOrDefault();
                         if (form == null) return;
                         user.Stop();
-                        var orders = Get<ComboBox>(form, "cmbOrders");
+                        var orders = Gui.Get<ComboBox>(form, "cmbOrders");
                         orders.SelectedValue = order;
                         Gui.Raise(orders, "OnSelectionChangeCommitted", EventArgs.Empty);
-                        Assert.Equal(order.ToString(), Get<Control>(form, "txtOrderID").Text);
-                        Get<DateTimePicker>(form, "dtpEndedIn").Value = DateTime.Today.AddDays(-1);
-                        Get<Button>(form, "btnSave").PerformClick();
+                        Assert.Equal(order.ToString(), Gui.Get<Control>(form, "txtOrderID").Text);
+                        Gui.Get<DateTimePicker>(form, "dtpEndedIn").Value = DateTime.Today.AddDays(-1);
+                        Gui.Get<Button>(form, "btnSave").PerformClick();
                         form.Close();
                     };
                     user.Start();
@@ -313,19 +269,19 @@ namespace IxnoLio.Tests
             Gui.Run(() =>
             {
                 NewProduct(out int store, out int unit, out int item, out int material);
-                int order = NewRow("Production.ProductionOrders", "OrderID", "OrderNumber, BeginingDate, DeliveringDays, IsEnd", "أمر منتج تام", DateTime.Today, 5, false);
+                int order = Erp.NewRow("Production.ProductionOrders", "OrderID", "OrderNumber, BeginingDate, DeliveringDays, IsEnd", "أمر منتج تام", DateTime.Today, 5, false);
                 Erp.Scalar("INSERT INTO Production.ProductionOrderDetails (ProductionOrderID, SortID, ItemID, UnitID, Quantity, EquvilentQuantity, UnitCost, ItemTotalCost) VALUES (@p0, 1, @p1, @p2, 4, 4, 50, 200)", order, item, unit);
                 int voucher = 0;
-                var texts = WithMain(DialogResult.OK, main =>
+                var texts = Gui.WithMain(DialogResult.OK, main =>
                 {
-                    var form = Open<frmProductAdd>(main, "btnProductAdd_Click");
-                    Get<ComboBox>(form, "cmbStore").SelectedValue = store;
+                    var form = Gui.Open<frmProductAdd>(main, "btnProductAdd_Click");
+                    Gui.Get<ComboBox>(form, "cmbStore").SelectedValue = store;
                     voucher = int.Parse(new Cls_TransHead { TransType = 1, StoreID = store }.NewSerial(null));
                     OpenRecord(form, voucher);
-                    var orderID = Get<Control>(form, "txtOrderID");
+                    var orderID = Gui.Get<Control>(form, "txtOrderID");
                     orderID.Text = order.ToString();
                     Gui.Raise(orderID, "OnLeave", EventArgs.Empty);
-                    var dgv = Get<DataGridView>(form, "dgv");
+                    var dgv = Gui.Get<DataGridView>(form, "dgv");
                     Assert.Equal(1, dgv.Rows.Count);
                     Click(form, "btnSave");
                     Erp.Scalar("UPDATE Production.ProductionOrders SET IsEnd = 1, EndedIn = @p1 WHERE OrderID = @p0", order, DateTime.Today.AddDays(1));
@@ -335,9 +291,9 @@ namespace IxnoLio.Tests
                     dgv.Rows[0].Cells[5].Value = "5";
                     dgv.CurrentCell = dgv.Rows[0].Cells[5];
                     Gui.Raise(dgv, "OnCellEndEdit", new DataGridViewCellEventArgs(5, 0));
-                    Assert.Equal("250", Get<Control>(form, "txtTransTotal").Text);
+                    Assert.Equal("250", Gui.Get<Control>(form, "txtTransTotal").Text);
                     Click(form, "btnSave");
-                    Assert.True(Get<Button>(form, "btnOkay").Enabled);
+                    Assert.True(Gui.Get<Button>(form, "btnOkay").Enabled);
                 });
                 Assert.Equal(2, texts.Count);
                 Assert.Equal(order, Erp.Scalar("SELECT OrderID FROM Inventory.TransHead WHERE TransType = 1 AND StoreID = @p0 AND TransID = @p1", store, voucher));

@@ -59,14 +59,6 @@ namespace IxnoLio.Tests
             Gui.Raise(control, "OnKeyDown", new KeyEventArgs(key));
         }
 
-        /// <summary>Runs the ribbon handler as a click does and returns the child it opened.</summary>
-        static Form Open(MDI_MainForm main, string handler)
-        {
-            typeof(MDI_MainForm).GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(main, new object[] { main, EventArgs.Empty });
-            Gui.Pump();
-            return main.MdiChildren.Single();
-        }
-
         /// <summary>Chooses the store, takes the number the serial box suggests (or the given one) and opens it with Enter.</summary>
         static int OpenVoucher(Form form, int store, int number = 0)
         {
@@ -139,7 +131,7 @@ namespace IxnoLio.Tests
         /// <summary>Saves an opening balance of the given pieces of each item, so that stock can be taken out.</summary>
         static void OpeningBalance(MDI_MainForm main, Stock stock, string pieces)
         {
-            var form = Open(main, "btnOpenBalance_Click");
+            var form = Gui.Open<Form>(main, "btnOpenBalance_Click");
             OpenVoucher(form, stock.Store);
             foreach (int item in stock.Items)
                 Line(form, item, stock.Piece, pieces);
@@ -173,7 +165,7 @@ namespace IxnoLio.Tests
             Run((main, texts) =>
             {
                 OpeningBalance(main, stock, "100");
-                var form = Open(main, handler);
+                var form = Gui.Open<Form>(main, handler);
                 int number = OpenVoucher(form, stock.Store);
                 Assert.Equal(transType == 5 ? 2 : 1, number);
                 Party(form, stock);
@@ -208,7 +200,7 @@ namespace IxnoLio.Tests
             var stock = new Stock();
             Run((main, texts) =>
             {
-                var form = Open(main, "btnAddition_Click");
+                var form = Gui.Open<Form>(main, "btnAddition_Click");
                 OpenVoucher(form, stock.Store);
                 Party(form, stock);
                 Line(form, stock.Items[0], stock.Piece, "12", "4");
@@ -231,7 +223,7 @@ namespace IxnoLio.Tests
             Run((main, texts) =>
             {
                 OpeningBalance(main, stock, "20");
-                var form = Open(main, "btnIssue_Click");
+                var form = Gui.Open<Form>(main, "btnIssue_Click");
                 OpenVoucher(form, stock.Store);
                 Party(form, stock);
                 Line(form, stock.Items[0], stock.Piece, "5", "12");
@@ -258,7 +250,7 @@ namespace IxnoLio.Tests
             Run((main, texts) =>
             {
                 OpeningBalance(main, stock, "4");
-                var form = Open(main, "btnReturnedAddition_Click");
+                var form = Gui.Open<Form>(main, "btnReturnedAddition_Click");
                 OpenVoucher(form, stock.Store);
                 Party(form, stock);
                 Line(form, stock.Items[0], stock.Piece, "5");
@@ -275,7 +267,7 @@ namespace IxnoLio.Tests
             var stock = new Stock();
             Run((main, texts) =>
             {
-                var form = Open(main, "btnAddition_Click");
+                var form = Gui.Open<Form>(main, "btnAddition_Click");
                 int number = OpenVoucher(form, stock.Store);
                 Party(form, stock);
                 Line(form, stock.Items[0], stock.Piece, "2", "10");
@@ -328,7 +320,7 @@ namespace IxnoLio.Tests
             Run((main, texts) =>
             {
                 OpeningBalance(main, stock, "50");
-                var form = Open(main, handler);
+                var form = Gui.Open<Form>(main, handler);
                 int first = OpenVoucher(form, stock.Store);
                 Party(form, stock);
                 Line(form, stock.Items[0], stock.Piece, "1", "12");

@@ -70,14 +70,6 @@ namespace IxnoLio.Tests
             return (UltraGridView)Find(form, "dgv");
         }
 
-        /// <summary>Runs the ribbon handler as a click does and returns the child it opened.</summary>
-        static Form Open(MDI_MainForm main, string handler)
-        {
-            typeof(MDI_MainForm).GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(main, new object[] { main, EventArgs.Empty });
-            Gui.Pump();
-            return main.MdiChildren.Single();
-        }
-
         /// <summary>Chooses the store, takes the number the serial box suggests (or the given one) and opens it with Enter.</summary>
         static int OpenVoucher(Form form, int store, int number = 0)
         {
@@ -142,7 +134,7 @@ namespace IxnoLio.Tests
             Run((main, texts) =>
             {
                 var stock = new Stock();
-                var form = Open(main, "btnStoreTransfer_Click");
+                var form = Gui.Open<Form>(main, "btnStoreTransfer_Click");
                 int number = OpenVoucher(form, stock.Store);
                 ((ComboBox)Find(form, "cmbToStore")).SelectedValue = stock.Other;
                 Line(form, stock.Items[0], stock.Box, "2");
@@ -172,7 +164,7 @@ namespace IxnoLio.Tests
             Run((main, texts) =>
             {
                 var stock = new Stock();
-                var form = Open(main, "btnStoreTransfer_Click");
+                var form = Gui.Open<Form>(main, "btnStoreTransfer_Click");
                 OpenVoucher(form, stock.Store);
                 ((ComboBox)Find(form, "cmbToStore")).SelectedValue = stock.Store;
                 Line(form, stock.Items[0], stock.Piece, "10");
@@ -194,7 +186,7 @@ namespace IxnoLio.Tests
             Run((main, texts) =>
             {
                 var stock = new Stock();
-                var form = Open(main, "btnSettlement_Click");
+                var form = Gui.Open<Form>(main, "btnSettlement_Click");
                 var type = (ComboBox)Find(form, "cmb_SettlementType");
 
                 int increase = OpenVoucher(form, stock.Store);
@@ -226,7 +218,7 @@ namespace IxnoLio.Tests
             Run((main, texts) =>
             {
                 var stock = new Stock();
-                var form = Open(main, "btnDamaged_Click");
+                var form = Gui.Open<Form>(main, "btnDamaged_Click");
                 int number = OpenVoucher(form, stock.Store);
                 Find(form, "txtResponsible").Text = "أمين المخزن";
                 Line(form, stock.Items[0], stock.Piece, "5", "2", "10");
@@ -257,7 +249,7 @@ namespace IxnoLio.Tests
             Run((main, texts) =>
             {
                 var stock = new Stock();
-                var form = Open(main, "btnDamaged_Click");
+                var form = Gui.Open<Form>(main, "btnDamaged_Click");
                 int number = OpenVoucher(form, stock.Store);
                 Line(form, stock.Items[1], stock.Box, "5", "20");
                 Key(form, Keys.F2);
@@ -287,7 +279,7 @@ namespace IxnoLio.Tests
             Run((main, texts) =>
             {
                 var stock = new Stock();
-                var form = Open(main, "btnInventory_Click");
+                var form = Gui.Open<Form>(main, "btnInventory_Click");
                 int number = OpenVoucher(form, stock.Store);
                 Line(form, stock.Items[0], stock.Box, "8");
                 Line(form, stock.Items[1], stock.Piece, "55");
@@ -320,7 +312,7 @@ namespace IxnoLio.Tests
             Run((main, texts) =>
             {
                 var stock = new Stock();
-                var form = Open(main, "btnInventory_Click");
+                var form = Gui.Open<Form>(main, "btnInventory_Click");
                 int number = OpenVoucher(form, stock.Store);
                 Line(form, stock.Items[0], stock.Piece, "100");
                 Line(form, stock.Items[0], stock.Box, "1");
@@ -346,7 +338,7 @@ namespace IxnoLio.Tests
                 foreach (var handler in new[] { "btnDamaged_Click", "btnInventory_Click" })
                 {
                     bool prices = handler == "btnDamaged_Click";
-                    var form = Open(main, handler);
+                    var form = Gui.Open<Form>(main, handler);
                     OpenVoucher(form, stock.Store);
                     Line(form, stock.Items[0], stock.Piece, "5", prices ? "2" : null, prices ? "10" : null);
                     Line(form, stock.Items[1], stock.Box, "1", prices ? "20" : null);
@@ -380,7 +372,7 @@ namespace IxnoLio.Tests
                 Erp.Scalar("INSERT INTO Inventory.TransHead (TransType, StoreID, TransID, IssueStoreID) VALUES (6, @p0, 1, @p1)", stock.Store, stock.Other);
                 Erp.Scalar("INSERT INTO Inventory.TransDetail (TransType, StoreID, TransID, Serial, ItemID, UnitID, UnitQty, Qty) VALUES (6, @p0, 1, 1, @p1, @p2, 3, 36)", stock.Store, stock.Items[0], stock.Box);
 
-                var form = Open(main, "btnItemQuery_Click");
+                var form = Gui.Open<Form>(main, "btnItemQuery_Click");
                 var items = (ComboBox)Find(form, "cmbItems");
                 items.SelectedValue = stock.Items[0];
                 Gui.Raise(items, "OnSelectionChangeCommitted", EventArgs.Empty);
