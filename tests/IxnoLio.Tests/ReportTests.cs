@@ -21,11 +21,6 @@ namespace IxnoLio.Tests
     {
         public ReportTests(Erp erp) { }
 
-        static T Find<T>(Control root, string name) where T : Control
-        {
-            return (T)root.Controls.Find(name, true)[0];
-        }
-
         static object Field(object owner, string name)
         {
             return owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
@@ -75,8 +70,8 @@ namespace IxnoLio.Tests
         {
             WhenShown<frmSearch>(s =>
             {
-                Find<TextBox>(s, "txtSearch").Text = search;
-                Key(Find<TextBox>(s, "txtSearch"), Keys.Return);
+                Gui.Get<TextBox>(s, "txtSearch").Text = search;
+                Key(Gui.Get<TextBox>(s, "txtSearch"), Keys.Return);
             });
             Key(box, Keys.F2);
             Rethrow();
@@ -163,22 +158,22 @@ namespace IxnoLio.Tests
                 {
                     Click(main, "mnuPrintTree_Click");
                     var tree = Application.OpenForms.OfType<frmReportRanges>().Last();
-                    Assert.Equal("طباعة الدليل المحاسبي", Find<Label>(tree, "lblReportName").Text);
+                    Assert.Equal("طباعة الدليل المحاسبي", Gui.Get<Label>(tree, "lblReportName").Text);
                     Assert.Equal(new[] { true, false, true, true, false, false },
-                        new[] { "pnlAccount", "pnlDate", "pnlAccType", "pnlBalanceNature", "PanelTransID", "PanelStore" }.Select(p => Find<Panel>(tree, p).Visible));
-                    Assert.Equal("إلى طبيعة رصيد", Find<Label>(tree, "lblToNature").Text);
+                        new[] { "pnlAccount", "pnlDate", "pnlAccType", "pnlBalanceNature", "PanelTransID", "PanelStore" }.Select(p => Gui.Get<Panel>(tree, p).Visible));
+                    Assert.Equal("إلى طبيعة رصيد", Gui.Get<Label>(tree, "lblToNature").Text);
 
                     Click(main, "btnAdditionSettlementReport_Click");
                     var settlement = Application.OpenForms.OfType<frmReportRanges>().Last();
-                    Assert.Equal("تقرير التسوية بالزيادة", Find<Label>(settlement, "lblReportName").Text);
+                    Assert.Equal("تقرير التسوية بالزيادة", Gui.Get<Label>(settlement, "lblReportName").Text);
                     Assert.Equal(new[] { false, true, false, false, true, true },
-                        new[] { "pnlAccount", "pnlDate", "pnlAccType", "pnlBalanceNature", "PanelTransID", "PanelStore" }.Select(p => Find<Panel>(settlement, p).Visible));
+                        new[] { "pnlAccount", "pnlDate", "pnlAccType", "pnlBalanceNature", "PanelTransID", "PanelStore" }.Select(p => Gui.Get<Panel>(settlement, p).Visible));
                     // Stacked in the order of the report's ranges: voucher, store, date.
-                    Assert.Equal(new[] { 9, 41, 73 }, new[] { "PanelTransID", "PanelStore", "pnlDate" }.Select(p => Find<Panel>(settlement, p).Top));
+                    Assert.Equal(new[] { 9, 41, 73 }, new[] { "PanelTransID", "PanelStore", "pnlDate" }.Select(p => Gui.Get<Panel>(settlement, p).Top));
                     // A wider window (the window manager maximizes it) keeps each store list beside its label.
                     settlement.Width += 300;
-                    Assert.InRange(Find<Label>(settlement, "label4").Left - Find<ComboBox>(settlement, "cmbFStore").Right, 0, 60);
-                    Assert.InRange(Find<Label>(settlement, "label3").Left - Find<ComboBox>(settlement, "cmbTStore").Right, 0, 60);
+                    Assert.InRange(Gui.Get<Label>(settlement, "label4").Left - Gui.Get<ComboBox>(settlement, "cmbFStore").Right, 0, 60);
+                    Assert.InRange(Gui.Get<Label>(settlement, "label3").Left - Gui.Get<ComboBox>(settlement, "cmbTStore").Right, 0, 60);
                 });
             });
         }
@@ -200,16 +195,16 @@ namespace IxnoLio.Tests
                     var listed = new List<string>();
                     WhenShown<frmSearch>(s =>
                     {
-                        var grid = Find<DataGridView>(s, "dgv");
+                        var grid = Gui.Get<DataGridView>(s, "dgv");
                         listed.AddRange(grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[0].Value.ToString()));
-                        Find<TextBox>(s, "txtSearch").Text = settlement.ToString();
-                        Key(Find<TextBox>(s, "txtSearch"), Keys.Return);
+                        Gui.Get<TextBox>(s, "txtSearch").Text = settlement.ToString();
+                        Key(Gui.Get<TextBox>(s, "txtSearch"), Keys.Return);
                     });
-                    Key(Find<Control>(range, "txtFromTransID"), Keys.F2);
+                    Key(Gui.Get<Control>(range, "txtFromTransID"), Keys.F2);
                     Rethrow();
                     Assert.Contains(settlement.ToString(), listed);
                     Assert.DoesNotContain((settlement + 1).ToString(), listed);
-                    Assert.Equal(settlement.ToString(), Find<Control>(range, "txtFromTransID").Text);
+                    Assert.Equal(settlement.ToString(), Gui.Get<Control>(range, "txtFromTransID").Text);
                 });
             });
         }
@@ -224,26 +219,26 @@ namespace IxnoLio.Tests
                 {
                     Click(main, "mnuJournalEntries_Click");
                     var range = Application.OpenForms.OfType<frmReportRanges>().Last();
-                    Assert.EndsWith(@"\Reports\IxnoLio\AR5.rpt", Find<TextBox>(range, "txt_ReportPath").Text);
+                    Assert.EndsWith(@"\Reports\IxnoLio\AR5.rpt", Gui.Get<TextBox>(range, "txt_ReportPath").Text);
                     UsePlaceholder(range, "AR5.rpt");
-                    LookUp(Find<Control>(range, "txtFromAccount"), Code(from));
-                    LookUp(Find<Control>(range, "txtToAccount"), Code(to));
-                    Assert.Equal(from.ToString(), Find<Control>(range, "txtFromAccount").Text);
+                    LookUp(Gui.Get<Control>(range, "txtFromAccount"), Code(from));
+                    LookUp(Gui.Get<Control>(range, "txtToAccount"), Code(to));
+                    Assert.Equal(from.ToString(), Gui.Get<Control>(range, "txtFromAccount").Text);
                     DateTime fromDate = new DateTime(DateTime.Today.Year, 1, 1), toDate = DateTime.Today;
-                    var dtpFrom = Find<DateTimePicker>(range, "dtpFromDate");
-                    var dtpTo = Find<DateTimePicker>(range, "dtpToDate");
+                    var dtpFrom = Gui.Get<DateTimePicker>(range, "dtpFromDate");
+                    var dtpTo = Gui.Get<DateTimePicker>(range, "dtpToDate");
                     dtpFrom.Checked = dtpTo.Checked = true;
                     dtpFrom.Value = fromDate;
                     dtpTo.Value = toDate;
                     // Options tab: all switches off, then the zoom button on again.
-                    Find<TabControl>(range, "tabControl1").SelectedIndex = 2;
-                    Find<Button>(range, "cmd_ResetAll").PerformClick();
-                    Find<CheckBox>(range, "opt_ShowZoomButton").Checked = true;
+                    Gui.Get<TabControl>(range, "tabControl1").SelectedIndex = 2;
+                    Gui.Get<Button>(range, "cmd_ResetAll").PerformClick();
+                    Gui.Get<CheckBox>(range, "opt_ShowZoomButton").Checked = true;
 
                     Key(range, Keys.F10);
                     var viewer = Application.OpenForms.OfType<frmReportViewer>().Last();
                     Assert.Equal("عرض التقرير  -  AR5.rpt", viewer.Text);
-                    var shown = Find<CrystalDecisions.Windows.Forms.CrystalReportViewer>(viewer, "crViewer");
+                    var shown = Gui.Get<CrystalDecisions.Windows.Forms.CrystalReportViewer>(viewer, "crViewer");
                     Assert.True(shown.ShowZoomButton);
                     Assert.False(shown.ShowExportButton);
                     var report = (ReportDocument)shown.ReportSource;
@@ -269,7 +264,7 @@ namespace IxnoLio.Tests
                     Click(main, "mnuTrialBalanceWithBalances_Click");
                     var range = Application.OpenForms.OfType<frmReportRanges>().Last();
                     UsePlaceholder(range, "AR7.rpt");
-                    Find<ListView>(range, "list_Printers").SelectedItems.Clear();
+                    Gui.Get<ListView>(range, "list_Printers").SelectedItems.Clear();
                     var texts = new List<string>();
                     using (Gui.AnswerMessages(texts))
                         Key(range, Keys.F9);
@@ -298,21 +293,21 @@ namespace IxnoLio.Tests
                     {
                         using (Gui.AnswerMessages(texts, DialogResult.Yes))
                         {
-                            Find<ComboBox>(g, "cmbReports").SelectedValue = report;
-                            Find<Button>(g, "btnOkay").PerformClick();
+                            Gui.Get<ComboBox>(g, "cmbReports").SelectedValue = report;
+                            Gui.Get<Button>(g, "btnOkay").PerformClick();
                             AddRow(g, 0, "الإيرادات", -1, null, true, 0);
                             AddRow(g, 4, "المبيعات", 1, "{" + code + "}", false, 2);
                             AddRow(g, 1, null, -1, null, false, 0);
                             AddRow(g, 2, null, -1, null, false, 0);
                             AddRow(g, 5, "الإجمالي", 2, "[2] * 2", true, 0);
                             // The empty row (third) goes below the single line.
-                            var dgv = Find<DataGridView>(g, "dgv");
+                            var dgv = Gui.Get<DataGridView>(g, "dgv");
                             dgv.Rows[2].Selected = true;
-                            Find<Button>(g, "btnDown").PerformClick();
+                            Gui.Get<Button>(g, "btnDown").PerformClick();
                             // Enter on the last row's last cells moves on: no journal checks on statement rows.
                             dgv.CurrentCell = dgv[5, dgv.RowCount - 1];
                             dgv.GetType().GetMethod("ProcessCmdKey", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(dgv, new object[] { new Message(), Keys.Return });
-                            Find<Button>(g, "btnSave").PerformClick();
+                            Gui.Get<Button>(g, "btnSave").PerformClick();
                         }
                         g.Close();
                     });
@@ -321,10 +316,10 @@ namespace IxnoLio.Tests
 
                     WhenShown<frmReportGenerator>(g =>
                     {
-                        statements.AddRange(Find<ComboBox>(g, "cmbReports").Items.Cast<DataRowView>().Select(r => r["ArabicReportName"].ToString()));
-                        Find<ComboBox>(g, "cmbReports").SelectedValue = report;
-                        Find<Button>(g, "btnOkay").PerformClick();
-                        foreach (DataGridViewRow row in Find<DataGridView>(g, "dgv").Rows)
+                        statements.AddRange(Gui.Get<ComboBox>(g, "cmbReports").Items.Cast<DataRowView>().Select(r => r["ArabicReportName"].ToString()));
+                        Gui.Get<ComboBox>(g, "cmbReports").SelectedValue = report;
+                        Gui.Get<Button>(g, "btnOkay").PerformClick();
+                        foreach (DataGridViewRow row in Gui.Get<DataGridView>(g, "dgv").Rows)
                             reopened.Add(string.Join("|", row.Cells.Cast<DataGridViewCell>().Select(c => c.Value)));
                         g.Close();
                     });
@@ -355,13 +350,13 @@ namespace IxnoLio.Tests
         /// </summary>
         static void AddRow(frmReportGenerator g, int type, string title, int value, string formula, bool bold, int spaces)
         {
-            var rowType = Find<ComboBox>(g, "cmbRowType");
+            var rowType = Gui.Get<ComboBox>(g, "cmbRowType");
             rowType.SelectedIndex = type;
             Gui.Raise(rowType, "OnSelectionChangeCommitted", EventArgs.Empty);
-            if (title != null) Find<TextBox>(g, "txtArabicName").Text = Find<TextBox>(g, "txtEnglishName").Text = title;
+            if (title != null) Gui.Get<TextBox>(g, "txtArabicName").Text = Gui.Get<TextBox>(g, "txtEnglishName").Text = title;
             if (value >= 0)
             {
-                var rowValue = Find<ComboBox>(g, "cmbRowValue");
+                var rowValue = Gui.Get<ComboBox>(g, "cmbRowValue");
                 rowValue.SelectedIndex = value;
                 Gui.Raise(rowValue, "OnSelectionChangeCommitted", EventArgs.Empty);
             }
@@ -369,24 +364,24 @@ namespace IxnoLio.Tests
             {
                 WhenShown<frmFormulaBuilder>(b =>
                 {
-                    Find<TextBox>(b, "txtFormula").Text = "[1] +";
-                    Find<Button>(b, "btnOkay").PerformClick();
-                    Find<Button>(b, "btnClear").PerformClick();
-                    Find<ComboBox>(b, "cmbAccounts").SelectedValue = formula.Trim('{', '}');
-                    Find<Button>(b, "btnAddAccount").PerformClick();
-                    Find<Button>(b, "btnOkay").PerformClick();
+                    Gui.Get<TextBox>(b, "txtFormula").Text = "[1] +";
+                    Gui.Get<Button>(b, "btnOkay").PerformClick();
+                    Gui.Get<Button>(b, "btnClear").PerformClick();
+                    Gui.Get<ComboBox>(b, "cmbAccounts").SelectedValue = formula.Trim('{', '}');
+                    Gui.Get<Button>(b, "btnAddAccount").PerformClick();
+                    Gui.Get<Button>(b, "btnOkay").PerformClick();
                 });
-                Find<Button>(g, "btnEquationBuilder").PerformClick();
+                Gui.Get<Button>(g, "btnEquationBuilder").PerformClick();
                 Rethrow();
             }
             else if (formula != null)
             {
-                Find<TextBox>(g, "txtFormula").Text = formula;
+                Gui.Get<TextBox>(g, "txtFormula").Text = formula;
             }
-            Find<CheckBox>(g, "chkBold").Checked = bold;
-            Find<CheckBox>(g, "chkSpace").Checked = spaces > 0;
-            if (spaces > 0) Find<ComboBox>(g, "cmbSpaces").SelectedIndex = Find<ComboBox>(g, "cmbSpaces").FindStringExact(spaces.ToString());
-            Find<Button>(g, "btnAddRow").PerformClick();
+            Gui.Get<CheckBox>(g, "chkBold").Checked = bold;
+            Gui.Get<CheckBox>(g, "chkSpace").Checked = spaces > 0;
+            if (spaces > 0) Gui.Get<ComboBox>(g, "cmbSpaces").SelectedIndex = Gui.Get<ComboBox>(g, "cmbSpaces").FindStringExact(spaces.ToString());
+            Gui.Get<Button>(g, "btnAddRow").PerformClick();
         }
 
         [Fact]
