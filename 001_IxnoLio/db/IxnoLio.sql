@@ -233,6 +233,8 @@ CREATE TABLE Accounts.ReportGeneratorValues
 )
 GO
 
+-- A basic-data record's Arabic name is its own: a second record with the same name (for a
+-- subgroup, in the same group) is refused with 2627, which the forms report as a duplicate.
 CREATE TABLE Branches.Branches
 (
     BranchID int NOT NULL,
@@ -241,7 +243,8 @@ CREATE TABLE Branches.Branches
     BranchAddress nvarchar(300) NULL,
     BranchPhone nvarchar(50) NULL,
     BranchAdmin nvarchar(200) NULL,
-    CONSTRAINT PK_Branches PRIMARY KEY (BranchID)
+    CONSTRAINT PK_Branches PRIMARY KEY (BranchID),
+    CONSTRAINT UQ_Branches_ArabicName UNIQUE (BranchArabicName)
 )
 GO
 
@@ -250,7 +253,8 @@ CREATE TABLE Financial.Banks
     BankID int NOT NULL,
     BankArabicName nvarchar(200) NULL,
     BankEnglishName nvarchar(200) NULL,
-    CONSTRAINT PK_Banks PRIMARY KEY (BankID)
+    CONSTRAINT PK_Banks PRIMARY KEY (BankID),
+    CONSTRAINT UQ_Banks_ArabicName UNIQUE (BankArabicName)
 )
 GO
 
@@ -262,6 +266,7 @@ CREATE TABLE Financial.Coffers
     CofferTeller nvarchar(200) NULL,
     BranchID int NULL,
     CONSTRAINT PK_Coffers PRIMARY KEY (CofferID),
+    CONSTRAINT UQ_Coffers_ArabicName UNIQUE (CofferArabicName),
     CONSTRAINT FK_Coffers_Branches FOREIGN KEY (BranchID) REFERENCES Branches.Branches (BranchID) ON DELETE NO ACTION
 )
 GO
@@ -272,7 +277,8 @@ CREATE TABLE Inventory.Units
     UnitID int NOT NULL,
     UnitArabicName nvarchar(100) NULL,
     UnitEnglishName nvarchar(100) NULL,
-    CONSTRAINT PK_Units PRIMARY KEY (UnitID)
+    CONSTRAINT PK_Units PRIMARY KEY (UnitID),
+    CONSTRAINT UQ_Units_ArabicName UNIQUE (UnitArabicName)
 )
 GO
 
@@ -281,7 +287,8 @@ CREATE TABLE Inventory.ItemsGroups
     GroupID int NOT NULL,
     GroupArabicName nvarchar(200) NULL,
     GroupEnglishName nvarchar(200) NULL,
-    CONSTRAINT PK_ItemsGroups PRIMARY KEY (GroupID)
+    CONSTRAINT PK_ItemsGroups PRIMARY KEY (GroupID),
+    CONSTRAINT UQ_ItemsGroups_ArabicName UNIQUE (GroupArabicName)
 )
 GO
 
@@ -292,6 +299,7 @@ CREATE TABLE Inventory.ItemsSubGroups
     SubGroupEnglishName nvarchar(200) NULL,
     GroupID int NULL,
     CONSTRAINT PK_ItemsSubGroups PRIMARY KEY (SubGroupID),
+    CONSTRAINT UQ_ItemsSubGroups_ArabicName UNIQUE (GroupID, SubGroupArabicName),
     CONSTRAINT FK_ItemsSubGroups_ItemsGroups FOREIGN KEY (GroupID) REFERENCES Inventory.ItemsGroups (GroupID) ON DELETE NO ACTION
 )
 GO
@@ -301,7 +309,8 @@ CREATE TABLE Inventory.ItemsColors
     ColorID int NOT NULL,
     ColorArabicName nvarchar(100) NULL,
     ColorEnglishName nvarchar(100) NULL,
-    CONSTRAINT PK_ItemsColors PRIMARY KEY (ColorID)
+    CONSTRAINT PK_ItemsColors PRIMARY KEY (ColorID),
+    CONSTRAINT UQ_ItemsColors_ArabicName UNIQUE (ColorArabicName)
 )
 GO
 
@@ -496,6 +505,7 @@ CREATE TABLE Inventory.Stores
     StoreAdmin nvarchar(200) NULL,
     BranchID int NULL,
     CONSTRAINT PK_Stores PRIMARY KEY (StoreID),
+    CONSTRAINT UQ_Stores_ArabicName UNIQUE (StoreArabicName),
     CONSTRAINT FK_Stores_Branches FOREIGN KEY (BranchID) REFERENCES Branches.Branches (BranchID) ON DELETE NO ACTION
 )
 GO

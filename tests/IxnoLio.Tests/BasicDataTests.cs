@@ -40,8 +40,8 @@ namespace IxnoLio.Tests
         {
             Gui.Run(() =>
             {
-                int parent = parentCombo == "cmbGroup" ? Erp.NewRow("Inventory.ItemsGroups", "GroupID", "GroupArabicName", "مجموعة البيانات")
-                    : parentCombo != null ? Erp.NewRow("Branches.Branches", "BranchID", "BranchArabicName", "فرع البيانات") : 0;
+                int parent = parentCombo == "cmbGroup" ? Erp.NewRow("Inventory.ItemsGroups", "GroupID", "GroupArabicName", "مجموعة البيانات {0}")
+                    : parentCombo != null ? Erp.NewRow("Branches.Branches", "BranchID", "BranchArabicName", "فرع البيانات {0}") : 0;
                 int id = 0;
                 var texts = Gui.WithMain(DialogResult.Yes, main =>
                 {
@@ -109,6 +109,31 @@ namespace IxnoLio.Tests
                 Assert.Equal(1, Erp.Scalar("SELECT COUNT(*) FROM Branches.Branches WHERE BranchID = @p0", branch));
                 Assert.Equal(1, Erp.Scalar("SELECT COUNT(*) FROM Inventory.Units WHERE UnitID = @p0", unit));
                 Assert.Equal(0, Erp.Scalar("SELECT COUNT(*) FROM Inventory.ItemsColors WHERE ColorID = @p0", colour));
+            });
+        }
+
+        [Fact]
+        public void ANameAnotherRecordHasIsRefusedAsADuplicate()
+        {
+            Gui.Run(() =>
+            {
+                int unit = Erp.NewRow("Inventory.Units", "UnitID", "UnitArabicName", "وحدة مكررة {0}");
+                int id = 0;
+                var texts = Gui.WithMain(DialogResult.Yes, main =>
+                {
+                    var form = Gui.Open<Form>(main, "btnUnits_Click");
+                    id = Erp.NextId("Inventory.Units", "UnitID");
+                    OpenRecord(form, id);
+                    Gui.Get<Control>(form, "txtArabicName").Text = "وحدة مكررة " + unit;
+                    Key(form, Keys.F2);
+                    Assert.True(Gui.Get<Button>(form, "btnSave").Enabled);
+                    Assert.Equal("وحدة مكررة " + unit, Gui.Get<Control>(form, "txtArabicName").Text);
+                    Key(form, Keys.Escape);
+                    Key(form, Keys.Escape);
+                });
+                Assert.Single(texts);
+                Assert.Contains("وجود سجل آخر بنفس الرقم الكودي", texts[0]);
+                Assert.Equal(0, Erp.Scalar("SELECT COUNT(*) FROM Inventory.Units WHERE UnitID = @p0", id));
             });
         }
 

@@ -56,7 +56,7 @@ namespace IxnoLio.Tests
             {
                 int next = Erp.NextId("Inventory.Units", "UnitID");
                 Assert.Equal(next.ToString(), clsFunctions.GenerateNewID("Inventory.Units", "UnitID"));
-                Erp.Scalar("INSERT INTO Inventory.Units (UnitID, UnitArabicName) VALUES (@p0, N'كرتونة')", next);
+                Erp.Scalar("INSERT INTO Inventory.Units (UnitID, UnitArabicName) VALUES (@p0, @p1)", next, "وحدة " + next);
                 Assert.Equal((next + 1).ToString(), clsFunctions.GenerateNewID("Inventory.Units", "UnitID"));
             });
         }

@@ -75,11 +75,11 @@ namespace IxnoLio.Tests
             return Convert.ToInt32(Scalar("SELECT ISNULL(MAX(" + field + "), 0) + 1 FROM " + table));
         }
 
-        /// <summary>Puts in a row under the next free key and returns that key.</summary>
+        /// <summary>Puts in a row under the next free key and returns that key; "{0}" in a text value stands for the key (names are unique).</summary>
         public static int NewRow(string table, string key, string columns, params object[] values)
         {
             int id = NextId(table, key);
-            var all = new object[] { id }.Concat(values).ToArray();
+            var all = new object[] { id }.Concat(values.Select(v => v is string text ? string.Format(text, id) : v)).ToArray();
             Scalar("INSERT INTO " + table + " (" + key + ", " + columns + ") VALUES (" + string.Join(", ", Enumerable.Range(0, all.Length).Select(i => "@p" + i)) + ")", all);
             return id;
         }

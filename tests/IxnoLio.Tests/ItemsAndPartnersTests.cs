@@ -87,10 +87,10 @@ namespace IxnoLio.Tests
         /// <summary>A group with a sub-group, and two units.</summary>
         static void NewCodes(out int group, out int subGroup, out int piece, out int box)
         {
-            group = Erp.NewRow("Inventory.ItemsGroups", "GroupID", "GroupArabicName", "مجموعة الأصناف");
+            group = Erp.NewRow("Inventory.ItemsGroups", "GroupID", "GroupArabicName", "مجموعة الأصناف {0}");
             subGroup = Erp.NewRow("Inventory.ItemsSubGroups", "SubGroupID", "SubGroupArabicName, GroupID", "فرعية الأصناف", group);
-            piece = Erp.NewRow("Inventory.Units", "UnitID", "UnitArabicName", "قطعة");
-            box = Erp.NewRow("Inventory.Units", "UnitID", "UnitArabicName", "علبة");
+            piece = Erp.NewRow("Inventory.Units", "UnitID", "UnitArabicName", "قطعة {0}");
+            box = Erp.NewRow("Inventory.Units", "UnitID", "UnitArabicName", "علبة {0}");
         }
 
         /// <summary>A raw material item (3 a piece) and a production stage costing 2, for the bill of materials of a manufactured item.</summary>

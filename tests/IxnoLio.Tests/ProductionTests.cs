@@ -34,8 +34,8 @@ namespace IxnoLio.Tests
         /// <summary>A store, a unit, a manufactured item and one raw material of it (2 per item) with 100 of the material in the store.</summary>
         static void NewProduct(out int store, out int unit, out int item, out int material)
         {
-            store = Erp.NewRow("Inventory.Stores", "StoreID", "StoreArabicName", "مخزن الإنتاج");
-            unit = Erp.NewRow("Inventory.Units", "UnitID", "UnitArabicName", "قطعة");
+            store = Erp.NewRow("Inventory.Stores", "StoreID", "StoreArabicName", "مخزن الإنتاج {0}");
+            unit = Erp.NewRow("Inventory.Units", "UnitID", "UnitArabicName", "قطعة {0}");
             item = Erp.NewRow("Inventory.Items", "ItemID", "ItemArabicName, IsItem", "كرسي", true);
             material = Erp.NewRow("Inventory.Items", "ItemID", "ItemArabicName, IsItem", "خشب", false);
             Erp.Scalar("INSERT INTO Inventory.ItemsUnit (ItemID, UnitID, EquivalentQuantity, UnitPrice, SortID) VALUES (@p0, @p2, 1, 50, 1), (@p1, @p2, 1, 3, 1)", item, material, unit);

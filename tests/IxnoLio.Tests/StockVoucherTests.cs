@@ -31,9 +31,9 @@ namespace IxnoLio.Tests
                 Customer = Erp.NextId("Inventory.Customers", "CustomerID");
                 Erp.Scalar("INSERT INTO Inventory.Customers (CustomerID, CustomerArabicName, CustomerEnglishName) VALUES (@p0, @p1, @p1)", Customer, "عميل الأذونات " + Customer);
                 Piece = Erp.NextId("Inventory.Units", "UnitID");
-                Erp.Scalar("INSERT INTO Inventory.Units (UnitID, UnitArabicName, UnitEnglishName) VALUES (@p0, N'قطعة', N'Piece')", Piece);
+                Erp.Scalar("INSERT INTO Inventory.Units (UnitID, UnitArabicName, UnitEnglishName) VALUES (@p0, @p1, N'Piece')", Piece, "قطعة " + Piece);
                 Box = Piece + 1;
-                Erp.Scalar("INSERT INTO Inventory.Units (UnitID, UnitArabicName, UnitEnglishName) VALUES (@p0, N'كرتونة', N'Box')", Box);
+                Erp.Scalar("INSERT INTO Inventory.Units (UnitID, UnitArabicName, UnitEnglishName) VALUES (@p0, @p1, N'Box')", Box, "كرتونة " + Box);
                 for (int i = 0; i < Items.Length; i++)
                 {
                     Items[i] = Erp.NextId("Inventory.Items", "ItemID");

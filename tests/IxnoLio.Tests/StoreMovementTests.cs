@@ -30,8 +30,8 @@ namespace IxnoLio.Tests
                     Erp.Scalar("INSERT INTO Inventory.Stores (StoreID, StoreArabicName, StoreEnglishName) VALUES (@p0, @p1, @p1)", store, "مخزن الحركات " + store);
                 Piece = Erp.NextId("Inventory.Units", "UnitID");
                 Box = Piece + 1;
-                Erp.Scalar("INSERT INTO Inventory.Units (UnitID, UnitArabicName, UnitEnglishName) VALUES (@p0, N'قطعة', N'Piece')", Piece);
-                Erp.Scalar("INSERT INTO Inventory.Units (UnitID, UnitArabicName, UnitEnglishName) VALUES (@p0, N'كرتونة', N'Box')", Box);
+                Erp.Scalar("INSERT INTO Inventory.Units (UnitID, UnitArabicName, UnitEnglishName) VALUES (@p0, @p1, N'Piece')", Piece, "قطعة " + Piece);
+                Erp.Scalar("INSERT INTO Inventory.Units (UnitID, UnitArabicName, UnitEnglishName) VALUES (@p0, @p1, N'Box')", Box, "كرتونة " + Box);
                 Erp.Scalar("INSERT INTO Inventory.TransHead (TransType, StoreID, TransID, TransDate) VALUES (5, @p0, 1, GETDATE())", Store);
                 for (int i = 0; i < Items.Length; i++)
                 {
