@@ -10,12 +10,11 @@ namespace IxnoLio
 
     public partial class MDI_MainForm : Form
     {
-        /// <summary>
-        /// One static slot per screen enforces a single open instance across the application; null
-        /// means "not open". Nothing here clears it, so reopening after close depends on the child
-        /// form resetting this field when it closes, otherwise the button keeps warning and
-        /// bringing a disposed form forward.
-        /// </summary>
+        // One static slot per screen (declared in MDI_MainForm.Designer.cs) enforces a single open
+        // instance across the application; null means "not open". Nothing here clears it, so
+        // reopening after close depends on the child form resetting its field when it closes,
+        // otherwise the button keeps warning and bringing a disposed form forward.
+
         private void btnReturnedIssue_Click(object sender, EventArgs e)
         {
             // Only this null check decides between opening a new screen and reusing the existing

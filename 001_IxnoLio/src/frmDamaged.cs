@@ -1085,7 +1085,7 @@ namespace IxnoLio
             // early.
             ArrayList BeforeRowList = new ArrayList();
             //
-            for (int i = 0; i <= 10 - 1; i++)
+            for (int i = 0; i < dgv.ColumnCount - 1; i++)
             {
                 //
                 CurrentRowList.Add(dgv.CurrentRow.Cells[i + 1].Value.ToString());
@@ -1096,7 +1096,7 @@ namespace IxnoLio
                 //
             }
             //
-            for (int i = 0; i <= 10 - 1; i++)
+            for (int i = 0; i < dgv.ColumnCount - 1; i++)
             {
                 //
                 dgv.CurrentRow.Cells[i + 1].Value = BeforeRowList[i];
@@ -1116,7 +1116,7 @@ namespace IxnoLio
             // Same swap with the row below; the last row returns early.
             ArrayList AfterRowList = new ArrayList();
             //
-            for (int i = 0; i <= 10 - 1; i++)
+            for (int i = 0; i < dgv.ColumnCount - 1; i++)
             {
                 //
                 CurrentRowList.Add(dgv.CurrentRow.Cells[i + 1].Value.ToString());
@@ -1127,7 +1127,7 @@ namespace IxnoLio
                 //
             }
             //
-            for (int i = 0; i <= 10 - 1; i++)
+            for (int i = 0; i < dgv.ColumnCount - 1; i++)
             {
                 //
                 dgv.CurrentRow.Cells[i + 1].Value = AfterRowList[i];

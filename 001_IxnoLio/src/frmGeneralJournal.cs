@@ -24,7 +24,8 @@ namespace IxnoLio
         string[] EnglishGridHeaders = new string[] { "Account Code", "Account Name", "Debit", "Credit", "Description", "Supported ?", "", "" };
         /// <summary>
         /// Sizes are percentages of the grid width and total 95, leaving room for the row header.
-        /// The two hidden columns get 0, which CustomizeGrid raises to the column's MinimumWidth.
+        /// The two hidden columns get 0, which CustomizeGrid raises to the column's MinimumWidth
+        /// (Mono throws on a smaller one).
         /// </summary>
         double[] GridSizes = new double[] { 10.00, 23.00, 15.00, 15.00, 25.00, 7.00, 0.00, 0.00 };
         /// <summary>

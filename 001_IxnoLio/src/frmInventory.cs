@@ -1044,7 +1044,7 @@ namespace IxnoLio
 
             // Swaps cells 1 to 8 (item id through difference) between the current row and the one
             // above. Column 0 stays, so each position keeps its serial.
-            for (int i = 0; i < 8; i++)
+            for (int i = 0; i < dgv.ColumnCount - 1; i++)
             {
                 tmp1.Add(dgv.CurrentRow.Cells[i + 1].Value.ToString());
                 dgv.CurrentRow.Cells[i + 1].Value = "";
@@ -1052,7 +1052,7 @@ namespace IxnoLio
                 dgv.Rows[dgv.CurrentRow.Index - 1].Cells[i + 1].Value = "";
             }
 
-            for (int i = 0; i < 8; i++)
+            for (int i = 0; i < dgv.ColumnCount - 1; i++)
             {
                 dgv.CurrentRow.Cells[i + 1].Value = tmp2[i];
                 dgv.Rows[dgv.CurrentRow.Index - 1].Cells[i + 1].Value = tmp1[i];
@@ -1071,7 +1071,7 @@ namespace IxnoLio
             System.Collections.ArrayList tmp2 = new System.Collections.ArrayList();
 
             // Same swap as btnUp_Click, with the row below.
-            for (int i = 0; i < 8; i++)
+            for (int i = 0; i < dgv.ColumnCount - 1; i++)
             {
                 tmp1.Add(dgv.CurrentRow.Cells[i + 1].Value.ToString());
                 dgv.CurrentRow.Cells[i + 1].Value = "";
@@ -1079,7 +1079,7 @@ namespace IxnoLio
                 dgv.Rows[dgv.CurrentRow.Index + 1].Cells[i + 1].Value = "";
             }
 
-            for (int i = 0; i < 8; i++)
+            for (int i = 0; i < dgv.ColumnCount - 1; i++)
             {
                 dgv.CurrentRow.Cells[i + 1].Value = tmp2[i];
                 dgv.Rows[dgv.CurrentRow.Index + 1].Cells[i + 1].Value = tmp1[i];

@@ -79,14 +79,6 @@ namespace IxnoLio
         }
 
         /// <summary>
-        /// The returned column: ReturnField, or SearchField when no return field was given.
-        /// </summary>
-        private string GetReturnField()
-        {
-            return (ReturnField.Trim() == "" ? SearchField : ReturnField);
-        }
-
-        /// <summary>
         /// Lists the rows whose search field contains the typed text. The search column comes
         /// first; the return column follows when it is another column.
         /// </summary>
@@ -94,7 +86,7 @@ namespace IxnoLio
         {
             try
             {
-                string strReturn = GetReturnField();
+                string strReturn = (ReturnField.Trim() == "" ? SearchField : ReturnField);
                 string strSQL = "SELECT [" + SearchField + "]";
                 if (!string.Equals(strReturn, SearchField, StringComparison.OrdinalIgnoreCase))
                 {

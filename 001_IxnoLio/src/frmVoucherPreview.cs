@@ -130,7 +130,6 @@ namespace IxnoLio
                         "INNER JOIN Accounts.AccountsTree AS [T] ON J.AccountID = T.AccountSerial " +
                         "WHERE J.[EntryID] = @EntryID ORDER BY J.[LineID] ASC";
 
-                    double dDebit = 0, dCredit = 0;
                     using (SqlDataReader DataReader = Command.ExecuteReader())
                     {
                         while (DataReader.Read())
@@ -142,13 +141,11 @@ namespace IxnoLio
                                 DataReader["DebitValue"].ToString(), DataReader["CreditValue"].ToString(),
                                 DataReader["LineDescription"].ToString(),
                                 (DataReader["Supported"].ToString() == "False" ? false : true));
-                            dDebit += clsMain.GetDouble(DataReader["DebitValue"]);
-                            dCredit += clsMain.GetDouble(DataReader["CreditValue"]);
                         }
                         DataReader.Close();
                     }
                     dgv.AutoNumberRows();
-                    txtDebit.Text = dDebit.ToString(); txtCredit.Text = dCredit.ToString();
+                    txtDebit.Text = dgv.CalculateColSummation(2).ToString(); txtCredit.Text = dgv.CalculateColSummation(3).ToString();
                 }
             }
             catch (SqlException Error)
