@@ -36,9 +36,7 @@ namespace CrystalDecisions.CrystalReports.Engine
             if (!File.Exists(filename))
                 throw new LoadSaveReportException("Invalid report file path.");
             FileName = filename;
-            Database = new Database();
             Database.Tables.Add(new Table());
-            DataDefinition = new DataDefinition();
         }
 
         /// <summary>Nothing to check: the stand-in does not connect to the database.</summary>
@@ -149,17 +147,17 @@ namespace CrystalDecisions.CrystalReports.Engine
 
     public class Table
     {
-        private TableLogOnInfo logOnInfo = new TableLogOnInfo();
-
-        /// <summary>A copy of the log-on info last applied: changing it alone changes nothing.</summary>
-        public TableLogOnInfo LogOnInfo
+        public Table()
         {
-            get { return logOnInfo.Copy(); }
+            LogOnInfo = new TableLogOnInfo();
         }
+
+        /// <summary>The log-on info last applied.</summary>
+        public TableLogOnInfo LogOnInfo { get; private set; }
 
         public void ApplyLogOnInfo(TableLogOnInfo logonInfo)
         {
-            logOnInfo = logonInfo.Copy();
+            LogOnInfo = logonInfo;
         }
     }
 

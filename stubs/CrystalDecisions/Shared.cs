@@ -26,16 +26,5 @@ namespace CrystalDecisions.Shared
         }
 
         public ConnectionInfo ConnectionInfo { get; private set; }
-
-        internal TableLogOnInfo Copy()
-        {
-            TableLogOnInfo copy = new TableLogOnInfo();
-            copy.ConnectionInfo.ServerName = ConnectionInfo.ServerName;
-            copy.ConnectionInfo.DatabaseName = ConnectionInfo.DatabaseName;
-            copy.ConnectionInfo.UserID = ConnectionInfo.UserID;
-            copy.ConnectionInfo.Password = ConnectionInfo.Password;
-            copy.ConnectionInfo.IntegratedSecurity = ConnectionInfo.IntegratedSecurity;
-            return copy;
-        }
     }
 }

@@ -168,13 +168,11 @@ namespace Elegant.Ui
         public string Id { get; set; }
         public SeparatorOrientation Orientation { get; set; }
 
+        /// <summary>Only a group's separators are drawn (a popup's become menu separators): a vertical line.</summary>
         protected override void OnPaint(PaintEventArgs e)
         {
             base.OnPaint(e);
-            if (Orientation == SeparatorOrientation.Horizontal)
-                e.Graphics.DrawLine(SystemPens.ControlDark, 2, Height / 2, Width - 3, Height / 2);
-            else
-                e.Graphics.DrawLine(SystemPens.ControlDark, Width / 2, 2, Width / 2, Height - 3);
+            e.Graphics.DrawLine(SystemPens.ControlDark, Width / 2, 2, Width / 2, Height - 3);
         }
     }
 

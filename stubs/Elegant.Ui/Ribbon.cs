@@ -183,7 +183,6 @@ namespace Elegant.Ui
 
         public RibbonGroup()
         {
-            FlowDirection = FlowDirection.TopDown;
             SetStyle(ControlStyles.ResizeRedraw | ControlStyles.OptimizedDoubleBuffer, true);
         }
 
@@ -195,9 +194,9 @@ namespace Elegant.Ui
         void ISupportInitialize.EndInit() { }
 
         /// <summary>
-        /// Places the items for a group of the given height and returns the width it needs. With
-        /// TopDown the items fill a column and go on in the next; a separator stands between two
-        /// columns. Other directions give every item a column of its own.
+        /// Places the items for a group of the given height and returns the width it needs: the
+        /// items fill a column and go on in the next (every group is TopDown); a separator stands
+        /// between two columns.
         /// </summary>
         internal int Arrange(int height)
         {
@@ -208,7 +207,7 @@ namespace Elegant.Ui
             {
                 Button button = item as Button;
                 Size size = item is Separator ? new Size(6, room) : button != null ? button.Measure(room) : item.Size;
-                if (y > top && (item is Separator || FlowDirection != FlowDirection.TopDown || y + size.Height > top + room))
+                if (y > top && (item is Separator || y + size.Height > top + room))
                 {
                     x += columnWidth + 2;
                     y = top;

@@ -2,7 +2,6 @@
 // Tables and views are SQLite's; procedures, functions and views keep their T-SQL text in the table __tsql_objects,
 // and procedure and function bodies are interpreted statement by statement.
 using System.Globalization;
-using System.Text;
 using System.Text.RegularExpressions;
 using Microsoft.Data.Sqlite;
 using Microsoft.SqlServer.TransactSql.ScriptDom;
@@ -17,14 +16,13 @@ sealed class Frame
 {
     public readonly Dictionary<string, Var> Vars = new(StringComparer.OrdinalIgnoreCase);
     public string Proc = "";
-    public object Identity;
     public long? Return;            // a procedure's return status
     public bool IsFunction;
     public object Value;            // a function's RETURN value
     public SqlType ValueType;
 }
 
-enum Flow { Next, Return, Break, Continue }
+enum Flow { Next, Return }
 
 // What the database holds besides its tables: procedures, functions and views, by "Schema.Name".
 sealed class Catalog
@@ -99,12 +97,6 @@ sealed class Catalog
         lock (this) { objs[key] = (kind, def); Changed(); }
     }
 
-    public void Remove(Session s, string key)
-    {
-        s.Sql("DELETE FROM __tsql_objects WHERE name = $n", ("$n", key));
-        lock (this) { objs.Remove(key); Changed(); }
-    }
-
     public void Changed() { lock (this) { tables = null; cols.Clear(); } }
 }
 
@@ -114,16 +106,13 @@ sealed partial class Session : IDisposable
     public readonly Catalog Cat;
     public TokenWriter Out = new();
     public Frame F = new();
-    public string User = "", Database = "IxnoLio", Host = "";
+    public string Database = "IxnoLio";
     public static string ServerName = "IXNOLIO";
     static int spids = 50;
     public readonly int Spid = Interlocked.Increment(ref spids);
-    public int TranCount, Depth, LastError, Errors;
-    public long RowCount;
+    public int TranCount, Depth, Errors;
     public bool NoCount;
-    public TsqlError CatchError;
     TsqlError pending;              // an error raised inside a SQLite callback
-    int tryDepth;
     long tranId;
     TSqlStatement current;
     readonly HashSet<string> udfs = new(StringComparer.OrdinalIgnoreCase);
@@ -190,21 +179,21 @@ sealed partial class Session : IDisposable
 
     byte DoneToken => Depth > 0 ? (byte)0xFF : (byte)0xFD;
 
-    void Done(ushort cmd, long count, bool counted = true) =>
-        Out.Done(DoneToken, (ushort)(TokenWriter.More | (counted && !NoCount ? TokenWriter.Count : 0)), cmd, count);
+    void Done(ushort cmd, long count) =>
+        Out.Done(DoneToken, (ushort)(TokenWriter.More | (NoCount ? 0 : TokenWriter.Count)), cmd, count);
 
     public void SendError(TsqlError e)
     {
-        Console.Error.WriteLine($"[sqlserver] error {e.Number}: {e.Message}" + (e.Where != null && e.Number is not (2627 or 2601 or 547) && e.Number < 50000
+        Console.Error.WriteLine($"[sqlserver] error {e.Number}: {e.Message}" + (e.Where != null && e.Number is not (2627 or 2601 or 547)
             ? $"\n    in: {e.Where}" : ""));
         Out.Message(e, ServerName);
-        if (e.Class > 10) { Out.Done(DoneToken, TokenWriter.More | TokenWriter.Error, 0, 0); LastError = e.Number; Errors++; }
+        Out.Done(DoneToken, TokenWriter.More | TokenWriter.Error, 0, 0);
+        Errors++;
     }
 
     static string Shorten(TSqlFragment f)
     {
-        var s = string.Concat(Enumerable.Range(f.FirstTokenIndex, Math.Max(0, f.LastTokenIndex - f.FirstTokenIndex + 1)).Select(i => f.ScriptTokenStream[i].Text));
-        s = Regex.Replace(s, @"\s+", " ");
+        var s = Regex.Replace(Text(f), @"\s+", " ");
         return s.Length > 300 ? s.Substring(0, 300) + "..." : s;
     }
 
@@ -220,7 +209,6 @@ sealed partial class Session : IDisposable
         var clr = rows.Select(r => cols.Select((c, i) => c.Type.ToClr(r[i])).ToArray()).ToList();
         Out.ColMetadata(cols);
         foreach (var r in clr) Out.Row(cols, r);
-        RowCount = rows.Count;
         Done(0xC1, rows.Count);
     }
 
@@ -412,7 +400,7 @@ sealed partial class Session : IDisposable
         public string Name;         // null: by position
         public object Value;
         public SqlType Type;
-        public bool Output, Default;
+        public bool Output;
         public object Result;       // the output value after the call
     }
 
@@ -425,9 +413,11 @@ sealed partial class Session : IDisposable
             var parts = name.Split('.').Select(p => p.Trim().Trim('[', ']', '"').Trim()).ToArray();
             return parts[^1].Equals("sp_executesql", StringComparison.OrdinalIgnoreCase) ? "sp_executesql" : (parts.Length > 1 ? parts[^2] : "dbo") + "." + parts[^1];
         }
-        if (n.BaseIdentifier.Value.Equals("sp_executesql", StringComparison.OrdinalIgnoreCase)) return "sp_executesql";
-        return Translator.Key(n);
+        return ProcKey(n);
     }
+
+    static string ProcKey(SchemaObjectName n) =>
+        n.BaseIdentifier.Value.Equals("sp_executesql", StringComparison.OrdinalIgnoreCase) ? "sp_executesql" : Translator.Key(n);
 
     int CallProc(string key, string written, List<Arg> args)
     {
@@ -450,12 +440,12 @@ sealed partial class Session : IDisposable
                 var a = args.FirstOrDefault(x => x.Name != null && x.Name.Equals(p.VariableName.Value, StringComparison.OrdinalIgnoreCase))
                     ?? (i < positional.Count ? positional[i] : null);
                 object v;
-                if (a == null || a.Default)
+                if (a == null)
                 {
-                    if (p.Value == null && !(a?.Output ?? false))
+                    if (p.Value == null)
                         throw new TsqlError(201, $"Procedure or function '{frame.Proc}' expects parameter '{p.VariableName.Value}', which was not supplied.");
                     F = new Frame();
-                    v = p.Value == null ? null : Eval(p.Value, t);
+                    v = Eval(p.Value, t);
                     F = saved.F;
                 }
                 else v = t.Convert(a.Value, from: a.Type);
@@ -541,14 +531,13 @@ sealed partial class Session : IDisposable
             {
                 pending = null;
                 f = Run(st);
-                if (st is not (IfStatement or WhileStatement or BeginEndBlockStatement or TryCatchStatement)) LastError = 0;
             }
             catch (Exception x)
             {
                 var e = Wrap(x);
                 if (e.Proc == "" && F.Proc != "") { e.Proc = F.Proc; e.Line = st.StartLine; }
                 e.Where ??= Shorten(current ?? st);
-                if (tryDepth > 0 || !e.StatementOnly) throw e;
+                if (!e.StatementOnly) throw e;
                 SendError(e);
                 continue;
             }
@@ -559,7 +548,7 @@ sealed partial class Session : IDisposable
 
     Flow Run(TSqlStatement st)
     {
-        if (st is not (IfStatement or WhileStatement or BeginEndBlockStatement or TryCatchStatement)) current = st;
+        if (st is not (IfStatement or BeginEndBlockStatement)) current = st;
         switch (st)
         {
             case SelectStatement s: RunSelect(s); break;
@@ -578,25 +567,14 @@ sealed partial class Session : IDisposable
                 {
                     if (s.Expression == null) throw NotSupported(s);
                     var v = Var(s.Variable.Name);
-                    object value = Eval(s.Expression, null, out var from);
-                    v.Value = v.Type.Convert(Compound(v, s.AssignmentKind, value, ref from), from: from);
+                    v.Value = v.Type.Convert(Eval(s.Expression, null, out var from), from: from);
                     break;
                 }
             case IfStatement i:
                 if (Test(i.Predicate)) return Run(i.ThenStatement);
                 if (i.ElseStatement != null) return Run(i.ElseStatement);
                 break;
-            case WhileStatement w:
-                while (Test(w.Predicate))
-                {
-                    var f = Run(w.Statement);
-                    if (f == Flow.Break) break;
-                    if (f == Flow.Return) return f;
-                }
-                break;
             case BeginEndBlockStatement b: return RunList(b.StatementList.Statements);
-            case BreakStatement: return Flow.Break;
-            case ContinueStatement: return Flow.Continue;
             case ReturnStatement r:
                 if (r.Expression != null)
                 {
@@ -604,29 +582,7 @@ sealed partial class Session : IDisposable
                     if (!F.IsFunction) F.Return = (long?)SqlType.Int.Convert(F.Value, from: F.ValueType);
                 }
                 return Flow.Return;
-            case TryCatchStatement t:
-                {
-                    tryDepth++;
-                    bool inTry = true;
-                    try { var f = RunList(t.TryStatements.Statements); tryDepth--; inTry = false; return f; }
-                    catch (TsqlError e) when (inTry)
-                    {
-                        tryDepth--;
-                        var saved = CatchError;
-                        CatchError = e;
-                        try { return RunList(t.CatchStatements.Statements); }
-                        finally { CatchError = saved; }
-                    }
-                }
             case ExecuteStatement e: RunExec(e.ExecuteSpecification); break;
-            case RaiseErrorStatement r: RaiseError(r); break;
-            case ThrowStatement t:
-                {
-                    if (t.ErrorNumber == null) throw CatchError ?? new TsqlError(10704, "To rethrow an error, a THROW statement must be used inside a CATCH block.");
-                    throw new TsqlError((int)(long)SqlType.Int.Convert(Eval(t.ErrorNumber, SqlType.Int)), Convert.ToString(Eval(t.Message, SqlType.NVarCharMax), Inv),
-                        16) { State = (int)(long)SqlType.Int.Convert(Eval(t.State, SqlType.Int)), Thrown = true };
-                }
-            case PrintStatement p: Out.Message(new TsqlError(0, Convert.ToString(Eval(p.Expression, SqlType.NVarCharMax), Inv) ?? "", 0), ServerName); break;
             case PredicateSetStatement p: if ((p.Options & SetOptions.NoCount) != 0) NoCount = p.IsOn; break;
             case SetOnOffStatement or SetTransactionIsolationLevelStatement or UseStatement or CreateDatabaseStatement or AlterDatabaseStatement: break;
             case BeginTransactionStatement: Begin(); break;
@@ -637,19 +593,7 @@ sealed partial class Session : IDisposable
         return Flow.Next;
     }
 
-    static TsqlError NotSupported(TSqlFragment f) => new(40517, $"The SQL Server stand-in does not support {f.GetType().Name} (line {f.StartLine}).");
-
-    object Compound(Var v, AssignmentKind kind, object value, ref SqlType from)
-    {
-        if (kind == AssignmentKind.Equals) return value;
-        var op = kind switch
-        {
-            AssignmentKind.AddEquals => v.Type.IsString ? "||" : "+", AssignmentKind.SubtractEquals => "-",
-            AssignmentKind.MultiplyEquals => "*", AssignmentKind.DivideEquals => "/", _ => throw new TsqlError(40517, "The SQL Server stand-in does not support this assignment.")
-        };
-        from = v.Type;
-        return Scalar($"SELECT $a {op} $b", ("$a", v.Value), ("$b", value));
-    }
+    static TsqlError NotSupported(TSqlFragment f) => Translator.NotSupported(f);
 
     // The value of an expression: literals and variables directly, anything else through SQLite.
     object Eval(ScalarExpression e, SqlType target) => Eval(e, target, out _);
@@ -695,10 +639,8 @@ sealed partial class Session : IDisposable
                     if (qs.SelectElements[i] is SelectSetVariable sv)
                     {
                         var v = Var(sv.Variable.Name);
-                        var from = cols[i].Type;
-                        v.Value = v.Type.Convert(Compound(v, sv.AssignmentKind, rows[^1][i], ref from), from: from);
+                        v.Value = v.Type.Convert(rows[^1][i], from: cols[i].Type);
                     }
-            RowCount = rows.Count;
             Done(0xC1, rows.Count);
             return;
         }
@@ -713,7 +655,7 @@ sealed partial class Session : IDisposable
         var table = tr.Table(target, null, true);
         var tcols = Cat.Columns(this, key);
         var names = spec.Columns.Count > 0 ? spec.Columns.Select(c => c.MultiPartIdentifier.Identifiers[^1].Value).ToList()
-            : tcols.Where(c => !c.Type.Identity).Select(c => c.Name).ToList();
+            : tcols.Select(c => c.Name).ToList();
         var types = names.Select(n => tcols.FirstOrDefault(c => c.Name.Equals(n, StringComparison.OrdinalIgnoreCase))?.Type
             ?? throw new TsqlError(207, $"Invalid column name '{n}'.")).ToList();
         string source;
@@ -732,10 +674,6 @@ sealed partial class Session : IDisposable
             default: throw NotSupported(spec.InsertSource);
         }
         var n = NonQuery(tr, $"INSERT INTO {table.Substring(0, table.LastIndexOf(" AS ", StringComparison.Ordinal))} ({string.Join(", ", names.Select(Translator.Q))}) {source}");
-        var identity = tcols.FirstOrDefault(c => c.Type.Identity);
-        if (identity != null && n > 0)
-            F.Identity = Scalar($"SELECT {Translator.Q(identity.Name)} FROM {Translator.Q(key)} WHERE rowid = last_insert_rowid()");
-        RowCount = n;
         Done(0xC3, n);
     }
 
@@ -751,129 +689,36 @@ sealed partial class Session : IDisposable
             if (c is not AssignmentSetClause a || a.Column == null) throw NotSupported(c);
             var name = a.Column.MultiPartIdentifier.Identifiers[^1].Value;
             var col = tcols.FirstOrDefault(x => x.Name.Equals(name, StringComparison.OrdinalIgnoreCase)) ?? throw new TsqlError(207, $"Invalid column name '{name}'.");
-            var value = Translator.ToColumn(tr.Expr(a.NewValue, sc, out var t), t, col.Type);
-            if (a.AssignmentKind != AssignmentKind.Equals)
-                value = Translator.Q(col.Name) + (a.AssignmentKind switch { AssignmentKind.AddEquals => col.Type.IsString ? " || " : " + ", AssignmentKind.SubtractEquals => " - ", AssignmentKind.MultiplyEquals => " * ", _ => " / " }) + "(" + value + ")";
-            return Translator.Q(col.Name) + " = " + value;
+            return Translator.Q(col.Name) + " = " + Translator.ToColumn(tr.Expr(a.NewValue, sc, out var t), t, col.Type);
         }).ToList();
         var sql = $"UPDATE {table} SET {string.Join(", ", sets)}";
         if (spec.WhereClause != null) sql += " WHERE " + tr.Bool(spec.WhereClause.SearchCondition, sc);
         var n = NonQuery(tr, sql);
-        RowCount = n;
         Done(0xC5, n);
     }
 
     void RunDelete(DeleteSpecification spec)
     {
-        if (spec.Target is not NamedTableReference target || spec.TopRowFilter != null) throw NotSupported(spec);
+        if (spec.Target is not NamedTableReference target || spec.TopRowFilter != null || spec.FromClause != null) throw NotSupported(spec);
         var tr = new Translator(this);
-        string sql;
-        if (spec.FromClause == null)
-        {
-            var sc = new Scope();
-            sql = "DELETE FROM " + tr.Table(target, sc, true);
-            if (spec.WhereClause != null) sql += " WHERE " + tr.Bool(spec.WhereClause.SearchCondition, sc);
-        }
-        else
-        {
-            // DELETE alias FROM table AS alias JOIN ...: the rows of the target that the joined query finds.
-            var name = target.SchemaObject.BaseIdentifier.Value;
-            var select = new QuerySpecification { FromClause = spec.FromClause, WhereClause = spec.WhereClause };
-            select.SelectElements.Add(new SelectScalarExpression { Expression = new IntegerLiteral { Value = "1" } });
-            var inner = tr.Query(select, null, out _);
-            var key = FindTable(spec.FromClause, name) ?? Translator.Key(target.SchemaObject);
-            if (Cat.Kind(this, key) != "U") throw new TsqlError(208, $"Invalid object name '{key}'.");
-            sql = $"DELETE FROM {Translator.Q(key)} WHERE rowid IN ({"SELECT " + Translator.Q(name) + ".rowid" + inner.Substring("SELECT 1".Length)})";
-        }
+        var sc = new Scope();
+        var sql = "DELETE FROM " + tr.Table(target, sc, true);
+        if (spec.WhereClause != null) sql += " WHERE " + tr.Bool(spec.WhereClause.SearchCondition, sc);
         var n = NonQuery(tr, sql);
-        RowCount = n;
         Done(0xC4, n);
-    }
-
-    static string FindTable(FromClause from, string alias)
-    {
-        IEnumerable<NamedTableReference> Leaves(TableReference r) => r switch
-        {
-            NamedTableReference n => new[] { n },
-            JoinTableReference j => Leaves(j.FirstTableReference).Concat(Leaves(j.SecondTableReference)),
-            JoinParenthesisTableReference p => Leaves(p.Join),
-            _ => Array.Empty<NamedTableReference>()
-        };
-        var n = from.TableReferences.SelectMany(Leaves).FirstOrDefault(x => string.Equals(x.Alias?.Value ?? x.SchemaObject.BaseIdentifier.Value, alias, StringComparison.OrdinalIgnoreCase));
-        return n == null ? null : Translator.Key(n.SchemaObject);
     }
 
     void RunExec(ExecuteSpecification spec)
     {
-        switch (spec.ExecutableEntity)
+        if (spec.ExecutableEntity is not ExecutableProcedureReference { ProcedureReference.ProcedureReference.Name: { } name } pr) throw NotSupported(spec.ExecutableEntity);
+        var args = pr.Parameters.Select(p =>
         {
-            case ExecutableStringList sl:
-                {
-                    var text = string.Concat(sl.Strings.Select(s => Convert.ToString(Eval(s, SqlType.NVarCharMax), Inv)));
-                    var saved = (F, NoCount);
-                    F = new Frame();
-                    Depth++;
-                    try { RunText(text); }
-                    finally { Depth--; (F, NoCount) = saved; }
-                    break;
-                }
-            case ExecutableProcedureReference pr:
-                {
-                    var written = pr.ProcedureReference.ProcedureReference?.Name is { } n
-                        ? string.Join(".", n.Identifiers.Select(i => i.Value)) : Convert.ToString(Var(pr.ProcedureReference.ProcedureVariable.Name).Value, Inv);
-                    var key = pr.ProcedureReference.ProcedureReference?.Name is { } sn ? (sn.BaseIdentifier.Value.Equals("sp_executesql", StringComparison.OrdinalIgnoreCase) ? "sp_executesql" : Translator.Key(sn)) : ProcKey(written);
-                    var args = pr.Parameters.Select(p =>
-                    {
-                        var a = new Arg { Name = p.Variable?.Name, Output = p.IsOutput, Default = p.ParameterValue is DefaultLiteral };
-                        if (!a.Default)
-                        {
-                            if (p.ParameterValue is ColumnReferenceExpression c && c.MultiPartIdentifier.Count == 1) a.Value = c.MultiPartIdentifier.Identifiers[0].Value;
-                            else a.Value = Eval(p.ParameterValue, null, out a.Type);
-                        }
-                        return a;
-                    }).ToList();
-                    int status = key == "sp_executesql" ? ExecuteSql(args) : CallProc(key, written, args);
-                    for (int i = 0; i < args.Count; i++)
-                        if (args[i].Output && pr.Parameters[i].ParameterValue is VariableReference vr)
-                        {
-                            var v = Var(vr.Name);
-                            v.Value = v.Type.Convert(args[i].Result, from: args[i].Type);
-                        }
-                    if (spec.Variable != null) Var(spec.Variable.Name).Value = (long)status;
-                    if (Depth == 0) { Out.ReturnStatus(status); Out.Done(0xFE, TokenWriter.More, 0xE0, 0); }
-                    break;
-                }
-            default: throw NotSupported(spec.ExecutableEntity);
-        }
-    }
-
-    void RaiseError(RaiseErrorStatement r)
-    {
-        var first = Eval(r.FirstParameter, null, out var ft);
-        int severity = (int)(long)SqlType.Int.Convert(Eval(r.SecondParameter, SqlType.Int));
-        int state = (int)(long)SqlType.Int.Convert(Eval(r.ThirdParameter, SqlType.Int));
-        int number = 50000;
-        string format;
-        if (ft != null && ft.IsString) format = (string)first;
-        else { number = (int)(long)SqlType.Int.Convert(first); format = $"Error {number}, severity {severity}, state {state} was raised, but no message with that error number was found in sys.messages."; }
-        var args = r.OptionalParameters.Select(p => Eval(p, null)).ToList();
-        int next = 0;
-        var text = Regex.Replace(format, @"%%|%[-+ 0#]*(\d+|\*)?(\.(\d+|\*))?(h|l|I64)?([sdiuoxX])", m =>
-        {
-            if (m.Value == "%%") return "%";
-            var v = next < args.Count ? args[next++] : null;
-            if (v == null) return "(null)";
-            return m.Groups[5].Value switch
-            {
-                "s" => Convert.ToString(v, Inv),
-                "x" => Convert.ToInt64(v, Inv).ToString("x", Inv),
-                "X" => Convert.ToInt64(v, Inv).ToString("X", Inv),
-                "o" => Convert.ToString(Convert.ToInt64(v, Inv), 8),
-                _ => Convert.ToInt64(v, Inv).ToString(Inv)
-            };
-        });
-        var e = new TsqlError(number, text, Math.Min(severity, 25)) { State = state, Proc = F.Proc, Line = r.StartLine };
-        if (severity <= 10) Out.Message(e, ServerName);
-        else throw e;
+            var a = new Arg { Name = p.Variable?.Name };
+            a.Value = Eval(p.ParameterValue, null, out a.Type);
+            return a;
+        }).ToList();
+        var key = ProcKey(name);
+        int status = key == "sp_executesql" ? ExecuteSql(args) : CallProc(key, string.Join(".", name.Identifiers.Select(i => i.Value)), args);
+        if (Depth == 0) { Out.ReturnStatus(status); Out.Done(0xFE, TokenWriter.More, 0xE0, 0); }
     }
 }

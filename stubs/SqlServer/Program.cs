@@ -60,7 +60,7 @@ static class Program
 
     static void RunScript(string path)
     {
-        using var s = new Session(file, cat) { User = user };
+        using var s = new Session(file, cat);
         var batches = Regex.Split(File.ReadAllText(path), @"^[ \t]*GO[ \t]*(?:--[^\n]*)?\r?$", RegexOptions.Multiline | RegexOptions.IgnoreCase);
         foreach (var b in batches)
         {
@@ -84,7 +84,7 @@ static class Program
             tds.Write(0x04, PreLogin());
             var login = tds.Read();
             if (login == null || login.Value.Type != 0x10) return;
-            var (u, pw, db, host, size) = Login7(login.Value.Data);
+            var (u, pw, db, size) = Login7(login.Value.Data);
             var w = new TokenWriter();
             if (u != user || pw != password)
             {
@@ -94,7 +94,7 @@ static class Program
                 Console.Error.WriteLine($"[sqlserver] login refused for '{u}'");
                 return;
             }
-            session = new Session(file, cat) { User = u, Host = host, Database = string.IsNullOrEmpty(db) ? "IxnoLio" : db };
+            session = new Session(file, cat) { Database = string.IsNullOrEmpty(db) ? "IxnoLio" : db };
             w.EnvChange(1, session.Database, "master");
             w.EnvChangeBytes(7, TokenWriter.Collation, Array.Empty<byte>());
             w.EnvChange(2, "us_english", "");
@@ -145,7 +145,7 @@ static class Program
         return b.ToArray();
     }
 
-    static (string User, string Password, string Database, string Host, int PacketSize) Login7(byte[] d)
+    static (string User, string Password, string Database, int PacketSize) Login7(byte[] d)
     {
         var r = new TdsReader(d);
         string Field(int at, bool password = false)
@@ -159,7 +159,7 @@ static class Program
         }
         r.Pos = 8;
         int size = (int)r.U32();
-        return (Field(40), Field(44, true), Field(68), Field(36), Math.Clamp(size == 0 ? 4096 : size, 512, 32767));
+        return (Field(40), Field(44, true), Field(68), Math.Clamp(size == 0 ? 4096 : size, 512, 32767));
     }
 
     static void Rpc(Session session, TdsReader r)

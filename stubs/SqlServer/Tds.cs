@@ -88,25 +88,10 @@ sealed class TdsReader
     public string Rest() => Encoding.Unicode.GetString(b, Pos, b.Length - Pos);
     public void SkipAllHeaders() { if (b.Length - Pos >= 4 && BinaryPrimitives.ReadUInt32LittleEndian(b.AsSpan(Pos)) <= b.Length - Pos) Pos += (int)U32(); }
 
-    // TYPE_INFO followed by the value, as the client sends a parameter.
+    // TYPE_INFO followed by the value, as SqlClient sends a parameter: always a nullable or variable-length type.
     public (SqlType, object) TypedValue()
     {
         byte t = U8();
-        switch (t)
-        {
-            case 0x1F: return (SqlType.Int, null);
-            case 0x30: return (new SqlType("tinyint"), (long)U8());
-            case 0x32: return (SqlType.Bit, U8() != 0);
-            case 0x34: return (new SqlType("smallint"), (long)(short)U16());
-            case 0x38: return (SqlType.Int, (long)(int)U32());
-            case 0x7F: return (SqlType.BigInt, (long)U64());
-            case 0x3B: return (new SqlType("real"), (double)BitConverter.Int32BitsToSingle((int)U32()));
-            case 0x3E: return (SqlType.Float, BitConverter.Int64BitsToDouble((long)U64()));
-            case 0x3C: return (SqlType.Money, Money(8));
-            case 0x7A: return (new SqlType("smallmoney"), Money(4));
-            case 0x3D: return (SqlType.DateTime, DateTimeV(8));
-            case 0x3A: return (new SqlType("smalldatetime"), DateTimeV(4));
-        }
         if (t is 0x26 or 0x68 or 0x6D or 0x6E or 0x6F or 0x24)
         {
             byte max = U8(), len = U8();
@@ -142,26 +127,6 @@ sealed class TdsReader
             return (type, decimal.TryParse(text, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out var v)
                 ? v : double.Parse(text, System.Globalization.CultureInfo.InvariantCulture));
         }
-        if (t == 0x28)
-        {
-            byte len = U8();
-            if (len == 0) return (new SqlType("date"), null);
-            var d = Bytes(3);
-            return (new SqlType("date"), new DateTime(1, 1, 1).AddDays(d[0] | d[1] << 8 | d[2] << 16));
-        }
-        if (t is 0x29 or 0x2A or 0x2B)
-        {
-            byte scale = U8(), len = U8();
-            var type = new SqlType(t == 0x29 ? "time" : "datetime2");
-            if (len == 0) return (type, null);
-            var d = Bytes(len);
-            int tl = scale <= 2 ? 3 : scale <= 4 ? 4 : 5;
-            long ticks = 0;
-            for (int i = tl - 1; i >= 0; i--) ticks = ticks * 256 + d[i];
-            for (int i = scale; i < 7; i++) ticks *= 10;
-            var day = t == 0x29 ? new DateTime(1900, 1, 1) : new DateTime(1, 1, 1).AddDays(d[tl] | d[tl + 1] << 8 | d[tl + 2] << 16);
-            return (type, day.AddTicks(ticks));
-        }
         if (t is 0xE7 or 0xEF or 0xA7 or 0xAF or 0xA5 or 0xAD)
         {
             int max = U16();
@@ -185,17 +150,6 @@ sealed class TdsReader
                 data = Bytes(len);
             }
             return (type, !text ? data : uni ? Encoding.Unicode.GetString(data) : Encoding.Latin1.GetString(data));
-        }
-        if (t is 0x63 or 0x23 or 0x22)
-        {
-            U32();
-            if (t != 0x22) Bytes(5);
-            var type = t == 0x63 ? SqlType.NVarCharMax : t == 0x23 ? new SqlType("varchar", -1) : SqlType.VarBinaryMax;
-            byte ptr = U8();
-            if (ptr == 0) return (type, null);
-            Bytes(ptr + 8);
-            var data = Bytes((int)U32());
-            return (type, t == 0x22 ? data : t == 0x63 ? Encoding.Unicode.GetString(data) : Encoding.Latin1.GetString(data));
         }
         throw new TsqlError(8009, $"The incoming tabular data stream (TDS) remote procedure call (RPC) protocol stream is incorrect. Type 0x{t:X2} is not supported.");
     }
@@ -248,9 +202,9 @@ sealed class TokenWriter
         t.U8(1); t.Raw(new byte[] { 0x74, 0x00, 0x00, 0x04 }); t.BVarChar("Microsoft SQL Server"); t.Raw(new byte[] { 15, 0, 0x07, 0xD0 });
     });
 
-    public void Message(TsqlError e, string server) => Sized(e.Class <= 10 ? (byte)0xAB : (byte)0xAA, t =>
+    public void Message(TsqlError e, string server) => Sized(0xAA, t =>
     {
-        t.U32(e.Number); t.U8((byte)e.State); t.U8((byte)e.Class); t.USVarChar(e.Message); t.BVarChar(server); t.BVarChar(e.Proc); t.U32(e.Line);
+        t.U32(e.Number); t.U8(1); t.U8((byte)e.Class); t.USVarChar(e.Message); t.BVarChar(server); t.BVarChar(e.Proc); t.U32(e.Line);
     });
 
     public const ushort More = 1, Error = 2, Count = 0x10, Attn = 0x20;

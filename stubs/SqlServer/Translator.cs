@@ -7,7 +7,7 @@ using Microsoft.SqlServer.TransactSql.ScriptDom;
 
 sealed class Source
 {
-    public string Alias;    // null: columns are named bare (CHECK, computed columns)
+    public string Alias;
     public List<Col> Cols;
 }
 
@@ -41,7 +41,7 @@ sealed class Translator
         foreach (var (name, p) in vars) cmd.Parameters.AddWithValue(p, S.Var(name).Value ?? DBNull.Value);
     }
 
-    static TsqlError NotSupported(TSqlFragment f) =>
+    public static TsqlError NotSupported(TSqlFragment f) =>
         new(40517, $"The SQL Server stand-in does not support {f.GetType().Name} (line {f.StartLine}).");
 
     // ---- queries ----
@@ -83,9 +83,6 @@ sealed class Translator
             if (top.Percent) throw NotSupported(top);
             sql += " LIMIT " + Expr(top.Expression, scope, out _);
         }
-        if (q.OffsetClause != null)
-            sql += (q is QuerySpecification { TopRowFilter: not null } ? "" : " LIMIT " + (q.OffsetClause.FetchExpression != null ? Expr(q.OffsetClause.FetchExpression, scope, out _) : "-1"))
-                + " OFFSET " + Expr(q.OffsetClause.OffsetExpression, scope, out _);
         return sql;
     }
 
@@ -214,7 +211,7 @@ sealed class Translator
                 var c = src.Cols.FirstOrDefault(x => string.Equals(x.Name, col, StringComparison.OrdinalIgnoreCase));
                 if (c == null) continue;
                 t = c.Type;
-                return src.Alias == null ? Q(c.Name) : Q(src.Alias) + "." + Q(c.Name);
+                return Q(src.Alias) + "." + Q(c.Name);
             }
         if (sc == null || sc.Sources.Count == 0 && sc.Parent == null)
             throw new TsqlError(207, $"Invalid column name '{col}'.");
@@ -250,7 +247,6 @@ sealed class Translator
             case NullLiteral: t = null; return "NULL";
             case BinaryLiteral b: t = SqlType.VarBinaryMax; return "X'" + (b.Value.Length > 2 ? b.Value.Substring(2) : "") + "'";
             case VariableReference v: return VarRef(v.Name, out t);
-            case GlobalVariableExpression g: return Global(g, out t);
             case ParenthesisExpression p: return "(" + Expr(p.Expression, sc, out t) + ")";
             case UnaryExpression u:
                 {
@@ -259,20 +255,9 @@ sealed class Translator
                 }
             case BinaryExpression b: return Binary(b, sc, out t);
             case FunctionCall f: return Function(f, sc, out t);
-            case LeftFunctionCall lf: { var a = Args(lf.Parameters, sc, out var ts); t = ts[0]; return $"substr({a[0]}, 1, {a[1]})"; }
-            case RightFunctionCall rf: { var a = Args(rf.Parameters, sc, out var ts); t = ts[0]; return $"ts_right({a[0]}, {a[1]})"; }
             case CastCall c: return Conversion(c.DataType, c.Parameter, null, sc, out t);
             case ConvertCall c: return Conversion(c.DataType, c.Parameter, c.Style, sc, out t);
-            case TryCastCall c: return Conversion(c.DataType, c.Parameter, null, sc, out t);
-            case TryConvertCall c: return Conversion(c.DataType, c.Parameter, c.Style, sc, out t);
-            case CoalesceExpression c: { var a = Args(c.Expressions, sc, out var ts); t = Highest(ts); return "coalesce(" + string.Join(", ", a) + ")"; }
             case NullIfExpression n: { var a = Expr(n.FirstExpression, sc, out t); return $"nullif({a}, {Expr(n.SecondExpression, sc, out _)})"; }
-            case IIfCall i:
-                {
-                    var a = Expr(i.ThenExpression, sc, out var t1); var b = Expr(i.ElseExpression, sc, out var t2);
-                    t = Highest(new[] { t1, t2 });
-                    return $"CASE WHEN {Bool(i.Predicate, sc)} THEN {a} ELSE {b} END";
-                }
             case SearchedCaseExpression c:
                 {
                     var ts = new List<SqlType>();
@@ -301,9 +286,6 @@ sealed class Translator
                     t = cols.Count > 0 ? cols[0].Type : null;
                     return "(" + sql + ")";
                 }
-            case ParameterlessCall p:
-                t = p.ParameterlessCallType == ParameterlessCallType.CurrentTimestamp ? SqlType.DateTime : new SqlType("nvarchar", 128);
-                return p.ParameterlessCallType == ParameterlessCallType.CurrentTimestamp ? Now : Lit(p.ParameterlessCallType == ParameterlessCallType.SystemUser ? S.User : "dbo");
             default: throw NotSupported(e);
         }
     }
@@ -325,24 +307,6 @@ sealed class Translator
         return r;
     }
 
-    string Global(GlobalVariableExpression g, out SqlType t)
-    {
-        t = SqlType.Int;
-        switch (g.Name.ToUpperInvariant())
-        {
-            case "@@ROWCOUNT": return S.RowCount.ToString(Inv);
-            case "@@ERROR": return S.LastError.ToString(Inv);
-            case "@@TRANCOUNT": return S.TranCount.ToString(Inv);
-            case "@@SPID": return S.Spid.ToString(Inv);
-            case "@@IDENTITY": t = new SqlType("numeric", 0, 38, 0); return Lit(S.F.Identity);
-            case "@@FETCH_STATUS": return "-1";
-            case "@@NESTLEVEL": return S.Depth.ToString(Inv);
-            case "@@VERSION": t = SqlType.NVarChar; return Lit("Microsoft SQL Server 2019 (stand-in on SQLite)");
-            case "@@SERVERNAME": t = SqlType.NVarChar; return Lit(Session.ServerName);
-            default: throw new TsqlError(137, $"Must declare the scalar variable \"{g.Name}\".");
-        }
-    }
-
     string Binary(BinaryExpression b, Scope sc, out SqlType t)
     {
         var x = Expr(b.FirstExpression, sc, out var tx);
@@ -353,12 +317,12 @@ sealed class Translator
             case BinaryExpressionType.Add:
                 if (tx != null && ty != null && tx.IsString && ty.IsString) return x + " || " + y;
                 if (tx != null && ty != null && tx.IsDate != ty.IsDate && (tx.IsDate ? ty : tx).IsNumber)
-                    return tx.IsDate ? $"ts_dateadd('day', {y}, {x})" : $"ts_dateadd('day', {x}, {y})";
+                    return tx.IsDate ? $"ts_adddays({y}, {x})" : $"ts_adddays({x}, {y})";
                 if (tx != null && ty != null && !tx.IsString && !ty.IsString) return x + " + " + y;
                 if (tx == null || ty == null) t = null;
                 return $"ts_add({x}, {y})";
             case BinaryExpressionType.Subtract:
-                if (tx != null && tx.IsDate && ty != null && ty.IsNumber) return $"ts_dateadd('day', -({y}), {x})";
+                if (tx != null && tx.IsDate && ty != null && ty.IsNumber) return $"ts_adddays(-({y}), {x})";
                 return x + " - " + y;
             case BinaryExpressionType.Multiply: return x + " * " + y;
             case BinaryExpressionType.Divide:
@@ -416,68 +380,23 @@ sealed class Translator
             t = SqlType.FromRef(rt.DataType);
             return S.Udf(udf) + "(" + string.Join(", ", Args(ps, sc, out _)) + ")";
         }
-        string Part() => ps[0] switch
-        {
-            ColumnReferenceExpression c => Lit(c.MultiPartIdentifier.Identifiers[0].Value.ToLowerInvariant()),
-            IdentifierLiteral i => Lit(i.Value.ToLowerInvariant()),
-            _ => Expr(ps[0], sc, out _)
-        };
         string distinct = f.UniqueRowFilter == UniqueRowFilter.Distinct ? "DISTINCT " : "";
-        List<SqlType> ts;
-        List<string> a;
         switch (name)
         {
             case "COUNT":
-            case "COUNT_BIG":
-                t = name == "COUNT" ? SqlType.Int : SqlType.BigInt;
+                t = SqlType.Int;
                 return ps[0] is ColumnReferenceExpression { ColumnType: ColumnType.Wildcard } ? "count(*)" : "count(" + distinct + Expr(ps[0], sc, out _) + ")";
             case "SUM":
-            case "AVG":
                 {
                     var x = Expr(ps[0], sc, out var at);
                     t = at == null ? null : at.IsInteger || at.Name == "bit" ? (at.Name == "bigint" ? SqlType.BigInt : SqlType.Int)
-                        : at.Name is "decimal" or "numeric" ? new SqlType("decimal", 0, 38, name == "AVG" ? Math.Max((byte)6, at.Scale) : at.Scale)
+                        : at.Name is "decimal" or "numeric" ? new SqlType("decimal", 0, 38, at.Scale)
                         : at.IsExact ? SqlType.Money : SqlType.Float;
-                    return name == "SUM" ? "sum(" + distinct + x + ")" : t != null && t.IsInteger ? $"CAST(avg({distinct}{x}) AS INTEGER)" : "avg(" + distinct + x + ")";
+                    return "sum(" + distinct + x + ")";
                 }
             case "MIN": case "MAX": return name.ToLowerInvariant() + "(" + distinct + Expr(ps[0], sc, out t) + ")";
-            case "ISNULL": a = Args(ps, sc, out ts); t = ts[0] ?? ts[1]; return $"ifnull({a[0]}, {ToColumn(a[1], ts[1], ts[0]?.IsString == false ? ts[0] : null)})";
-            case "GETDATE": case "SYSDATETIME": case "CURRENT_TIMESTAMP": t = SqlType.DateTime; return Now;
-            case "GETUTCDATE": case "SYSUTCDATETIME": t = SqlType.DateTime; return "strftime('%Y-%m-%d %H:%M:%f','now')";
-            case "LEN": t = SqlType.Int; return $"length(rtrim({Expr(ps[0], sc, out _)}, ' '))";
-            case "DATALENGTH": { var x = Expr(ps[0], sc, out var at); t = SqlType.Int; return at != null && at.IsUnicode ? $"(length({x}) * 2)" : $"length(CAST({x} AS BLOB))"; }
-            case "SUBSTRING": a = Args(ps, sc, out ts); t = ts[0]; return $"ts_substring({a[0]}, {a[1]}, {a[2]})";
-            case "LTRIM": case "RTRIM": case "UPPER": case "LOWER": case "REPLACE": case "TRIM":
-                a = Args(ps, sc, out ts); t = ts[0];
-                return name.ToLowerInvariant() + "(" + string.Join(", ", a) + (name.EndsWith("TRIM") ? ", ' '" : "") + ")";
-            case "ABS": case "CEILING": case "FLOOR": case "SIGN": case "ROUND":
-                a = Args(ps, sc, out ts); t = ts[0];
-                return "ts_" + name.ToLowerInvariant() + "(" + string.Join(", ", a) + ")";
-            case "POWER": case "SQRT": a = Args(ps, sc, out _); t = SqlType.Float; return "ts_" + name.ToLowerInvariant() + "(" + string.Join(", ", a) + ")";
-            case "CHARINDEX": a = Args(ps, sc, out _); t = SqlType.Int; return "ts_charindex(" + string.Join(", ", a) + ")";
-            case "REPLICATE": a = Args(ps, sc, out ts); t = ts[0]; return "ts_replicate(" + string.Join(", ", a) + ")";
-            case "SPACE": t = SqlType.VarChar; return $"ts_replicate(' ', {Expr(ps[0], sc, out _)})";
-            case "CONCAT": a = Args(ps, sc, out _); t = SqlType.NVarChar; return "(" + string.Join(" || ", a.Select(x => $"ifnull({x}, '')")) + ")";
-            case "QUOTENAME": a = Args(ps, sc, out _); t = new SqlType("nvarchar", 258); return "ts_quotename(" + string.Join(", ", a) + ")";
-            case "NEWID": t = new SqlType("uniqueidentifier"); return "ts_newid()";
-            case "ISNUMERIC": t = SqlType.Int; return $"ts_isnumeric({Expr(ps[0], sc, out _)})";
-            case "ISDATE": t = SqlType.Int; return $"ts_isdate({Expr(ps[0], sc, out _)})";
-            case "OBJECT_ID": a = Args(ps, sc, out _); t = SqlType.Int; return "ts_objectid(" + string.Join(", ", a) + ")";
-            case "YEAR": case "MONTH": case "DAY": t = SqlType.Int; return $"ts_datepart('{name.ToLowerInvariant()}', {Expr(ps[0], sc, out _)})";
-            case "DATEPART": t = SqlType.Int; return $"ts_datepart({Part()}, {Expr(ps[1], sc, out _)})";
-            case "DATENAME": t = SqlType.NVarChar; return $"ts_datename({Part()}, {Expr(ps[1], sc, out _)})";
-            case "DATEADD": { var n = Expr(ps[1], sc, out _); var d = Expr(ps[2], sc, out t); if (t == null || !t.IsDate) t = SqlType.DateTime; return $"ts_dateadd({Part()}, {n}, {d})"; }
-            case "DATEDIFF": t = SqlType.Int; return $"ts_datediff({Part()}, {Expr(ps[1], sc, out _)}, {Expr(ps[2], sc, out _)})";
-            case "SCOPE_IDENTITY": case "IDENT_CURRENT": t = new SqlType("numeric", 0, 38, 0); return Lit(S.F.Identity);
-            case "ERROR_NUMBER": t = SqlType.Int; return Lit((long?)S.CatchError?.Number);
-            case "ERROR_SEVERITY": t = SqlType.Int; return Lit((long?)S.CatchError?.Class);
-            case "ERROR_STATE": t = SqlType.Int; return Lit((long?)S.CatchError?.State);
-            case "ERROR_LINE": t = SqlType.Int; return Lit((long?)S.CatchError?.Line);
-            case "ERROR_MESSAGE": t = SqlType.NVarChar; return Lit(S.CatchError?.Message);
-            case "ERROR_PROCEDURE": t = SqlType.NVarChar; return Lit(S.CatchError?.Proc);
-            case "DB_NAME": t = SqlType.NVarChar; return Lit(S.Database);
-            case "SUSER_SNAME": case "SUSER_NAME": case "USER_NAME": case "HOST_NAME": case "APP_NAME":
-                t = SqlType.NVarChar; return Lit(name == "HOST_NAME" ? S.Host : name == "USER_NAME" ? "dbo" : S.User);
+            case "ISNULL": { var a = Args(ps, sc, out var ts); t = ts[0] ?? ts[1]; return $"ifnull({a[0]}, {ToColumn(a[1], ts[1], ts[0]?.IsString == false ? ts[0] : null)})"; }
+            case "GETDATE": t = SqlType.DateTime; return Now;
             default: throw new TsqlError(195, $"'{f.FunctionName.Value}' is not a recognized built-in function name.");
         }
     }
@@ -509,23 +428,8 @@ sealed class Translator
             case BooleanNotExpression n: return "NOT (" + Bool(n.Expression, sc) + ")";
             case BooleanParenthesisExpression p: return "(" + Bool(p.Expression, sc) + ")";
             case BooleanIsNullExpression n: return Expr(n.Expression, sc, out _) + (n.IsNot ? " IS NOT NULL" : " IS NULL");
-            case InPredicate i:
-                {
-                    var x = Expr(i.Expression, sc, out var tx);
-                    var list = i.Subquery != null ? Query(i.Subquery.QueryExpression, sc, out _)
-                        : string.Join(", ", i.Values.Select(v => Harmonize(v, Expr(v, sc, out var tv), tv, tx)));
-                    return x + (i.NotDefined ? " NOT IN (" : " IN (") + list + ")";
-                }
             case LikePredicate l:
-                return Expr(l.FirstExpression, sc, out _) + (l.NotDefined ? " NOT LIKE " : " LIKE ") + Expr(l.SecondExpression, sc, out _)
-                    + (l.EscapeExpression != null ? " ESCAPE " + Expr(l.EscapeExpression, sc, out _) : "");
-            case BooleanTernaryExpression t:
-                {
-                    var x = Expr(t.FirstExpression, sc, out var tx);
-                    var lo = Harmonize(t.SecondExpression, Expr(t.SecondExpression, sc, out var t2), t2, tx);
-                    var hi = Harmonize(t.ThirdExpression, Expr(t.ThirdExpression, sc, out var t3), t3, tx);
-                    return x + (t.TernaryExpressionType == BooleanTernaryExpressionType.NotBetween ? " NOT BETWEEN " : " BETWEEN ") + lo + " AND " + hi;
-                }
+                return Expr(l.FirstExpression, sc, out _) + (l.NotDefined ? " NOT LIKE " : " LIKE ") + Expr(l.SecondExpression, sc, out _);
             case ExistsPredicate e: return "EXISTS (" + Query(e.Subquery.QueryExpression, sc, out _) + ")";
             default: throw NotSupported(b);
         }

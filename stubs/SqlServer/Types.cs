@@ -10,7 +10,6 @@ sealed class SqlType
                                 // ntext, binary, varbinary, image, uniqueidentifier
     public int Len;             // character or byte length, -1 = max
     public byte Prec, Scale;
-    public bool Identity;
 
     public SqlType(string name, int len = 0, byte prec = 0, byte scale = 0)
     {
@@ -19,7 +18,7 @@ sealed class SqlType
     }
 
     public static readonly SqlType Int = new("int"), BigInt = new("bigint"), Bit = new("bit"), Float = new("float"),
-        DateTime = new("datetime"), Money = new("money"), NVarChar = new("nvarchar", 4000), VarChar = new("varchar", 8000),
+        DateTime = new("datetime"), Money = new("money"), NVarChar = new("nvarchar", 4000),
         VarBinaryMax = new("varbinary", -1), NVarCharMax = new("nvarchar", -1);
 
     static readonly CultureInfo Inv = CultureInfo.InvariantCulture;
@@ -43,7 +42,7 @@ sealed class SqlType
 
     // The declared type written into SQLite's schema; it keeps the T-SQL type and gives SQLite the right affinity.
     public string Decl => (Len != 0 ? $"{Name}_{(Len < 0 ? "max" : Len)}"
-        : Name is "decimal" or "numeric" ? $"{Name}_{Prec}_{Scale}" : Name) + (Identity ? "_identity" : "");
+        : Name is "decimal" or "numeric" ? $"{Name}_{Prec}_{Scale}" : Name);
 
     public static SqlType FromDecl(string decl)
     {
@@ -51,11 +50,9 @@ sealed class SqlType
         var p = decl.ToLowerInvariant().Split('_');
         if (Array.IndexOf(Order, p[0]) < 0) return null;
         var t = new SqlType(p[0]);
-        int n = 1;
-        if (t.Name is "decimal" or "numeric" && p.Length > 2 && byte.TryParse(p[1], out var pr)) { t.Prec = pr; t.Scale = byte.Parse(p[2]); n = 3; }
-        else if (p.Length > 1 && p[1] == "max") { t.Len = -1; n = 2; }
-        else if (p.Length > 1 && int.TryParse(p[1], out var l)) { t.Len = l; n = 2; }
-        t.Identity = p.Length > n && p[n] == "identity";
+        if (t.Name is "decimal" or "numeric" && p.Length > 2 && byte.TryParse(p[1], out var pr)) { t.Prec = pr; t.Scale = byte.Parse(p[2]); }
+        else if (p.Length > 1 && p[1] == "max") t.Len = -1;
+        else if (p.Length > 1 && int.TryParse(p[1], out var l)) t.Len = l;
         return t;
     }
 
@@ -248,12 +245,11 @@ sealed class SqlType
 // An error with SQL Server's number, class and text, sent to the client as an ERROR token.
 sealed class TsqlError : Exception
 {
-    public int Number, Class, State = 1;
+    public int Number, Class;
     public string Proc = "";
     public int Line = 1;
     public string Where;        // the statement, for the log
     public TsqlError(int number, string message, int cls = 16) : base(message) { Number = number; Class = cls; }
     // Errors after which SQL Server goes on with the next statement of the batch.
-    public bool Thrown;
-    public bool StatementOnly => !Thrown && (Number is 2627 or 2601 or 547 or 515 or 8152 or 2628 || Number >= 50000 || Class <= 10);
+    public bool StatementOnly => Number is 2627 or 2601 or 547 or 515;
 }
