@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
@@ -16,21 +15,13 @@ namespace IxnoLio.Tests
     {
         public AccountsTests(Erp erp) { }
 
-        /// <summary>Runs a ribbon button's handler, or any other private handler of a form.</summary>
-        static void Handler(object form, string name, EventArgs args = null)
-        {
-            form.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { null, args ?? EventArgs.Empty });
-        }
-
         /// <summary>Opens a child window from the ribbon and gives it to the body; closes it and the main window after.</summary>
         static void WithChild<T>(string ribbonHandler, Action<MDI_MainForm, T> body) where T : Form
         {
             using (var main = new MDI_MainForm())
             {
                 main.Show();
-                Handler(main, ribbonHandler);
-                Gui.Pump();
-                T child = main.MdiChildren.OfType<T>().Single();
+                T child = Gui.Open<T>(main, ribbonHandler);
                 try { body(main, child); }
                 finally
                 {
@@ -41,21 +32,6 @@ namespace IxnoLio.Tests
                     }
                 }
             }
-        }
-
-        /// <summary>Runs the body on the first shown form of type T (a dialog shown modally meanwhile), which the body closes.</summary>
-        static Timer WhenShown<T>(Action<T> body) where T : Form
-        {
-            var timer = new Timer { Interval = 100 };
-            timer.Tick += (s, e) =>
-            {
-                T form = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
-                if (form == null) return;
-                timer.Stop();
-                body(form);
-            };
-            timer.Start();
-            return timer;
         }
 
         /// <summary>A leaf account with a code of its own; under a parent when one is given.</summary>
@@ -75,9 +51,7 @@ namespace IxnoLio.Tests
         /// <summary>An unposted voucher of two lines (debit on the first account, credit on the second), as the journal saves it.</summary>
         static int NewVoucher(int debitAccount, int creditAccount, decimal amount, bool deleted = false)
         {
-            int id = Erp.NextId("Accounts.Journal", "EntryID");
-            Erp.Scalar("INSERT INTO Accounts.Journal (EntryID, EntryValue, EntryDate, EntryDescription, AccountingPeriod, IsDeleted) VALUES (@p0, @p1, @p2, N'قيد اختبار', 1, @p3)",
-                id, amount, clsMain.PeriodStartDate, deleted);
+            int id = Erp.NewRow("Accounts.Journal", "EntryID", "EntryValue, EntryDate, EntryDescription, AccountingPeriod, IsDeleted", amount, clsMain.PeriodStartDate, "قيد اختبار", 1, deleted);
             Erp.Scalar("INSERT INTO Accounts.JournalDetails (EntryID, LineID, AccountID, DebitValue, CreditValue) VALUES (@p0, 0, @p1, @p2, 0)", id, debitAccount, amount);
             Erp.Scalar("INSERT INTO Accounts.JournalDetails (EntryID, LineID, AccountID, DebitValue, CreditValue) VALUES (@p0, 1, @p1, 0, @p2)", id, creditAccount, amount);
             return id;
@@ -133,7 +107,7 @@ namespace IxnoLio.Tests
                 using (Gui.AnswerMessages(texts, DialogResult.Yes))
                 {
                     main.Show();
-                    using (WhenShown<frmAccountsPeriods>(periods =>
+                    using (Gui.WhenShown<frmAccountsPeriods>(periods =>
                     {
                         Gui.Get<Control>(periods, "txtSerial").Text = id.ToString();
                         Gui.Get<Button>(periods, "btnOkay").PerformClick();
@@ -151,10 +125,10 @@ namespace IxnoLio.Tests
                         Gui.Get<Button>(periods, "btnSetActive").PerformClick();
                         Gui.Get<Button>(periods, "btnExit").PerformClick();
                     }))
-                        Handler(main, "btnPeriods_Click");
+                        Gui.Handle(main, "btnPeriods_Click");
                     Assert.Null(MDI_MainForm.periods);
-                    using (WhenShown<frmAccountsPeriods>(periods => Gui.Get<Button>(periods, "btnExit").PerformClick()))
-                        Handler(main, "btnPeriods_Click");
+                    using (Gui.WhenShown<frmAccountsPeriods>(periods => Gui.Get<Button>(periods, "btnExit").PerformClick()))
+                        Gui.Handle(main, "btnPeriods_Click");
                     Assert.Null(MDI_MainForm.periods);
                     main.Close();
                 }
@@ -237,7 +211,7 @@ namespace IxnoLio.Tests
                 var at = tree.PointToScreen(new System.Drawing.Point(target.Bounds.X + 2, target.Bounds.Y + 2));
                 var data = new DataObject(typeof(TreeNode).FullName, dragged);
                 using (Gui.AnswerMessages(texts, DialogResult.Yes))
-                    Handler(form, "tree_DragDrop", new DragEventArgs(data, 0, at.X, at.Y, DragDropEffects.Move, DragDropEffects.Move));
+                    Gui.Handle(form, "tree_DragDrop", new DragEventArgs(data, 0, at.X, at.Y, DragDropEffects.Move, DragDropEffects.Move));
             }));
             Assert.Contains("إلى الحساب الرئيسي", Assert.Single(texts));
             Assert.Equal(to, Convert.ToInt32(Erp.Scalar("SELECT ParentID FROM Accounts.AccountsTree WHERE AccountSerial = @p0", moved)));
@@ -423,7 +397,7 @@ namespace IxnoLio.Tests
             {
                 var dgv = Gui.Get<DataGridView>(list, "dgv");
                 dgv.CurrentCell = Row(dgv, id).Cells[0];
-                using (WhenShown<frmVoucherPreview>(preview =>
+                using (Gui.WhenShown<frmVoucherPreview>(preview =>
                 {
                     foreach (DataGridViewRow row in Gui.Get<DataGridView>(preview, "dgv").Rows)
                         lines.Add(string.Join("|", row.Cells[0].Value, row.Cells[1].Value, row.Cells[2].Value, row.Cells[3].Value));

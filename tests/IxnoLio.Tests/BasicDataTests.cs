@@ -1,7 +1,5 @@
 using System;
-using System.Collections.Generic;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
@@ -195,19 +193,12 @@ namespace IxnoLio.Tests
                 Gui.WithMain(DialogResult.Yes, main =>
                 {
                     var form = Gui.Open<Form>(main, "btnColors_Click");
-                    using (var timer = new Timer { Interval = 200 })
+                    using (Gui.WhenShown<frmSearch>(search =>
                     {
-                        timer.Tick += (s, e) =>
-                        {
-                            var search = Application.OpenForms.OfType<frmSearch>().FirstOrDefault(f => f.Visible);
-                            if (search == null) return;
-                            timer.Stop();
-                            Gui.Get<Control>(search, "txtSearch").Text = "الفيروزي";
-                            Gui.Get<Button>(search, "btnOkay").PerformClick();
-                        };
-                        timer.Start();
+                        Gui.Get<Control>(search, "txtSearch").Text = "الفيروزي";
+                        Gui.Get<Button>(search, "btnOkay").PerformClick();
+                    }))
                         Key(form, Keys.F1, "txtSerial");
-                    }
                     found = Gui.Get<Control>(form, "txtSerial").Text;
                 });
                 Assert.Equal(colour.ToString(), found);

@@ -18,7 +18,7 @@ namespace IxnoLio.Tests
         {
             var texts = new List<string>();
             using (Gui.AnswerMessages(texts))
-                ((Button)form.Controls.Find(button, true)[0]).PerformClick();
+                Gui.Get<Button>(form, button).PerformClick();
             return texts;
         }
 
@@ -26,12 +26,12 @@ namespace IxnoLio.Tests
         {
             var form = new builder::DiamondConnectionBuilder.frmMain();
             form.Show();
-            form.Controls.Find("txtServer", true)[0].Text = server;
-            form.Controls.Find("txtDatabase", true)[0].Text = "IxnoLio";
-            form.Controls.Find("txtUser", true)[0].Text = Erp.User;
-            form.Controls.Find("txtPassword", true)[0].Text = password;
-            ((CheckBox)form.Controls.Find("chkEncrypt", true)[0]).Checked = true;
-            form.Controls.Find("txtFile", true)[0].Text = file;
+            Gui.Get<Control>(form, "txtServer").Text = server;
+            Gui.Get<Control>(form, "txtDatabase").Text = "IxnoLio";
+            Gui.Get<Control>(form, "txtUser").Text = Erp.User;
+            Gui.Get<Control>(form, "txtPassword").Text = password;
+            Gui.Get<CheckBox>(form, "chkEncrypt").Checked = true;
+            Gui.Get<Control>(form, "txtFile").Text = file;
             return form;
         }
 

@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using System.Windows.Forms;
 using Xunit;
 
 namespace IxnoLio.Tests
@@ -13,12 +12,9 @@ namespace IxnoLio.Tests
         /// <summary>A store, a unit and an item with that unit as its retail unit, as the basic-data screens save them.</summary>
         static void NewStock(out int store, out int item, out int unit)
         {
-            store = Erp.NextId("Inventory.Stores", "StoreID");
-            Erp.Scalar("INSERT INTO Inventory.Stores (StoreID, StoreArabicName, StoreEnglishName) VALUES (@p0, @p1, @p1)", store, "مخزن " + store);
-            unit = Erp.NextId("Inventory.Units", "UnitID");
-            Erp.Scalar("INSERT INTO Inventory.Units (UnitID, UnitArabicName, UnitEnglishName) VALUES (@p0, @p1, @p1)", unit, "وحدة " + unit);
-            item = Erp.NextId("Inventory.Items", "ItemID");
-            Erp.Scalar("INSERT INTO Inventory.Items (ItemID, ItemArabicName, ItemEnglishName, IsItem) VALUES (@p0, @p1, @p1, 1)", item, "صنف " + item);
+            store = Erp.NewRow("Inventory.Stores", "StoreID", "StoreArabicName, StoreEnglishName", "مخزن {0}", "مخزن {0}");
+            unit = Erp.NewRow("Inventory.Units", "UnitID", "UnitArabicName, UnitEnglishName", "وحدة {0}", "وحدة {0}");
+            item = Erp.NewRow("Inventory.Items", "ItemID", "ItemArabicName, ItemEnglishName, IsItem", "صنف {0}", "صنف {0}", true);
             Erp.Scalar("INSERT INTO Inventory.ItemsUnit (ItemID, UnitID, EquivalentQuantity, UnitPrice, SortID) VALUES (@p0, @p1, 1, 10, 1)", item, unit);
         }
 

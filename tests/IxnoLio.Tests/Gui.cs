@@ -71,9 +71,30 @@ namespace IxnoLio.Tests
         /// <summary>Runs a ribbon button's handler as a click does and returns the MDI child it shows.</summary>
         public static T Open<T>(MDI_MainForm main, string handler) where T : Form
         {
-            typeof(MDI_MainForm).GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(main, new object[] { main, EventArgs.Empty });
+            Handle(main, handler);
             Pump();
             return main.MdiChildren.OfType<T>().Single();
+        }
+
+        /// <summary>Runs a private event handler of a window (a ribbon button's, or a form's own) as its event does.</summary>
+        public static void Handle(object owner, string handler, EventArgs args = null)
+        {
+            owner.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(owner, new object[] { owner, args ?? EventArgs.Empty });
+        }
+
+        /// <summary>Runs <paramref name="body"/> on the first shown form of type T (a dialog shown modally meanwhile) while the returned timer runs.</summary>
+        public static System.Windows.Forms.Timer WhenShown<T>(Action<T> body) where T : Form
+        {
+            var timer = new System.Windows.Forms.Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                T form = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
+                if (form == null) return;
+                timer.Stop();
+                body(form);
+            };
+            timer.Start();
+            return timer;
         }
 
         public static T Get<T>(Control parent, string name) where T : Control

@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
 using System.Reflection;
@@ -67,20 +66,14 @@ namespace IxnoLio.Tests
         static frmSearch SearchWithF1(Form form, string text)
         {
             frmSearch found = null;
-            using (var timer = new Timer { Interval = 100 })
+            using (Gui.WhenShown<frmSearch>(search =>
             {
-                timer.Tick += (s, e) =>
-                {
-                    found = Application.OpenForms.OfType<frmSearch>().FirstOrDefault(f => f.Visible);
-                    if (found == null) return;
-                    timer.Stop();
-                    Set(found, "txtSearch", text);
-                    Gui.Get<Button>(found, "btnOkay").PerformClick();
-                    if (found.Visible) found.Close();
-                };
-                timer.Start();
+                found = search;
+                Set(search, "txtSearch", text);
+                Gui.Get<Button>(search, "btnOkay").PerformClick();
+                if (search.Visible) search.Close();
+            }))
                 Gui.Raise(Gui.Get<Control>(form, "txtSerial"), "OnKeyDown", new KeyEventArgs(Keys.F1));
-            }
             return found;
         }
 

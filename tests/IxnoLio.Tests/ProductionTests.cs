@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
@@ -235,17 +234,10 @@ namespace IxnoLio.Tests
             Gui.Run(() =>
             {
                 int order = Erp.NewRow("Production.ProductionOrders", "OrderID", "OrderNumber, BeginingDate, DeliveringDays, IsEnd", "أمر للإغلاق " + DateTime.Now.Ticks, DateTime.Today, 5, false);
-                var texts = new List<string>();
-                using (var main = new MDI_MainForm())
-                using (var answers = Gui.AnswerMessages(texts, DialogResult.Yes))
-                using (var user = new Timer { Interval = 300 })
+                var texts = Gui.WithMain(DialogResult.Yes, main =>
                 {
-                    main.Show();
-                    user.Tick += (s, e) =>
+                    using (Gui.WhenShown<frmCloseOrder>(form =>
                     {
-                        var form = Application.OpenForms.OfType<frmCloseOrder>().FirstOrDefault();
-                        if (form == null) return;
-                        user.Stop();
                         var orders = Gui.Get<ComboBox>(form, "cmbOrders");
                         orders.SelectedValue = order;
                         Gui.Raise(orders, "OnSelectionChangeCommitted", EventArgs.Empty);
@@ -253,10 +245,9 @@ namespace IxnoLio.Tests
                         Gui.Get<DateTimePicker>(form, "dtpEndedIn").Value = DateTime.Today.AddDays(-1);
                         Gui.Get<Button>(form, "btnSave").PerformClick();
                         form.Close();
-                    };
-                    user.Start();
-                    typeof(MDI_MainForm).GetMethod("btnCloseOrder_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(main, new object[] { main, EventArgs.Empty });
-                }
+                    }))
+                        Gui.Handle(main, "btnCloseOrder_Click");
+                });
                 Assert.Single(texts);
                 Assert.Equal(true, Erp.Scalar("SELECT IsEnd FROM Production.ProductionOrders WHERE OrderID = @p0", order));
                 Assert.Equal(DateTime.Today.AddDays(-1), Erp.Scalar("SELECT EndedIn FROM Production.ProductionOrders WHERE OrderID = @p0", order));

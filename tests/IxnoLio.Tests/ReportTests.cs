@@ -26,12 +26,6 @@ namespace IxnoLio.Tests
             return owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
         }
 
-        /// <summary>Runs a ribbon handler of the main window, as a click on its button or menu item.</summary>
-        static void Click(MDI_MainForm main, string handler)
-        {
-            typeof(MDI_MainForm).GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(main, new object[] { main, EventArgs.Empty });
-        }
-
         /// <summary>
         /// Drives the next window of type T once it is shown, from inside the modal loop that shows it (frmSearch,
         /// the designer, the formula builder), then closes it if it is still open. A failure is thrown again by Rethrow.
@@ -156,14 +150,14 @@ namespace IxnoLio.Tests
             {
                 WithMain(main =>
                 {
-                    Click(main, "mnuPrintTree_Click");
+                    Gui.Handle(main, "mnuPrintTree_Click");
                     var tree = Application.OpenForms.OfType<frmReportRanges>().Last();
                     Assert.Equal("طباعة الدليل المحاسبي", Gui.Get<Label>(tree, "lblReportName").Text);
                     Assert.Equal(new[] { true, false, true, true, false, false },
                         new[] { "pnlAccount", "pnlDate", "pnlAccType", "pnlBalanceNature", "PanelTransID", "PanelStore" }.Select(p => Gui.Get<Panel>(tree, p).Visible));
                     Assert.Equal("إلى طبيعة رصيد", Gui.Get<Label>(tree, "lblToNature").Text);
 
-                    Click(main, "btnAdditionSettlementReport_Click");
+                    Gui.Handle(main, "btnAdditionSettlementReport_Click");
                     var settlement = Application.OpenForms.OfType<frmReportRanges>().Last();
                     Assert.Equal("تقرير التسوية بالزيادة", Gui.Get<Label>(settlement, "lblReportName").Text);
                     Assert.Equal(new[] { false, true, false, false, true, true },
@@ -183,14 +177,13 @@ namespace IxnoLio.Tests
         {
             Gui.Run(() =>
             {
-                int store = Erp.NextId("Inventory.Stores", "StoreID");
-                Erp.Scalar("INSERT INTO Inventory.Stores (StoreID, StoreArabicName, StoreEnglishName) VALUES (@p0, @p1, @p1)", store, "مخزن تقارير " + store);
+                int store = Erp.NewRow("Inventory.Stores", "StoreID", "StoreArabicName, StoreEnglishName", "مخزن تقارير {0}", "مخزن تقارير {0}");
                 int settlement = Erp.NextId("Inventory.TransHead", "TransID");
                 Erp.Scalar("INSERT INTO Inventory.TransHead (TransType, StoreID, TransID, TransDate) VALUES (8, @p0, @p1, GETDATE())", store, settlement);
                 Erp.Scalar("INSERT INTO Inventory.TransHead (TransType, StoreID, TransID, TransDate) VALUES (2, @p0, @p1, GETDATE())", store, settlement + 1);
                 WithMain(main =>
                 {
-                    Click(main, "btnAdditionSettlementReport_Click");
+                    Gui.Handle(main, "btnAdditionSettlementReport_Click");
                     var range = Application.OpenForms.OfType<frmReportRanges>().Last();
                     var listed = new List<string>();
                     WhenShown<frmSearch>(s =>
@@ -217,7 +210,7 @@ namespace IxnoLio.Tests
                 int from = NewAccount(1), to = NewAccount(2);
                 WithMain(main =>
                 {
-                    Click(main, "mnuJournalEntries_Click");
+                    Gui.Handle(main, "mnuJournalEntries_Click");
                     var range = Application.OpenForms.OfType<frmReportRanges>().Last();
                     Assert.EndsWith(@"\Reports\IxnoLio\AR5.rpt", Gui.Get<TextBox>(range, "txt_ReportPath").Text);
                     UsePlaceholder(range, "AR5.rpt");
@@ -261,7 +254,7 @@ namespace IxnoLio.Tests
             {
                 WithMain(main =>
                 {
-                    Click(main, "mnuTrialBalanceWithBalances_Click");
+                    Gui.Handle(main, "mnuTrialBalanceWithBalances_Click");
                     var range = Application.OpenForms.OfType<frmReportRanges>().Last();
                     UsePlaceholder(range, "AR7.rpt");
                     Gui.Get<ListView>(range, "list_Printers").SelectedItems.Clear();
@@ -282,8 +275,7 @@ namespace IxnoLio.Tests
             string code = null;
             Gui.Run(() =>
             {
-                int report = Erp.NextId("Accounts.ReportGenerator", "ReportID");
-                Erp.Scalar("INSERT INTO Accounts.ReportGenerator (ReportID, ArabicReportName, EnglishReportName) VALUES (@p0, @p1, @p1)", report, "قائمة اختبار " + report);
+                int report = Erp.NewRow("Accounts.ReportGenerator", "ReportID", "ArabicReportName, EnglishReportName", "قائمة اختبار {0}", "قائمة اختبار {0}");
                 code = Code(NewAccount(2));
                 // The designer sets the thread's culture for the whole program; the other tests get theirs back.
                 CultureInfo culture = Thread.CurrentThread.CurrentCulture;
@@ -311,7 +303,7 @@ namespace IxnoLio.Tests
                         }
                         g.Close();
                     });
-                    Click(main, "btnAccountsGenerator_Click");
+                    Gui.Handle(main, "btnAccountsGenerator_Click");
                     Rethrow();
 
                     WhenShown<frmReportGenerator>(g =>
@@ -323,7 +315,7 @@ namespace IxnoLio.Tests
                             reopened.Add(string.Join("|", row.Cells.Cast<DataGridViewCell>().Select(c => c.Value)));
                         g.Close();
                     });
-                    Click(main, "btnAccountsGenerator_Click");
+                    Gui.Handle(main, "btnAccountsGenerator_Click");
                     Rethrow();
                     Thread.CurrentThread.CurrentCulture = culture;
                 });
@@ -400,7 +392,7 @@ namespace IxnoLio.Tests
                 WithMain(main =>
                 {
                     using (Gui.AnswerMessages(texts))
-                        Click(main, "mnuIncomeStatement_Click");
+                        Gui.Handle(main, "mnuIncomeStatement_Click");
                     var values = StoredValues(1);
                     Assert.Equal(new object[] { null, 1500m, 250m, null, 1250m }, Enumerable.Range(1, 5).Select(i => values[i]));
 
@@ -423,8 +415,7 @@ namespace IxnoLio.Tests
         {
             Gui.Run(() =>
             {
-                int report = Erp.NextId("Accounts.ReportGenerator", "ReportID");
-                Erp.Scalar("INSERT INTO Accounts.ReportGenerator (ReportID, ArabicReportName, EnglishReportName) VALUES (@p0, @p1, @p1)", report, "قائمة معادلات " + report);
+                int report = Erp.NewRow("Accounts.ReportGenerator", "ReportID", "ArabicReportName, EnglishReportName", "قائمة معادلات {0}", "قائمة معادلات {0}");
                 int a = NewAccount(1), b = NewAccount(2), cash = NewAccount(1);
                 Post(new decimal[] { a, 600, 0 }, new decimal[] { b, 0, 200 }, new decimal[] { cash, 0, 400 });
                 Design(report,

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
@@ -24,20 +23,14 @@ namespace IxnoLio.Tests
 
             public Stock()
             {
-                Store = Erp.NextId("Inventory.Stores", "StoreID");
-                Erp.Scalar("INSERT INTO Inventory.Stores (StoreID, StoreArabicName, StoreEnglishName) VALUES (@p0, @p1, @p1)", Store, "مخزن الأذونات " + Store);
-                Supplier = Erp.NextId("Inventory.Suppliers", "SupplierID");
-                Erp.Scalar("INSERT INTO Inventory.Suppliers (SupplierID, SupplierArabicName, SupplierEnglishName) VALUES (@p0, @p1, @p1)", Supplier, "مورد الأذونات " + Supplier);
-                Customer = Erp.NextId("Inventory.Customers", "CustomerID");
-                Erp.Scalar("INSERT INTO Inventory.Customers (CustomerID, CustomerArabicName, CustomerEnglishName) VALUES (@p0, @p1, @p1)", Customer, "عميل الأذونات " + Customer);
-                Piece = Erp.NextId("Inventory.Units", "UnitID");
-                Erp.Scalar("INSERT INTO Inventory.Units (UnitID, UnitArabicName, UnitEnglishName) VALUES (@p0, @p1, N'Piece')", Piece, "قطعة " + Piece);
-                Box = Piece + 1;
-                Erp.Scalar("INSERT INTO Inventory.Units (UnitID, UnitArabicName, UnitEnglishName) VALUES (@p0, @p1, N'Box')", Box, "كرتونة " + Box);
+                Store = Erp.NewRow("Inventory.Stores", "StoreID", "StoreArabicName, StoreEnglishName", "مخزن الأذونات {0}", "مخزن الأذونات {0}");
+                Supplier = Erp.NewRow("Inventory.Suppliers", "SupplierID", "SupplierArabicName, SupplierEnglishName", "مورد الأذونات {0}", "مورد الأذونات {0}");
+                Customer = Erp.NewRow("Inventory.Customers", "CustomerID", "CustomerArabicName, CustomerEnglishName", "عميل الأذونات {0}", "عميل الأذونات {0}");
+                Piece = Erp.NewRow("Inventory.Units", "UnitID", "UnitArabicName, UnitEnglishName", "قطعة {0}", "Piece");
+                Box = Erp.NewRow("Inventory.Units", "UnitID", "UnitArabicName, UnitEnglishName", "كرتونة {0}", "Box");
                 for (int i = 0; i < Items.Length; i++)
                 {
-                    Items[i] = Erp.NextId("Inventory.Items", "ItemID");
-                    Erp.Scalar("INSERT INTO Inventory.Items (ItemID, ItemArabicName, ItemEnglishName, ItemCost, IsItem) VALUES (@p0, @p1, @p1, 0, 1)", Items[i], "صنف الأذونات " + Items[i]);
+                    Items[i] = Erp.NewRow("Inventory.Items", "ItemID", "ItemArabicName, ItemEnglishName, ItemCost, IsItem", "صنف الأذونات {0}", "صنف الأذونات {0}", 0m, true);
                     Erp.Scalar("INSERT INTO Inventory.ItemsUnit (ItemID, UnitID, EquivalentQuantity, UnitPrice, SortID) VALUES (@p0, @p1, 1, 10, 1)", Items[i], Piece);
                     Erp.Scalar("INSERT INTO Inventory.ItemsUnit (ItemID, UnitID, EquivalentQuantity, UnitPrice, SortID) VALUES (@p0, @p1, 12, 10, 2)", Items[i], Box);
                 }
@@ -333,22 +326,16 @@ namespace IxnoLio.Tests
 
                 // the search lists this store's vouchers of this type; the first is chosen
                 var found = new List<string>();
-                var pick = new Timer { Interval = 200 };
-                pick.Tick += (s, e) =>
-                {
-                    var search = Application.OpenForms.OfType<frmSearch>().FirstOrDefault(f => f.Visible);
-                    if (search == null) return;
-                    pick.Stop();
-                    var list = (DataGridView)search.Controls.Find("dgv", true)[0];
-                    found.AddRange(list.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[0].Value.ToString()));
-                    list.CurrentCell = list.Rows[found.IndexOf(first.ToString())].Cells[0];
-                    ((Button)search.Controls.Find("btnOkay", true)[0]).PerformClick();
-                };
                 var serial = Find(form, "txtSerial");
                 ((ComboBox)Find(form, "cmbStore")).SelectedValue = stock.Store;
-                pick.Start();
-                Key(serial, Keys.F1);
-                pick.Dispose();
+                using (Gui.WhenShown<frmSearch>(search =>
+                {
+                    var list = Gui.Get<DataGridView>(search, "dgv");
+                    found.AddRange(list.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[0].Value.ToString()));
+                    list.CurrentCell = list.Rows[found.IndexOf(first.ToString())].Cells[0];
+                    Gui.Get<Button>(search, "btnOkay").PerformClick();
+                }))
+                    Key(serial, Keys.F1);
                 Assert.Equal(Numbers(stock.Store, transType), found);
                 Assert.Contains((first + 1).ToString(), found);
                 Assert.Equal(first.ToString(), serial.Text);

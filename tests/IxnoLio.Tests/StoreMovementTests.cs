@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
@@ -24,19 +23,14 @@ namespace IxnoLio.Tests
 
             public Stock(int pieces = 100)
             {
-                Store = Erp.NextId("Inventory.Stores", "StoreID");
-                Other = Store + 1;
-                foreach (int store in new[] { Store, Other })
-                    Erp.Scalar("INSERT INTO Inventory.Stores (StoreID, StoreArabicName, StoreEnglishName) VALUES (@p0, @p1, @p1)", store, "مخزن الحركات " + store);
-                Piece = Erp.NextId("Inventory.Units", "UnitID");
-                Box = Piece + 1;
-                Erp.Scalar("INSERT INTO Inventory.Units (UnitID, UnitArabicName, UnitEnglishName) VALUES (@p0, @p1, N'Piece')", Piece, "قطعة " + Piece);
-                Erp.Scalar("INSERT INTO Inventory.Units (UnitID, UnitArabicName, UnitEnglishName) VALUES (@p0, @p1, N'Box')", Box, "كرتونة " + Box);
+                Store = Erp.NewRow("Inventory.Stores", "StoreID", "StoreArabicName, StoreEnglishName", "مخزن الحركات {0}", "مخزن الحركات {0}");
+                Other = Erp.NewRow("Inventory.Stores", "StoreID", "StoreArabicName, StoreEnglishName", "مخزن الحركات {0}", "مخزن الحركات {0}");
+                Piece = Erp.NewRow("Inventory.Units", "UnitID", "UnitArabicName, UnitEnglishName", "قطعة {0}", "Piece");
+                Box = Erp.NewRow("Inventory.Units", "UnitID", "UnitArabicName, UnitEnglishName", "كرتونة {0}", "Box");
                 Erp.Scalar("INSERT INTO Inventory.TransHead (TransType, StoreID, TransID, TransDate) VALUES (5, @p0, 1, GETDATE())", Store);
                 for (int i = 0; i < Items.Length; i++)
                 {
-                    Items[i] = Erp.NextId("Inventory.Items", "ItemID");
-                    Erp.Scalar("INSERT INTO Inventory.Items (ItemID, ItemArabicName, ItemEnglishName, IsItem) VALUES (@p0, @p1, @p1, 1)", Items[i], "صنف الحركات " + Items[i]);
+                    Items[i] = Erp.NewRow("Inventory.Items", "ItemID", "ItemArabicName, ItemEnglishName, IsItem", "صنف الحركات {0}", "صنف الحركات {0}", true);
                     Erp.Scalar("INSERT INTO Inventory.ItemsUnit (ItemID, UnitID, EquivalentQuantity, UnitPrice, SortID) VALUES (@p0, @p1, 1, 2, 1)", Items[i], Piece);
                     Erp.Scalar("INSERT INTO Inventory.ItemsUnit (ItemID, UnitID, EquivalentQuantity, UnitPrice, SortID) VALUES (@p0, @p1, 12, 20, 2)", Items[i], Box);
                     Erp.Scalar("INSERT INTO Inventory.TransDetail (TransType, StoreID, TransID, Serial, ItemID, UnitID, UnitQty, Qty) VALUES (5, @p0, 1, @p1, @p2, @p3, @p4, @p4)",
