@@ -738,14 +738,14 @@ namespace IxnoLio
 			ArrayList CurrRow = new ArrayList();
 			ArrayList PrevRow = new ArrayList();
 			
-			for (int i = 0; i < 5; i++) {
+			for (int i = 0; i < dgv.ColumnCount - 1; i++) {
 				CurrRow.Add(dgv.CurrentRow.Cells[i+1].Value.ToString());
 				dgv.CurrentRow.Cells[i+1].Value = "";
 				PrevRow.Add(dgv.Rows[dgv.CurrentRow.Index-1].Cells[i+1].Value.ToString());
 				dgv.Rows[dgv.CurrentRow.Index-1].Cells[i+1].Value = "";
 			}
 
-			for (int i = 0; i < 5; i++) {
+			for (int i = 0; i < dgv.ColumnCount - 1; i++) {
 				dgv.CurrentRow.Cells[i+1].Value = PrevRow[i];
 				dgv.Rows[dgv.CurrentRow.Index-1].Cells[i+1].Value = CurrRow[i];
 			}
@@ -760,14 +760,14 @@ namespace IxnoLio
 			ArrayList CurrRow = new ArrayList();
 			ArrayList NextRow = new ArrayList();
 			
-			for (int i = 0; i < 5; i++) {
+			for (int i = 0; i < dgv.ColumnCount - 1; i++) {
 				CurrRow.Add(dgv.CurrentRow.Cells[i+1].Value.ToString());
 				dgv.CurrentRow.Cells[i+1].Value = "";
 				NextRow.Add(dgv.Rows[dgv.CurrentRow.Index+1].Cells[i+1].Value.ToString());
 				dgv.Rows[dgv.CurrentRow.Index+1].Cells[i+1].Value = "";
 			}
 
-			for (int i = 0; i < 5; i++) {
+			for (int i = 0; i < dgv.ColumnCount - 1; i++) {
 				dgv.CurrentRow.Cells[i+1].Value = NextRow[i];
 				dgv.Rows[dgv.CurrentRow.Index+1].Cells[i+1].Value = CurrRow[i];
 			}

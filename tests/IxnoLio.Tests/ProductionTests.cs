@@ -291,5 +291,39 @@ namespace IxnoLio.Tests
                 Assert.Equal(5f, clsMainLogic.GetItemBalance(item, store));
             });
         }
+
+        [Fact]
+        public void UpAndDownMoveEveryCellOfAProductLine()
+        {
+            Gui.Run(() =>
+            {
+                NewProduct(out int store, out int unit, out int item, out int material);
+                int order = Erp.NewRow("Production.ProductionOrders", "OrderID", "OrderNumber, BeginingDate, DeliveringDays, IsEnd", "أمر بسطرين", DateTime.Today, 5, false);
+                Erp.Scalar("INSERT INTO Production.ProductionOrderDetails (ProductionOrderID, SortID, ItemID, UnitID, Quantity, EquvilentQuantity, UnitCost, ItemTotalCost) VALUES (@p0, 1, @p1, @p3, 4, 4, 50, 200), (@p0, 2, @p2, @p3, 6, 12, 3, 18)", order, item, material, unit);
+                var texts = Gui.WithMain(DialogResult.OK, main =>
+                {
+                    var form = Gui.Open<frmProductAdd>(main, "btnProductAdd_Click");
+                    Gui.Get<ComboBox>(form, "cmbStore").SelectedValue = store;
+                    OpenRecord(form, new Cls_TransHead { TransType = 1, StoreID = store }.NewSerial(null));
+                    var orderID = Gui.Get<Control>(form, "txtOrderID");
+                    orderID.Text = order.ToString();
+                    Gui.Raise(orderID, "OnLeave", EventArgs.Empty);
+                    var dgv = Gui.Get<DataGridView>(form, "dgv");
+                    Func<int, string[]> cells = row => dgv.Rows[row].Cells.Cast<DataGridViewCell>().Skip(1).Select(c => c.Value.ToString()).ToArray();
+                    var first = cells(0);
+                    var second = cells(1);
+
+                    dgv.CurrentCell = dgv.Rows[1].Cells[2];
+                    Click(form, "btnUp");
+                    Assert.Equal(second, cells(0));
+                    Assert.Equal(first, cells(1));
+                    dgv.CurrentCell = dgv.Rows[0].Cells[2];
+                    Click(form, "btnDown");
+                    Assert.Equal(first, cells(0));
+                    Assert.Equal(second, cells(1));
+                });
+                Assert.Empty(texts);
+            });
+        }
     }
 }
