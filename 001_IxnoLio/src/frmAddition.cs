@@ -1583,8 +1583,9 @@ namespace IxnoLio
                 }
 
                 // When the line price equals the current cost, the average cannot move, because
-                // (b*c + q*c) / (b + q) = c. The cost write is therefore skipped.
-                if (unitPrice == cost)
+                // (b*c + q*c) / (b + q) = c. The cost write is therefore skipped, as it is for a
+                // line with no balance left to average over.
+                if (unitPrice == cost || balance + (isAddition ? qty : -qty) == 0)
                     continue;
 
                 if (isAddition)

@@ -435,8 +435,6 @@ namespace IxnoLio
             // detaches and reattaches the other by method name during its recalc, so they must
             // stay attached through these same methods.
             txtDiscountPercent.TextChanged += new EventHandler(txtDiscountPercent_TextChanged);
-            txtTotalDiscountValue.TextChanged += new EventHandler(txtTotalDiscountValue_TextChanged);
-            txtTotalDiscOuntPercent.TextChanged += new EventHandler(txtTotalDiscOuntPercent_TextChanged);
             //
             pnlHead.Enabled = true;
             pnlGrid.Enabled = false;
@@ -1646,7 +1644,7 @@ namespace IxnoLio
                 //
                 txtHiden.Text =   dgv.CurrentRow.Cells[0].Value.ToString();
                 //
-                cmbItems.SelectedValue = dgv.CurrentRow.Cells[1].Value.ToString();
+                cmbItems.SelectedValue = clsMain.GetInteger(dgv.CurrentRow.Cells[1].Value);
                 //
                 CmbUnit.DataSource  = clsMainLogic.FillUnitsCombo(cmbItems.SelectedValue.ToString());
                 // Selecting a row loads it back into the entry boxes and stores its serial in
@@ -1655,7 +1653,7 @@ namespace IxnoLio
                 CmbUnit.DisplayMember = (clsMain.SystemLanguage == clsMain.Langs.Arabic) ?
                         "UnitArabicName" : "UnitEnglishName";
                 CmbUnit.ValueMember = "UnitID";
-                CmbUnit.SelectedValue = dgv.CurrentRow.Cells[3].Value.ToString();
+                CmbUnit.SelectedValue = clsMain.GetInteger(dgv.CurrentRow.Cells[3].Value);
                 //
                 txtUnitQty.Text = dgv.CurrentRow.Cells[5].Value.ToString();
                 // The unit is selected before the price is copied. Selecting a unit fires
@@ -1679,13 +1677,13 @@ namespace IxnoLio
                 //
                 txtHiden.Text = dgv.CurrentRow.Cells[0].Value.ToString();
                 //
-                cmbItems.SelectedValue = dgv.CurrentRow.Cells[1].Value.ToString();
+                cmbItems.SelectedValue = clsMain.GetInteger(dgv.CurrentRow.Cells[1].Value);
                 //
                  CmbUnit.DataSource  = clsMainLogic.FillUnitsCombo(cmbItems.SelectedValue.ToString());
                  CmbUnit.DisplayMember = (clsMain.SystemLanguage == clsMain.Langs.Arabic) ?
                         "UnitArabicName" : "UnitEnglishName";
                 CmbUnit.ValueMember = "UnitID";
-                CmbUnit.SelectedValue = dgv.CurrentRow.Cells[3].Value.ToString();
+                CmbUnit.SelectedValue = clsMain.GetInteger(dgv.CurrentRow.Cells[3].Value);
                 //
                 txtUnitQty.Text = dgv.CurrentRow.Cells[5].Value.ToString();
                 // Same order as in dgv_SelectionChanged: the unit is set before the price, so the
@@ -1710,7 +1708,7 @@ namespace IxnoLio
                 //
                 txtHiden.Text = dgv.CurrentRow.Cells[0].Value.ToString();
                 //
-                cmbItems.SelectedValue = dgv.CurrentRow.Cells[1].Value.ToString();
+                cmbItems.SelectedValue = clsMain.GetInteger(dgv.CurrentRow.Cells[1].Value);
                 //
                 CmbUnit.DataSource = clsMainLogic.FillUnitsCombo(cmbItems.SelectedValue.ToString());
                 // The dirty check keeps a cell that is still being edited from being reloaded over
@@ -1718,7 +1716,7 @@ namespace IxnoLio
                 CmbUnit.DisplayMember = (clsMain.SystemLanguage == clsMain.Langs.Arabic) ?
                         "UnitArabicName" : "UnitEnglishName";
                 CmbUnit.ValueMember = "UnitID";
-                CmbUnit.SelectedValue = dgv.CurrentRow.Cells[3].Value.ToString();
+                CmbUnit.SelectedValue = clsMain.GetInteger(dgv.CurrentRow.Cells[3].Value);
                 //
                 txtUnitQty.Text = dgv.CurrentRow.Cells[5].Value.ToString();
                 // Same order again: the unit is set first, then the row's price replaces the 0

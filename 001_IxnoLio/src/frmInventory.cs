@@ -1375,12 +1375,12 @@ namespace IxnoLio
             if (dgv.CurrentRow != null && dgv.CurrentRow.Selected)
             {
                 txtHiden.Text = dgv.CurrentRow.Cells[0].Value.ToString();
-                cmbItems.SelectedValue = dgv.CurrentRow.Cells[1].Value.ToString();
+                cmbItems.SelectedValue = clsMain.GetInteger(dgv.CurrentRow.Cells[1].Value);
                 cmbUnit.DataSource = clsMainLogic.FillUnitsCombo(cmbItems.SelectedValue.ToString());
                 cmbUnit.DisplayMember = (clsMain.SystemLanguage == clsMain.Langs.Arabic)
                                         ? "UnitArabicName" : "UnitEnglishName";
                 cmbUnit.ValueMember = "UnitID";
-                cmbUnit.SelectedValue = dgv.CurrentRow.Cells[3].Value.ToString();
+                cmbUnit.SelectedValue = clsMain.GetInteger(dgv.CurrentRow.Cells[3].Value);
                 txtUnitQty.Text = dgv.CurrentRow.Cells[5].Value.ToString();
                 txtBalanceQty.Text = dgv.CurrentRow.Cells[7].Value.ToString();
                 txtDifference.Text = dgv.CurrentRow.Cells[8].Value.ToString();
@@ -1392,12 +1392,12 @@ namespace IxnoLio
             if (dgv.CurrentCell.Selected)
             {
                 txtHiden.Text = dgv.CurrentRow.Cells[0].Value.ToString();
-                cmbItems.SelectedValue = dgv.CurrentRow.Cells[1].Value.ToString();
+                cmbItems.SelectedValue = clsMain.GetInteger(dgv.CurrentRow.Cells[1].Value);
                 cmbUnit.DataSource = clsMainLogic.FillUnitsCombo(cmbItems.SelectedValue.ToString());
                 cmbUnit.DisplayMember = (clsMain.SystemLanguage == clsMain.Langs.Arabic)
                                         ? "UnitArabicName" : "UnitEnglishName";
                 cmbUnit.ValueMember = "UnitID";
-                cmbUnit.SelectedValue = dgv.CurrentRow.Cells[3].Value.ToString();
+                cmbUnit.SelectedValue = clsMain.GetInteger(dgv.CurrentRow.Cells[3].Value);
                 txtUnitQty.Text = dgv.CurrentRow.Cells[5].Value.ToString();
                 txtBalanceQty.Text = dgv.CurrentRow.Cells[7].Value.ToString();
                 txtDifference.Text = dgv.CurrentRow.Cells[8].Value.ToString();
@@ -1410,12 +1410,12 @@ namespace IxnoLio
             if (dgv.CurrentCell.Selected && !dgv.IsCurrentCellDirty)
             {
                 txtHiden.Text = dgv.CurrentRow.Cells[0].Value.ToString();
-                cmbItems.SelectedValue = dgv.CurrentRow.Cells[1].Value.ToString();
+                cmbItems.SelectedValue = clsMain.GetInteger(dgv.CurrentRow.Cells[1].Value);
                 cmbUnit.DataSource = clsMainLogic.FillUnitsCombo(cmbItems.SelectedValue.ToString());
                 cmbUnit.DisplayMember = (clsMain.SystemLanguage == clsMain.Langs.Arabic)
                                         ? "UnitArabicName" : "UnitEnglishName";
                 cmbUnit.ValueMember = "UnitID";
-                cmbUnit.SelectedValue = dgv.CurrentRow.Cells[3].Value.ToString();
+                cmbUnit.SelectedValue = clsMain.GetInteger(dgv.CurrentRow.Cells[3].Value);
                 txtUnitQty.Text = dgv.CurrentRow.Cells[5].Value.ToString();
                 txtBalanceQty.Text = dgv.CurrentRow.Cells[7].Value.ToString();
                 txtDifference.Text = dgv.CurrentRow.Cells[8].Value.ToString();

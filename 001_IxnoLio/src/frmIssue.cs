@@ -972,11 +972,10 @@ namespace IxnoLio
 				sTip.ToolTipTitle = "Info";
 			}
 			// Each of these handlers detaches its partner before recalculating, so a percent and
-			// value pair never recompute each other in a loop.
+			// value pair never recompute each other in a loop. The totals' pair is attached once,
+			// in InitializeComponent.
 			this.txtDiscountVal.TextChanged+=new EventHandler(txtDiscountVal_TextChanged);
 			this.txtDiscountPercent.TextChanged+=new EventHandler(txtDiscountPercent_TextChanged);
-			this.txtTotalDiscountValue.TextChanged+=new EventHandler(txtTotalDiscountValue_TextChanged);
-			this.txtTotalDiscOuntPercent.TextChanged+=new EventHandler(txtTotalDiscOuntPercent_TextChanged);
 
 			this.pnlHead.Enabled = true;
 			this.pnlGrid.Enabled=false;

@@ -35,16 +35,16 @@ namespace IxnoLio
 
         /// <summary>
         /// Both header arrays and GridSizes are indexed by column index in CustomizeGrid. They must
-        /// keep one entry per column, in BuildGrid order: 10 entries.
+        /// keep one entry per column, in BuildGrid order: 11 entries.
         /// </summary>
-        string[] ArabicGridHeaders = { "السريال", "كود الصنف", "اسم الصنف", "كود الوحده ", "الوحده", "الكميه", "السعر", "نسبه الخصم", " قيمه الخصم", " الاجمالى" };
-        string[] EnglishGridHeaders = { "Serial", "Item Code", "Item Name", "Unit Code", "UnitName", "Quantity", "Price", "Discount percent", "Discount Value", "Tota Value" };
+        string[] ArabicGridHeaders = { "السريال", "كود الصنف", "اسم الصنف", "كود الوحده ", "الوحده", "الكميه", "السعر", "نسبه الخصم", " قيمه الخصم", " الاجمالى", "الكميه الكليه" };
+        string[] EnglishGridHeaders = { "Serial", "Item Code", "Item Name", "Unit Code", "UnitName", "Quantity", "Price", "Discount percent", "Discount Value", "Tota Value", "TotalQty" };
         /// <summary>
-        /// The sizes are percentages of the grid width and add up to 90. The hidden ItemID and
-        /// UnitID columns still take their share. For a grid 800 wide, the item name column gets
+        /// The sizes are percentages of the grid width and add up to 100. The hidden ItemID,
+        /// UnitID and TotalQty columns still take their share. For a grid 800 wide, the item name column gets
         /// 800 * 15 / 100 = 120.
         /// </summary>
-        double[] GridSizes = { 5, 5, 15, 5, 15, 5, 10, 10, 10, 10 };
+        double[] GridSizes = { 5, 5, 15, 5, 15, 5, 10, 10, 10, 10, 10 };
 
         #endregion
 
@@ -142,8 +142,8 @@ namespace IxnoLio
 
                             // The cell indexes follow BuildGrid: 0 serial, 1 item id, 2 item name,
                             // 3 unit id, 4 unit name, 5 quantity, 6 price, 7 discount percent, 8
-                            // discount value, 9 total. Save and the grid handlers use the same
-                            // indexes.
+                            // discount value, 9 total, 10 quantity in base units. Save and the grid
+                            // handlers use the same indexes.
                             dgv.SetCellText(dgv.Rows.Count - 1, 0, oTransDetail.Serial.ToString().Trim());
                             dgv.Rows[dgv.Rows.Count - 1].Cells[1].Value = oTransDetail.ItemID.ToString().Trim();
                             dgv.Rows[dgv.Rows.Count - 1].Cells[2].Value = _ItemName;
@@ -154,6 +154,7 @@ namespace IxnoLio
                             dgv.Rows[dgv.Rows.Count - 1].Cells[7].Value = oTransDetail.DiscountPercent;
                             dgv.Rows[dgv.Rows.Count - 1].Cells[8].Value = oTransDetail.DiscountValue;
                             dgv.Rows[dgv.Rows.Count - 1].Cells[9].Value = oTransDetail.TotalVal;
+                            dgv.Rows[dgv.Rows.Count - 1].Cells[10].Value = oTransDetail.Qty;
                         }
                     }
 
@@ -280,11 +281,13 @@ namespace IxnoLio
             TxtBx.ReadOnly = true;
             dgv.Columns.Add(TxtBx);
             TxtBx.Dispose();
+            dgv.Columns.Add("TotalQty", "");
 
-            // The id columns are hidden but keep their index slots, so the header and size arrays
-            // still count them.
+            // The id and total quantity columns are hidden but keep their index slots, so the
+            // header and size arrays still count them.
             dgv.Columns["ItemID"].Visible = false;
             dgv.Columns["UnitID"].Visible = false;
+            dgv.Columns["TotalQty"].Visible = false;
         }
 
         /// <summary>
@@ -634,9 +637,9 @@ namespace IxnoLio
                 oTransDetail.DeleteAll(_THE_TRAN);
 
                 // The stock check gets the same transaction and runs after this order's old lines
-                // are deleted, on the quantity column (5). If it fails, the rollback undoes the
-                // header save and the line delete together.
-                if (!clsMainLogic.ItemQuantityAvailability(this.dgv, this.cmbStore, _THE_TRAN, 1, 5))
+                // are deleted, on the quantity in base units (10). If it fails, the rollback undoes
+                // the header save and the line delete together.
+                if (!clsMainLogic.ItemQuantityAvailability(this.dgv, this.cmbStore, _THE_TRAN, 1, 10))
                 {
                     _THE_TRAN.Rollback();
                     return;
@@ -1314,6 +1317,10 @@ namespace IxnoLio
                     return;
                 }
 
+                // Column 1 of the selected unit row, its equivalent quantity, scales the entered
+                // quantity into the hidden TotalQty column.
+                float TotalQtyVal = clsMain.GetFloat(txtUnitQty.Text) * clsMain.GetFloat(((DataRowView)cmbUnits.SelectedItem).Row[1]);
+
                 // A non-empty txtHiden means a grid row was loaded into the editor, so that row is
                 // overwritten in place. Otherwise a new row is appended.
                 if (dgv.Rows.Count >= 1)
@@ -1331,6 +1338,7 @@ namespace IxnoLio
                         dgv.Rows[RowIndex].Cells[7].Value = txtDiscountPercent.Text;
                         dgv.Rows[RowIndex].Cells[8].Value = txtDiscountValue.Text;
                         dgv.Rows[RowIndex].Cells[9].Value = txtTotal.Text;
+                        dgv.Rows[RowIndex].Cells[10].Value = TotalQtyVal;
 
                         // After an in-place edit, the order total is rebuilt from column 9 of
                         // every row rather than adjusted. This way the old value of the edited row
@@ -1348,12 +1356,12 @@ namespace IxnoLio
                         // the last row is 3, the new row is 4. The first row of an empty grid gets
                         // 1.
                         int LastIndex = clsMain.GetInteger(dgv.Rows[dgv.Rows.Count - 1].Cells[0].Value);
-                        dgv.Rows.Add(LastIndex + 1, cmbItems.SelectedValue.ToString(), cmbItems.Text, cmbUnits.SelectedValue.ToString(), cmbUnits.Text, txtUnitQty.Text, txtUnitPrice.Text, txtDiscountPercent.Text, txtDiscountValue.Text, txtTotal.Text);
+                        dgv.Rows.Add(LastIndex + 1, cmbItems.SelectedValue.ToString(), cmbItems.Text, cmbUnits.SelectedValue.ToString(), cmbUnits.Text, txtUnitQty.Text, txtUnitPrice.Text, txtDiscountPercent.Text, txtDiscountValue.Text, txtTotal.Text, TotalQtyVal.ToString());
                     }
                 }
                 else
                 {
-                    dgv.Rows.Add(1, cmbItems.SelectedValue.ToString(), cmbItems.Text, cmbUnits.SelectedValue.ToString(), cmbUnits.Text, txtUnitQty.Text, txtUnitPrice.Text, txtDiscountPercent.Text, txtDiscountValue.Text, txtTotal.Text);
+                    dgv.Rows.Add(1, cmbItems.SelectedValue.ToString(), cmbItems.Text, cmbUnits.SelectedValue.ToString(), cmbUnits.Text, txtUnitQty.Text, txtUnitPrice.Text, txtDiscountPercent.Text, txtDiscountValue.Text, txtTotal.Text, TotalQtyVal.ToString());
                 }
 
                 // The items list is unbound and then rebound, so the combo reloads its source

@@ -992,11 +992,11 @@ namespace IxnoLio
             if (dgv.CurrentRow.Selected == true)
             {
                 txtHiden.Text = dgv.CurrentRow.Cells[0].Value.ToString();
-                cmbItems.SelectedValue = dgv.CurrentRow.Cells[1].Value.ToString();
+                cmbItems.SelectedValue = clsMain.GetInteger(dgv.CurrentRow.Cells[1].Value);
                 CmbUnit.DataSource = clsMainLogic.FillUnitsCombo(cmbItems.SelectedValue.ToString());
                 CmbUnit.DisplayMember = clsMain.SystemLanguage == clsMain.Langs.Arabic ? "UnitArabicName" : "UnitEnglishName";
                 CmbUnit.ValueMember = "UnitID";
-                CmbUnit.SelectedValue = dgv.CurrentRow.Cells[3].Value.ToString();
+                CmbUnit.SelectedValue = clsMain.GetInteger(dgv.CurrentRow.Cells[3].Value);
                 txtUnitQty.Text = dgv.CurrentRow.Cells[5].Value.ToString();
             }
         }
@@ -1006,11 +1006,11 @@ namespace IxnoLio
             if (dgv.CurrentCell.Selected == true)
             {
                 txtHiden.Text = dgv.CurrentRow.Cells[0].Value.ToString();
-                cmbItems.SelectedValue = dgv.CurrentRow.Cells[1].Value.ToString();
+                cmbItems.SelectedValue = clsMain.GetInteger(dgv.CurrentRow.Cells[1].Value);
                 CmbUnit.DataSource = clsMainLogic.FillUnitsCombo(cmbItems.SelectedValue.ToString());
                 CmbUnit.DisplayMember = clsMain.SystemLanguage == clsMain.Langs.Arabic ? "UnitArabicName" : "UnitEnglishName";
                 CmbUnit.ValueMember = "UnitID";
-                CmbUnit.SelectedValue = dgv.CurrentRow.Cells[3].Value.ToString();
+                CmbUnit.SelectedValue = clsMain.GetInteger(dgv.CurrentRow.Cells[3].Value);
                 txtUnitQty.Text = dgv.CurrentRow.Cells[5].Value.ToString();
             }
         }
@@ -1022,11 +1022,11 @@ namespace IxnoLio
             if (dgv.CurrentCell.Selected == true && dgv.IsCurrentCellDirty == false)
             {
                 txtHiden.Text = dgv.CurrentRow.Cells[0].Value.ToString();
-                cmbItems.SelectedValue = dgv.CurrentRow.Cells[1].Value.ToString();
+                cmbItems.SelectedValue = clsMain.GetInteger(dgv.CurrentRow.Cells[1].Value);
                 CmbUnit.DataSource = clsMainLogic.FillUnitsCombo(cmbItems.SelectedValue.ToString());
                 CmbUnit.DisplayMember = clsMain.SystemLanguage == clsMain.Langs.Arabic ? "UnitArabicName" : "UnitEnglishName";
                 CmbUnit.ValueMember = "UnitID";
-                CmbUnit.SelectedValue = dgv.CurrentRow.Cells[3].Value.ToString();
+                CmbUnit.SelectedValue = clsMain.GetInteger(dgv.CurrentRow.Cells[3].Value);
                 txtUnitQty.Text = dgv.CurrentRow.Cells[5].Value.ToString();
             }
         }

@@ -1123,11 +1123,11 @@ namespace IxnoLio
             if (dgv.CurrentRow.Selected)
             {
                 txtHiden.Text = dgv.CurrentRow.Cells[0].Value.ToString();
-                this.cmbItems.SelectedValue = dgv.CurrentRow.Cells[1].Value.ToString();
+                this.cmbItems.SelectedValue = clsMain.GetInteger(dgv.CurrentRow.Cells[1].Value);
                 this.CmbUnit.DataSource = clsMainLogic.FillUnitsCombo(cmbItems.SelectedValue.ToString());
                 this.CmbUnit.DisplayMember = (clsMain.SystemLanguage == clsMain.Langs.Arabic ? "UnitArabicName" : "UnitEnglishName");
                 this.CmbUnit.ValueMember = "UnitID";
-                this.CmbUnit.SelectedValue = dgv.CurrentRow.Cells[3].Value.ToString();
+                this.CmbUnit.SelectedValue = clsMain.GetInteger(dgv.CurrentRow.Cells[3].Value);
                 this.txtUnitQty.Text = dgv.CurrentRow.Cells[5].Value.ToString();
             }
         }
@@ -1138,11 +1138,11 @@ namespace IxnoLio
             {
                 // Same loading as in dgv_SelectionChanged, for a click on a cell.
                 txtHiden.Text = dgv.CurrentRow.Cells[0].Value.ToString();
-                this.cmbItems.SelectedValue = dgv.CurrentRow.Cells[1].Value.ToString();
+                this.cmbItems.SelectedValue = clsMain.GetInteger(dgv.CurrentRow.Cells[1].Value);
                 this.CmbUnit.DataSource = clsMainLogic.FillUnitsCombo(cmbItems.SelectedValue.ToString());
                 this.CmbUnit.DisplayMember = (clsMain.SystemLanguage == clsMain.Langs.Arabic ? "UnitArabicName" : "UnitEnglishName");
                 this.CmbUnit.ValueMember = "UnitID";
-                this.CmbUnit.SelectedValue = dgv.CurrentRow.Cells[3].Value.ToString();
+                this.CmbUnit.SelectedValue = clsMain.GetInteger(dgv.CurrentRow.Cells[3].Value);
                 this.txtUnitQty.Text = dgv.CurrentRow.Cells[5].Value.ToString();
             }
         }
@@ -1154,11 +1154,11 @@ namespace IxnoLio
             if (dgv.CurrentCell.Selected && (!dgv.IsCurrentCellDirty))
             {
                 txtHiden.Text = dgv.CurrentRow.Cells[0].Value.ToString();
-                this.cmbItems.SelectedValue = dgv.CurrentRow.Cells[1].Value.ToString();
+                this.cmbItems.SelectedValue = clsMain.GetInteger(dgv.CurrentRow.Cells[1].Value);
                 this.CmbUnit.DataSource = clsMainLogic.FillUnitsCombo(cmbItems.SelectedValue.ToString());
                 this.CmbUnit.DisplayMember = (clsMain.SystemLanguage == clsMain.Langs.Arabic ? "UnitArabicName" : "UnitEnglishName");
                 this.CmbUnit.ValueMember = "UnitID";
-                this.CmbUnit.SelectedValue = dgv.CurrentRow.Cells[3].Value.ToString();
+                this.CmbUnit.SelectedValue = clsMain.GetInteger(dgv.CurrentRow.Cells[3].Value);
                 this.txtUnitQty.Text = dgv.CurrentRow.Cells[5].Value.ToString();
             }
         }

@@ -210,6 +210,28 @@ namespace IxnoLio.Tests
         }
 
         [Fact]
+        public void AnAdditionThatHoldsTheWholeBalanceIsDeleted()
+        {
+            var stock = new Stock();
+            Run((main, texts) =>
+            {
+                var form = Gui.Open<Form>(main, "btnAddition_Click");
+                int number = OpenVoucher(form, stock.Store);
+                Party(form, stock);
+                Line(form, stock.Items[0], stock.Box, "2", "30");
+                Key(form, Keys.F2);
+                Assert.Equal(24m, stock.Balance(stock.Items[0]));
+
+                OpenVoucher(form, stock.Store, number);
+                Key(form, Keys.F6);
+                Assert.Contains("حذفك لهذا السجل", Assert.Single(texts));
+                Assert.Null(Erp.Scalar("SELECT TransID FROM Inventory.TransHead WHERE TransType = 1 AND StoreID = @p0 AND TransID = @p1", stock.Store, number));
+                Assert.Null(Erp.Scalar("SELECT TransID FROM Inventory.TransDetail WHERE TransType = 1 AND StoreID = @p0 AND TransID = @p1", stock.Store, number));
+            }, DialogResult.Yes);
+            Assert.Equal(0m, stock.Balance(stock.Items[0]));
+        }
+
+        [Fact]
         public void AnIssueTakesFromTheBalanceAndOneAboveItIsRefused()
         {
             var stock = new Stock();
@@ -242,16 +264,40 @@ namespace IxnoLio.Tests
             var stock = new Stock();
             Run((main, texts) =>
             {
-                OpeningBalance(main, stock, "4");
+                OpeningBalance(main, stock, "20");
                 var form = Gui.Open<Form>(main, "btnReturnedAddition_Click");
-                OpenVoucher(form, stock.Store);
+                int number = OpenVoucher(form, stock.Store);
                 Party(form, stock);
-                Line(form, stock.Items[0], stock.Piece, "5");
+                Line(form, stock.Items[0], stock.Box, "2");
                 Key(form, Keys.F2);
                 Assert.Contains("لا تسمح بصرف الكميه المطلوبة", Assert.Single(texts));
                 Assert.Equal(1, Grid(form).Rows.Count);
+                Assert.Null(Erp.Scalar("SELECT TransID FROM Inventory.TransHead WHERE TransType = 3 AND StoreID = @p0 AND TransID = @p1", stock.Store, number));
             });
-            Assert.Equal(4m, stock.Balance(stock.Items[0]));
+            Assert.Equal(20m, stock.Balance(stock.Items[0]));
+        }
+
+        [Fact]
+        public void ADiscountPercentTypedOnAnIssueTakesThatShareOfTheTotal()
+        {
+            var stock = new Stock();
+            Run((main, texts) =>
+            {
+                OpeningBalance(main, stock, "20");
+                var form = Gui.Open<Form>(main, "btnIssue_Click");
+                int number = OpenVoucher(form, stock.Store);
+                Party(form, stock);
+                Line(form, stock.Items[0], stock.Piece, "7", "15");
+                // typed key by key: the box keeps the 1 typed in it
+                var percent = Find(form, "txtTotalDiscOuntPercent");
+                percent.Text = "1";
+                Assert.Equal("1", percent.Text);
+                percent.Text = "10";
+                Key(form, Keys.F2);
+                Assert.Empty(texts);
+                Assert.Equal(10m, Convert.ToDecimal(Erp.Scalar("SELECT DiscountPercent FROM Inventory.TransHead WHERE TransType = 2 AND StoreID = @p0 AND TransID = @p1", stock.Store, number)));
+                Assert.Equal(10.5m, Math.Round(Convert.ToDecimal(Erp.Scalar("SELECT DiscountVal FROM Inventory.TransHead WHERE TransType = 2 AND StoreID = @p0 AND TransID = @p1", stock.Store, number)), 2));
+            });
         }
 
         [Fact]

@@ -133,12 +133,21 @@ namespace IxnoLio.Tests
                 ((ComboBox)Find(form, "cmbToStore")).SelectedValue = stock.Other;
                 Line(form, stock.Items[0], stock.Box, "2");
                 Line(form, stock.Items[1], stock.Piece, "5");
+
+                // the first line back into the boxes by a click on it, and one box fewer put back
+                var grid = Grid(form);
+                var cell = grid.GetCellDisplayRectangle(2, 0, false);
+                Gui.Raise(grid, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, cell.X + 5, cell.Y + 5, 0));
+                Assert.Equal(stock.Box, ((ComboBox)Find(form, "CmbUnit")).SelectedValue);
+                Assert.Equal("2", Find(form, "txtUnitQty").Text);
+                Find(form, "txtUnitQty").Text = "1";
+                Key(Find(form, "txtUnitQty"), Keys.Return);
                 Key(form, Keys.F2);
 
                 Assert.Empty(texts);
                 Assert.Equal(stock.Other, Count("SELECT IssueStoreID FROM Inventory.TransHead WHERE TransType = 6 AND StoreID = @p0 AND TransID = @p1", stock.Store, number));
-                Assert.Equal(76m, stock.Balance(stock.Items[0], stock.Store));
-                Assert.Equal(24m, stock.Balance(stock.Items[0], stock.Other));
+                Assert.Equal(88m, stock.Balance(stock.Items[0], stock.Store));
+                Assert.Equal(12m, stock.Balance(stock.Items[0], stock.Other));
                 Assert.Equal(45m, stock.Balance(stock.Items[1], stock.Store));
                 Assert.Equal(5m, stock.Balance(stock.Items[1], stock.Other));
 
