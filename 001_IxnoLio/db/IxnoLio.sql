@@ -1858,6 +1858,11 @@ INSERT INTO Accounts.CompanyData (CompanyID, CompanyAName, CompanyEName, Company
 VALUES (1, N'اسم الشركة', N'Company Name', N'', N'', N'', NULL)
 GO
 
+-- One main branch with one main store in it: the voucher screens take at least one store as given.
+INSERT INTO Branches.Branches (BranchID, BranchArabicName, BranchEnglishName) VALUES (1, N'الفرع الرئيسي', N'Main Branch')
+INSERT INTO Inventory.Stores (StoreID, StoreArabicName, StoreEnglishName, BranchID) VALUES (1, N'المخزن الرئيسي', N'Main Store', 1)
+GO
+
 INSERT INTO Accounts.AccountNature (ID, ArabicName, EnglishName) VALUES (1, N'مدين', N'Debit')
 INSERT INTO Accounts.AccountNature (ID, ArabicName, EnglishName) VALUES (2, N'دائن', N'Credit')
 INSERT INTO Accounts.AccountNature (ID, ArabicName, EnglishName) VALUES (3, N'مدين ودائن', N'Debit and Credit')

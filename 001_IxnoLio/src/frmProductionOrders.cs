@@ -612,13 +612,16 @@ namespace IxnoLio
 
                 // This prompt and the store prompt below wait for the user while the transaction
                 // is still open. For a language other than Arabic or English, the answer stays Yes
-                // and the issue transaction is always attempted.
+                // and the issue transaction is always attempted. An order whose issue transaction
+                // ViewData has found (its number is in txtTransID) is not asked again: that
+                // transaction's lines are rebuilt under its own number and store.
+                bool hasIssue = txtTransID.Text.Trim() != "";
                 DialogResult issueAnswer = DialogResult.Yes;
-                if (clsMain.SystemLanguage == clsMain.Langs.Arabic)
+                if (!hasIssue && clsMain.SystemLanguage == clsMain.Langs.Arabic)
                 {
                     issueAnswer = MessageBox.Show("عفواً ...لايوجد امر صرف للخامات المكونه  للاصناف المراد انتاجها ." + Environment.NewLine + "هل تريد اضافه امر صرف لها قبل الحفظ  ؟؟", "قيمة فارغة", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
                 }
-                else if (clsMain.SystemLanguage == clsMain.Langs.English)
+                else if (!hasIssue && clsMain.SystemLanguage == clsMain.Langs.English)
                 {
                     issueAnswer = MessageBox.Show("Sorry, there isn't issue transaction on these materials   ." + Environment.NewLine + "Do you want to make a Transaction Issue for It ??", "Null value", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation);
                 }
@@ -653,12 +656,13 @@ namespace IxnoLio
                     transHead.TransType = 2;
                     transHead.StoreID = clsMain.GetInteger(cmbStore.SelectedValue);
                     // The new serial is read inside the same transaction as the inserts that use
-                    // it.
-                    transHead.TransID = clsMain.GetInteger(transHead.NewSerial(transaction).Trim());
+                    // it. An existing issue transaction keeps its number and its head as saved.
+                    transHead.TransID = hasIssue ? clsMain.GetInteger(txtTransID.Text) : clsMain.GetInteger(transHead.NewSerial(transaction).Trim());
                     transHead.TransDate = DateTime.Now.ToShortDateString();
                     transHead.TransHijriDate = clsMain.ConvertToHijri(DateTime.Now);
                     transHead.OrderID = clsMain.GetInteger(txtSerial.Text);
-                    transHead.Save(transaction);
+                    if (!hasIssue)
+                        transHead.Save(transaction);
                     Cls_TransDetail transDetail = new Cls_TransDetail();
                     transDetail.TransType = 2;
                     transDetail.TransID = transHead.TransID;

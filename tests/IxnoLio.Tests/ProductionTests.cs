@@ -78,7 +78,11 @@ namespace IxnoLio.Tests
                 int id = Erp.NextId("Production.Machines", "MachineID");
                 var texts = Gui.WithMain(DialogResult.OK, main =>
                 {
+                    // an untouched screen closes without asking
                     var form = Gui.Open<frmMachines>(main, "btnMachines_Click");
+                    form.Close();
+                    Assert.True(form.IsDisposed);
+                    form = Gui.Open<frmMachines>(main, "btnMachines_Click");
                     OpenRecord(form, id);
                     Set(form, "txtArabicName", "مكبس");
                     Set(form, "txtWorkHours", "8");
@@ -210,6 +214,18 @@ namespace IxnoLio.Tests
                 Assert.Equal(92f, clsMainLogic.GetItemBalance(material, store));
                 Assert.Equal(0f, clsMainLogic.GetItemBalance(item, store));
                 Assert.Equal(1, Erp.Scalar("SELECT COUNT(*) FROM Production.ProductionOrderDetails WHERE ProductionOrderID = @p0", order));
+
+                // saved again: its issue voucher is rebuilt, not issued a second time
+                texts = Gui.WithMain(DialogResult.Yes, main =>
+                {
+                    var form = Gui.Open<frmProductionOrders>(main, "btnProductionOrders_Click");
+                    OpenRecord(form, order);
+                    Assert.NotEqual("", Gui.Get<Control>(form, "txtTransID").Text);
+                    Click(form, "btnSave");
+                });
+                Assert.Empty(texts);
+                Assert.Equal(1, Erp.Scalar("SELECT COUNT(*) FROM Inventory.TransHead WHERE TransType = 2 AND OrderID = @p0", order));
+                Assert.Equal(92f, clsMainLogic.GetItemBalance(material, store));
             });
         }
 

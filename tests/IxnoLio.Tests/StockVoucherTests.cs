@@ -146,6 +146,18 @@ namespace IxnoLio.Tests
             return numbers;
         }
 
+        [Fact]
+        public void AnAdditionOpensWithTheMainStoreOfANewDatabaseChosen()
+        {
+            Run((main, texts) =>
+            {
+                var store = (ComboBox)Find(Gui.Open<Form>(main, "btnAddition_Click"), "cmbStore");
+                Assert.Equal(1, Convert.ToInt32(store.SelectedValue));
+                Assert.Equal("المخزن الرئيسي", store.Text);
+                Assert.Empty(texts);
+            });
+        }
+
         [Theory]
         [InlineData("btnOpenBalance_Click", 5)]
         [InlineData("btnAddition_Click", 1)]
