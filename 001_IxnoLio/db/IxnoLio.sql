@@ -716,7 +716,8 @@ GO
 -- Functions
 -- ============================================================================================
 
--- Balance of an account (debit - credit over the lines of vouchers not deleted).
+-- Balance of an account (debit - credit over the lines of vouchers not deleted), its sub-accounts'
+-- lines included: their codes begin with its code.
 CREATE FUNCTION Accounts.GetAccountBalance (@AccountID int)
 RETURNS decimal(18, 2)
 AS
@@ -725,7 +726,9 @@ BEGIN
     SELECT @Balance = SUM(D.DebitValue - D.CreditValue)
     FROM Accounts.JournalDetails AS D
     INNER JOIN Accounts.Journal AS J ON J.EntryID = D.EntryID
-    WHERE D.AccountID = @AccountID AND J.IsDeleted = 0
+    INNER JOIN Accounts.AccountsTree AS A ON A.AccountSerial = D.AccountID
+    INNER JOIN Accounts.AccountsTree AS P ON A.AccountCode LIKE P.AccountCode + N'%'
+    WHERE P.AccountSerial = @AccountID AND J.IsDeleted = 0
     RETURN ISNULL(@Balance, 0)
 END
 GO

@@ -411,6 +411,23 @@ namespace IxnoLio.Tests
         }
 
         [Fact]
+        public void AStatementRowOnAMainAccountSumsItsSubAccounts()
+        {
+            Gui.Run(() =>
+            {
+                int report = Erp.NewRow("Accounts.ReportGenerator", "ReportID", "ArabicReportName, EnglishReportName", "قائمة حساب رئيسي {0}", "قائمة حساب رئيسي {0}");
+                int revenues = NewAccount(2), cash = NewAccount(1);
+                var subs = new[] { "01", "02" }.Select(part => Erp.NewRow("Accounts.AccountsTree", "AccountSerial", "AccountCode, AccountArabicName, AccountNature, ParentID, AccountLevel, FinalAccount",
+                    Code(revenues) + part, "إيراد فرعي {0}", 2, revenues, 2, 2)).ToArray();
+                Post(new decimal[] { cash, 1700, 0 }, new decimal[] { subs[0], 0, 1500 }, new decimal[] { subs[1], 0, 200 });
+                Design(report, new object[] { 5, 2, "-{" + Code(revenues) + "}" }, new object[] { 5, 2, "-{" + Code(revenues) + "01}" }, new object[] { 5, 2, "-{" + Code(revenues) + "02}" });
+                clsReportGenerator.FillTheRealTable(clsReportGenerator.LoadReport(report));
+                var values = StoredValues(report);
+                Assert.Equal(new object[] { 1700m, 1500m, 200m }, Enumerable.Range(1, 3).Select(i => values[i]));
+            });
+        }
+
+        [Fact]
         public void FormulaRowsAreEvaluatedFromRowsAndBalances()
         {
             Gui.Run(() =>
