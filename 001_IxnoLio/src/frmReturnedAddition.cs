@@ -41,8 +41,8 @@ namespace IxnoLio
         string[] EnglishGridHeaders = { "Serial", "Item Code", "Item Name", "Unit Code", "UnitName", "Quantity", "Price", "Discount percent", "Discount Value", "Tota Value", "TotalQty" };
         /// <summary>
         /// The sizes are percentages of the grid width and add up to 100. The hidden ItemID,
-        /// UnitID and TotalQty columns still take their share. For a grid 800 wide, the item name column gets
-        /// 800 * 15 / 100 = 120.
+        /// UnitID and TotalQty columns still take their share. For a grid 800 wide, the item name
+        /// column gets 800 * 15 / 100 = 120.
         /// </summary>
         double[] GridSizes = { 5, 5, 15, 5, 15, 5, 10, 10, 10, 10, 10 };
 

@@ -137,6 +137,13 @@ namespace IxnoLio.Tests
                 .Invoke(control, new object[] { args });
         }
 
+        /// <summary>Presses the mouse on a grid cell, as a user's click does.</summary>
+        public static void ClickCell(DataGridView grid, int column, int row)
+        {
+            var cell = grid.GetCellDisplayRectangle(column, row, false);
+            Raise(grid, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, cell.X + 5, cell.Y + 5, 0));
+        }
+
         /// <summary>
         /// Answers every message box shown on the GUI thread while the returned timer runs: its text is kept in
         /// <paramref name="texts"/> and it is closed with <paramref name="answer"/>, as a user pressing that button.

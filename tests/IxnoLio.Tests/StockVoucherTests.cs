@@ -328,8 +328,7 @@ namespace IxnoLio.Tests
                 Assert.Equal(35f, clsMain.GetFloat(Find(form, "txtTransTotal").Text));
 
                 // the first line back into the boxes by a click on it, changed and put back
-                var cell = grid.GetCellDisplayRectangle(2, 0, false);
-                Gui.Raise(grid, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, cell.X + 5, cell.Y + 5, 0));
+                Gui.ClickCell(grid, 2, 0);
                 Assert.Equal("2", Find(form, "txtUnitQty").Text);
                 Find(form, "txtUnitQty").Text = "4";
                 Key(Find(form, "txtDiscountValue"), Keys.Return);

@@ -136,8 +136,7 @@ namespace IxnoLio.Tests
 
                 // the first line back into the boxes by a click on it, and one box fewer put back
                 var grid = Grid(form);
-                var cell = grid.GetCellDisplayRectangle(2, 0, false);
-                Gui.Raise(grid, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, cell.X + 5, cell.Y + 5, 0));
+                Gui.ClickCell(grid, 2, 0);
                 Assert.Equal(stock.Box, ((ComboBox)Find(form, "CmbUnit")).SelectedValue);
                 Assert.Equal("2", Find(form, "txtUnitQty").Text);
                 Find(form, "txtUnitQty").Text = "1";
