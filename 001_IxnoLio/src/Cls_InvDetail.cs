@@ -1,6 +1,7 @@
 using System;
 using System.Data.SqlClient;
 using System.Data;
+using System.Globalization;
 
 namespace IxnoLio
 {
@@ -204,13 +205,13 @@ namespace IxnoLio
                 {
                     oDetailCommand.CommandType = CommandType.StoredProcedure;
                     // Mode 3 lists the lines of a document by DocNo only, with no store filter.
-                    // The result goes into oHeadTable, which Retrieve does not read.
+                    // The result goes into oDetailTable, the table Retrieve walks.
                     oDetailCommand.Parameters.AddWithValue("@ProsessType", 3);
                     oDetailCommand.Parameters.AddWithValue("@DocNo", DocNo.ToString().Trim());
                     SqlDataAdapter da = new SqlDataAdapter();
                     da.SelectCommand = oDetailCommand;
-                    oHeadTable = new DataTable();
-                    da.Fill(oHeadTable);
+                    oDetailTable = new DataTable();
+                    da.Fill(oDetailTable);
                     return true;
                 }
 
@@ -291,10 +292,10 @@ namespace IxnoLio
                     oHeadCommand.Parameters.AddWithValue("@Serial", this.Serial.ToString().Trim());
                     oHeadCommand.Parameters.AddWithValue("@ItemID", this.ItemID.ToString().Trim());
                     oHeadCommand.Parameters.AddWithValue("@UnitID", this.UnitID.ToString().Trim());
-                    oHeadCommand.Parameters.AddWithValue("@UnitQty", this.UnitQty.ToString().Trim());
-                    oHeadCommand.Parameters.AddWithValue("@Qty", this.Qty.ToString().Trim());
-                    oHeadCommand.Parameters.AddWithValue("@BalanceQty", this.BalanceQty.ToString().Trim());
-                    oHeadCommand.Parameters.AddWithValue("@Difference", this.Difference.ToString().Trim());
+                    oHeadCommand.Parameters.AddWithValue("@UnitQty", this.UnitQty.ToString(CultureInfo.InvariantCulture).Trim());
+                    oHeadCommand.Parameters.AddWithValue("@Qty", this.Qty.ToString(CultureInfo.InvariantCulture).Trim());
+                    oHeadCommand.Parameters.AddWithValue("@BalanceQty", this.BalanceQty.ToString(CultureInfo.InvariantCulture).Trim());
+                    oHeadCommand.Parameters.AddWithValue("@Difference", this.Difference.ToString(CultureInfo.InvariantCulture).Trim());
                     oHeadCommand.ExecuteNonQuery();
                     oHeadCommand.Dispose();
                     return true;
