@@ -240,7 +240,7 @@ namespace IxnoLio
 
             try
             {
-                ClearMySectionNetworkProtector(strSection);
+                ClearMySectionNetworkProtector(strSection, strSystemName);
 
                 using (SqlCommand cmd = new SqlCommand("SELECT * FROM dbo.[NetworkProtector] WHERE StationName <> @StationName AND FormName = @Section AND FormValue = @Value AND SystemName = @SystemName", clsMain.CN))
                 {
