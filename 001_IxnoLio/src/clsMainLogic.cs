@@ -600,6 +600,7 @@ namespace IxnoLio
                 {
                     if (dic.Count > 0)
                     {
+                        Dictionary<int, float> materialDemand = new Dictionary<int, float>();
                         foreach (KeyValuePair<int, float> dicRow in dic)
                         {
                             // TotalQuantity converts the component's quantity into base units
@@ -627,7 +628,10 @@ namespace IxnoLio
                                 {
                                     float BalQty = GetItemBalance(clsMain.GetInteger(DT.Rows[i]["MaterialID"]), 
                                                                   clsMain.GetInteger(Store.SelectedValue), trans);
-                                    if (BalQty < (dicRow.Value * clsMain.GetFloat(DT.Rows[i]["TotalQuantity"])))
+                                    int materialID = clsMain.GetInteger(DT.Rows[i]["MaterialID"]);
+                                    float needQty = dicRow.Value * clsMain.GetFloat(DT.Rows[i]["TotalQuantity"]);
+                                    materialDemand[materialID] = (materialDemand.ContainsKey(materialID) ? materialDemand[materialID] : 0) + needQty;
+                                    if (BalQty < materialDemand[materialID])
                                     {
                                         str = GetItemName(clsMain.GetInteger(DT.Rows[i]["MaterialID"]), trans);
                                         // Here str has three comma-separated fields: component
