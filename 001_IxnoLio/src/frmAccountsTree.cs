@@ -1101,8 +1101,9 @@ namespace IxnoLio
                     // Retrieve the node that was dragged.
                     TreeNode draggedNode = (TreeNode)e.Data.GetData("System.Windows.Forms.TreeNode");
 
-                    // Confirm that the node at the drop location is not the dragged node.
-                    if (parent != draggedNode)
+                    // Confirm that the node at the drop location is not the dragged node or one of
+                    // its descendants.
+                    if (parent != draggedNode && !IsDescendantOf(parent, draggedNode))
                     {
                         #region region_updating
 
@@ -1180,6 +1181,17 @@ namespace IxnoLio
                 // whichever branch ran or failed.
                 BuildAccountsTreeParents();
             }
+        }
+
+        //********************************************
+
+        private bool IsDescendantOf(TreeNode node, TreeNode ancestor)
+        {
+            for (TreeNode n = node; n != null; n = n.Parent)
+            {
+                if (n == ancestor) return true;
+            }
+            return false;
         }
 
         //********************************************
