@@ -184,6 +184,7 @@ namespace IxnoLio
             catch (SqlException SEx)
             {
                 MessageBox.Show("(IxnoLio) detected the following error: \n\r\n\r" + "Error number:  " + SEx.Number + "\n\r" + "Error source:  " + SEx.Source + "\n\r" + "Error description:  " + SEx.Message.ToString(), "View Data - SQL Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                clsFunctions.ClearMySectionNetworkProtector(this.Name);
                 // Lookup mode is set directly rather than by calling SwitchingObjects, so the
                 // result doesn't depend on whether the toggle had already run before the failure.
                 pnlDetails.Enabled = false;
@@ -197,6 +198,7 @@ namespace IxnoLio
             catch (Exception Ex)
             {
                 MessageBox.Show("(IxnoLio) detected the following error: \n\r\n\r" + "Error source:  " + Ex.Source + "\n\r" + "Error description:  " + Ex.Message.ToString(), "View Data - SQL Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                clsFunctions.ClearMySectionNetworkProtector(this.Name);
                 pnlDetails.Enabled = false;
                 pnlGrid.Enabled = true;
                 pnlHead.Enabled = true;
