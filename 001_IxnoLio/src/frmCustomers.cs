@@ -203,6 +203,7 @@ namespace IxnoLio
                     "\n\rError number:  " + SQLexc.Number +
                     "\n\rError source:  " + SQLexc.Source +
                     "\n\rError description:  " + SQLexc.Message.ToString(), "View Data - SQL Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                clsFunctions.ClearMySectionNetworkProtector(this.Name);
                 // Restores lookup mode unconditionally rather than toggling, because the failure
                 // may happen before or after the switch.
                 pnlDetails.Enabled = false;
@@ -218,6 +219,7 @@ namespace IxnoLio
                 MessageBox.Show("(IxnoLio) detected the following error: \n\r" +
                     "\n\rError source:  " + ex.Source +
                     "\n\rError description:  " + ex.Message.ToString(), "View Data - SQL Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                clsFunctions.ClearMySectionNetworkProtector(this.Name);
                 pnlDetails.Enabled = false;
                 pnlGrid.Enabled = true;
                 pnlHead.Enabled = true;
