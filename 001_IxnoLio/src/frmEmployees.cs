@@ -220,6 +220,8 @@ namespace IxnoLio
 
                     "View Data - SQL Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
 
+                clsFunctions.ClearMySectionNetworkProtector(this.Name);
+
                 // Browse mode is set explicitly, because the failure may come before or after
                 // SwitchingObjects has run.
                 pnlDetails.Enabled = false;
@@ -240,6 +242,8 @@ namespace IxnoLio
                     "Error description:  " + ex.Message.ToString() + "",
 
                     "View Data - SQL Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+
+                clsFunctions.ClearMySectionNetworkProtector(this.Name);
 
                 pnlDetails.Enabled = false;
                 pnlGrid.Enabled = true;
