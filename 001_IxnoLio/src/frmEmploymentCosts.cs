@@ -278,6 +278,7 @@ namespace IxnoLio
                 MessageBox.Show("(IxnoLio) detected the following error: \n\r" +
                 "\n\rError number:  " + sqlerr.Number + "\n\rError source:  " + sqlerr.Source + "\n\rError description:  " +
                 sqlerr.Message.ToString(), "View Data - SQL Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                clsFunctions.ClearMySectionNetworkProtector(this.Name);
 
                 //Disable panel for enable repeating the saving process
                 pnlDetails.Enabled = false;
@@ -293,6 +294,7 @@ namespace IxnoLio
             {
                 MessageBox.Show("(IxnoLio) detected the following error: \n\r" +
                 "\n\rError source:  " + err.Source + "\n\rError description:  " + err.Message.ToString(), "View Data - SQL Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                clsFunctions.ClearMySectionNetworkProtector(this.Name);
 
                 //Disable panel for enable repeating the saving process
                 pnlDetails.Enabled = false;
@@ -543,6 +545,7 @@ namespace IxnoLio
 
 
                 this.txtHourCost.Focus();
+                return;
                 
 
             }
@@ -559,6 +562,7 @@ namespace IxnoLio
                     MessageBox.Show("Sorry, you have to specify Employment day cost.", "Null value", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 }
                 txtDayCost.Focus();
+                return;
             }
             if (this.txtMonthCost.Text.Trim() == "" || double.Parse(this.txtMonthCost.Text) <= 0)
             {
@@ -574,6 +578,7 @@ namespace IxnoLio
                 }
 
                 this.txtMonthCost.Focus();
+                return;
             }
 
 
