@@ -783,6 +783,7 @@ namespace IxnoLio
             catch (SqlException exception)
             {
                 MessageBox.Show("(IxnoLio) detected the following error: \n\r\n\rError number:  " + exception.Number + "\n\rError source:  " + exception.Source + "\n\rError description:  " + exception.Message.ToString() + "", "View Data - SQL Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                clsFunctions.ClearMySectionNetworkProtector(base.Name);
                 // The error paths set lookup mode explicitly rather than calling SwitchingObjects,
                 // whose result would depend on the mode at the moment of failure.
                 this.pnlDetails.Enabled = false;
@@ -796,6 +797,7 @@ namespace IxnoLio
             catch (Exception exception2)
             {
                 MessageBox.Show("(IxnoLio) detected the following error: \n\r\n\rError source:  " + exception2.Source + "\n\rError description:  " + exception2.Message.ToString() + "", "View Data - SQL Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                clsFunctions.ClearMySectionNetworkProtector(base.Name);
                 this.pnlDetails.Enabled = false;
                 this.pnlGrid.Enabled = true;
                 this.pnlHead.Enabled = true;
