@@ -144,6 +144,7 @@ namespace IxnoLio
             // reset only after all rows are in. Every row starts unticked.
             this.TotalCheckBoxes = dgv.RowCount;
             this.TotalCheckedCheckBoxes = 0;
+            HeaderCheckBox.Checked = false;
         }
         private void CustomizeGrid()
         {
