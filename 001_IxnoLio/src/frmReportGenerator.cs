@@ -203,11 +203,11 @@ namespace IxnoLio
                 using (SqlDataReader dr = cmd.ExecuteReader())
                 {
 
+                    //Clear The rows first
+                    dgv.Rows.Clear();
+
                     if (dr.HasRows)
                     {
-
-                        //Clear The rows first
-                        dgv.Rows.Clear();
 
                         while (dr.Read())
                         {
@@ -392,7 +392,7 @@ namespace IxnoLio
                             // Title, empty and separator rows have an empty value kind, because
                             // the value list is disabled for them. No @FieldValue parameter is
                             // added for those rows.
-                            switch (dr.Cells[3].Value.ToString())
+                            switch (Convert.ToString(dr.Cells[3].Value))
                             {
 
                                 case "فارغ":
