@@ -989,7 +989,7 @@ namespace IxnoLio
         {
             // Each of the three grid handlers loads the current row into the entry fields and sets
             // txtHiden, which puts Enter on txtUnitQty into update mode.
-            if (dgv.CurrentRow.Selected == true)
+            if (dgv.CurrentRow != null && dgv.CurrentRow.Selected == true)
             {
                 txtHiden.Text = dgv.CurrentRow.Cells[0].Value.ToString();
                 cmbItems.SelectedValue = clsMain.GetInteger(dgv.CurrentRow.Cells[1].Value);
@@ -1003,7 +1003,7 @@ namespace IxnoLio
 
         private void dgv_CellClick(object sender, DataGridViewCellEventArgs e)
         {
-            if (dgv.CurrentCell.Selected == true)
+            if (dgv.CurrentCell != null && dgv.CurrentCell.Selected == true)
             {
                 txtHiden.Text = dgv.CurrentRow.Cells[0].Value.ToString();
                 cmbItems.SelectedValue = clsMain.GetInteger(dgv.CurrentRow.Cells[1].Value);
