@@ -1120,7 +1120,7 @@ namespace IxnoLio
             // Loads the selected line back into the entry controls and sets txtHiden to its
             // serial, so the next Enter in the quantity box edits this line. Units are reloaded
             // here because setting SelectedValue in code does not raise SelectionChangeCommitted.
-            if (dgv.CurrentRow.Selected)
+            if (dgv.CurrentRow != null && dgv.CurrentRow.Selected)
             {
                 txtHiden.Text = dgv.CurrentRow.Cells[0].Value.ToString();
                 this.cmbItems.SelectedValue = clsMain.GetInteger(dgv.CurrentRow.Cells[1].Value);
@@ -1134,7 +1134,7 @@ namespace IxnoLio
 
         private void dgv_CellClick(object sender, DataGridViewCellEventArgs e)
         {
-            if (dgv.CurrentCell.Selected)
+            if (dgv.CurrentCell != null && dgv.CurrentCell.Selected)
             {
                 // Same loading as in dgv_SelectionChanged, for a click on a cell.
                 txtHiden.Text = dgv.CurrentRow.Cells[0].Value.ToString();
