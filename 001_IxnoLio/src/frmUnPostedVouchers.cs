@@ -148,6 +148,7 @@ namespace IxnoLio
             // already changed them through dgv_CellValueChanged.
             TotalCheckBoxes = dgv.RowCount;
             TotalCheckedCheckBoxes = 0;
+            HeaderCheckBox.Checked = false;
 
         }
         private void CustomizeGrid()
