@@ -194,10 +194,10 @@ namespace SmartTextBox
         {
             if (this.UsedForCoding && (this.Text.Trim() != ""))
             {
-                // MaxLength is the pad width, so a box left at the TextBox default MaxLength
-                // returns the whole 20-zero-prefixed string. Blank or whitespace-only text is not
+                // MaxLength is the pad width, capped at the 20-zero pad or the text length, so
+                // repeated leaves keep the same value. Blank or whitespace-only text is not
                 // padded.
-                this.Text = BuildID(this.Text, this.MaxLength);
+                this.Text = BuildID(this.Text, Math.Min(this.MaxLength, Math.Max(20, this.Text.Length)));
             }
             if (!this.ReadOnly)
             {
