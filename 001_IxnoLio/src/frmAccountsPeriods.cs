@@ -163,6 +163,7 @@ namespace IxnoLio
                 + "Error description:  " + SQLerr.Message.ToString()
                 , "View Data - SQL Error"
                 , MessageBoxButtons.OK, MessageBoxIcon.Error);
+                clsFunctions.ClearMySectionNetworkProtector(this.Name);
             }
         }
 

@@ -332,6 +332,7 @@ namespace IxnoLio
             catch (SqlException eSQL)
             {
                 MessageBox.Show("(IxnoLio) detected the following error: \n\r\n\rError number:  " + eSQL.Number + "\n\rError source:  " + eSQL.Source + "\n\rError description:  " + eSQL.Message.ToString(), "View Data - SQL Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                clsFunctions.ClearMySectionNetworkProtector(this.Name);
 
                 // Sets browse mode directly instead of toggling, so the result does not depend on
                 // whether SwitchingObjects had already run.
@@ -349,6 +350,7 @@ namespace IxnoLio
             catch (Exception e)
             {
                 MessageBox.Show("(IxnoLio) detected the following error: \n\r\n\rError source:  " + e.Source + "\n\rError description:  " + e.Message.ToString(), "View Data - SQL Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                clsFunctions.ClearMySectionNetworkProtector(this.Name);
 
                 pnlDetails.Enabled = false;
                 pnlGrid.Enabled = true;

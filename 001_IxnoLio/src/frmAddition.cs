@@ -1516,6 +1516,7 @@ namespace IxnoLio
             catch (SqlException ex)
             {
                 MessageBox.Show("(IxnoLio) detected the following error: \n\r\n\rError number:  " + ex.Number + "\n\rError source:  " + ex.Source + "\n\rError description:  " + ex.Message.ToString(), "View Data - SQL Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                clsFunctions.ClearMySectionNetworkProtector(this.Name);
                 // Head mode is set explicitly rather than through SwitchingObjects, because a
                 // toggle from an unknown state could land in edit mode.
                 pnlDetails.Enabled = false;
@@ -1530,6 +1531,7 @@ namespace IxnoLio
             catch (Exception ex)
             {
                 MessageBox.Show("(IxnoLio) detected the following error: \n\r\n\rError source:  " + ex.Source + "\n\rError description:  " + ex.Message.ToString(), "View Data - SQL Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                clsFunctions.ClearMySectionNetworkProtector(this.Name);
                 pnlDetails.Enabled = false;
                 pnlGrid.Enabled = false;
                 pnlHead.Enabled = true;

@@ -197,6 +197,7 @@ namespace IxnoLio
                 + "Error description:  " + SQLerr.Message.ToString()
                 , "View Data - SQL Error"
                 , MessageBoxButtons.OK, MessageBoxIcon.Error);
+                clsFunctions.ClearMySectionNetworkProtector(this.Name);
 
                 //error ... the user will not be able to do anything, so switch to grid mode
                 pnlDetails.Enabled = false;
@@ -214,6 +215,7 @@ namespace IxnoLio
                 + "Error description:  " + err.Message.ToString()
                 , "View Data - SQL Error"
                 , MessageBoxButtons.OK, MessageBoxIcon.Error);
+                clsFunctions.ClearMySectionNetworkProtector(this.Name);
 
                 //error ... the user will not be able to do anything, so switch to grid mode
                 pnlDetails.Enabled = false;

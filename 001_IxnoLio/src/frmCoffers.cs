@@ -171,6 +171,7 @@ namespace IxnoLio
             {
                 MessageBox.Show("(IxnoLio) detected the following error: \n\r\n\rError number:  " + sqlErr.Number + "\n\rError source:  " + sqlErr.Source + "\n\rError description:  " + sqlErr.Message.ToString(),
                      "View Data - SQL Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                clsFunctions.ClearMySectionNetworkProtector(this.Name);
                 // The states are set outright rather than toggled, because the error can come
                 // before or after the SwitchingObjects call above. Either way the form must end in
                 // lookup mode.
@@ -186,6 +187,7 @@ namespace IxnoLio
             {
                 MessageBox.Show("(IxnoLio) detected the following error: \n\r\n\rError source:  " + ex.Source + "\n\rError description:  " + ex.Message.ToString(),
                      "View Data - SQL Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                clsFunctions.ClearMySectionNetworkProtector(this.Name);
                 this.pnlDetails.Enabled = false;
                 this.pnlGrid.Enabled = true;
                 this.pnlHead.Enabled = true;

@@ -132,6 +132,7 @@ namespace IxnoLio
                                       "Error source:  " + SQLExc.Source + "\n\r" +
                                       "Error description:  " + SQLExc.Message.ToString(),
                                       "View Data - SQL Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                clsFunctions.ClearMySectionNetworkProtector(this.Name);
                 //
                 pnlDetails.Enabled = false;
                 // The failure state is set directly instead of through SwitchingObjects, so the
@@ -154,6 +155,7 @@ namespace IxnoLio
                                       "Error source:  " + Exc.Source + "\n\r" +
                                       "Error description:  " + Exc.Message.ToString(),
                                       "View Data - SQL Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                clsFunctions.ClearMySectionNetworkProtector(this.Name);
                 //
                 pnlDetails.Enabled = false;
                 pnlGrid.Enabled = false;

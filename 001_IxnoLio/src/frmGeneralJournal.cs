@@ -312,6 +312,7 @@ namespace IxnoLio
                 MessageBox.Show("(IxnoLio) detected the following error: \n\r\n\rError number:  " + Error.Number +
                     "\n\rError source:  " + Error.Source + "\n\rError description:  " + Error.Message.ToString(), "View Data - SQL Error",
                     MessageBoxButtons.OK, MessageBoxIcon.Error);
+                clsFunctions.ClearMySectionNetworkProtector(this.Name);
                 // The form is forced into header mode explicitly rather than through
                 // SwitchingObjects. That method only toggles, and the state at the point of
                 // failure is not known.
@@ -324,6 +325,7 @@ namespace IxnoLio
             {
                 MessageBox.Show("(IxnoLio) detected the following error: \n\r\n\rError source:  " + Error.Source +
                     "\n\rError description:  " + Error.Message.ToString(), "View Data - SQL Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                clsFunctions.ClearMySectionNetworkProtector(this.Name);
                 this.pnlDetails.Enabled = false; pnlGrid.Enabled = false;
                 this.pnlHead.Enabled = true; btnOkay.Enabled = true; btnSave.Enabled = false;
                 btnClear.Enabled = false; btnDelete.Enabled = false;

@@ -104,6 +104,7 @@ namespace IxnoLio
                                 SQLErr.Number + "\n\rError source:  " + SQLErr.Source + "\n\rError description:  " +
                                 SQLErr.Message.ToString(), "View Data - SQL Error",
                                 MessageBoxButtons.OK, MessageBoxIcon.Error);
+                clsFunctions.ClearMySectionNetworkProtector(this.Name);
 
                 // On failure the form is forced back to find state directly, rather than through
                 // SwitchingObjects, so the toggle cannot leave it in edit state.
@@ -123,6 +124,7 @@ namespace IxnoLio
                 MessageBox.Show("(IxnoLio) detected the following error: \n\r\n\rError source:  " + Err.Source +
                                 "\n\rError description:  " + Err.Message.ToString(), "View Data - SQL Error",
                                 MessageBoxButtons.OK, MessageBoxIcon.Error);
+                clsFunctions.ClearMySectionNetworkProtector(this.Name);
 
                 pnlDetails.Enabled = false;
                 pnlGrid.Enabled = false;

@@ -1422,6 +1422,7 @@ namespace IxnoLio
 			catch(SqlException ex)
 			{
 				System.Windows.Forms.MessageBox.Show("(IxnoLio) detected the following error: \n\r\n\rError number:  " + ex.Number + "\n\rError source:  " + ex.Source + "\n\rError description:  " + ex.Message.ToString() , "View Data - SQL Error", MessageBoxButtons.OK, MessageBoxIcon.Error);				
+				clsFunctions.ClearMySectionNetworkProtector(this.Name);
 				// On failure the header-mode state is set field by field rather than through
 				// SwitchingObjects, so the result does not depend on the mode the form was in.
 				this.pnlDetails.Enabled=false ;
@@ -1436,6 +1437,7 @@ namespace IxnoLio
 			catch(Exception ex2)
 			{
 				System.Windows.Forms.MessageBox.Show("(IxnoLio) detected the following error: \n\r\n\rError source:  " + ex2.Source + "\n\rError description:  " + ex2.Message.ToString() , "View Data - SQL Error", MessageBoxButtons.OK, MessageBoxIcon.Error);				
+				clsFunctions.ClearMySectionNetworkProtector(this.Name);
 				this.pnlDetails.Enabled=false ;
 				this.pnlGrid.Enabled=false ;
 				this.pnlHead.Enabled=true ;

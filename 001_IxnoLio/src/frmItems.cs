@@ -404,6 +404,7 @@ namespace IxnoLio
                 // The failure may come before or after the toggle has already run, and a toggle
                 // would flip whichever state it found.
                 MessageBox.Show("(IxnoLio) detected the following error: \n\r\n\rError number:  " + sex.Number + "\n\rError source:  " + sex.Source + "\n\rError description:  " + sex.Message.ToString(), "View Data - SQL Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                clsFunctions.ClearMySectionNetworkProtector(Name);
                 pnlDetails.Enabled = false;
                 pnlHead.Enabled = true;
                 btnOkay.Enabled = true;
@@ -414,6 +415,7 @@ namespace IxnoLio
             catch (Exception ex)
             {
                 MessageBox.Show("(IxnoLio) detected the following error: \n\r\n\rError source:  " + ex.Source + "\n\rError description:  " + ex.Message.ToString(), "View Data - SQL Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                clsFunctions.ClearMySectionNetworkProtector(Name);
                 pnlDetails.Enabled = false;
                 pnlHead.Enabled = true;
                 btnOkay.Enabled = true;

@@ -196,6 +196,7 @@ namespace IxnoLio
 			catch (SqlException err)
 			{
 				MessageBox.Show("(IxnoLio) detected the following error: \n\r\n\rError number:  " + err.Number + "\n\rError source:  " + err.Source + "\n\rError description:  " +err.Message.ToString(), "View Data - SQL Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+				clsFunctions.ClearMySectionNetworkProtector(this.Name);
 				// Lock controls after getting a SQL exception.
 				pnlDetails.Enabled = false;
 				// The mode is set explicitly here rather than toggled, since the failure may have
@@ -210,6 +211,7 @@ namespace IxnoLio
 			catch (Exception err)
 			{
 				MessageBox.Show("(IxnoLio) detected the following error: \n\r\n\rError source:  " + err.Source + "\n\rError description:  " + err.Message.ToString(), "View Data - SQL Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+				clsFunctions.ClearMySectionNetworkProtector(this.Name);
 				// Lock controls after getting an exception.
 				pnlDetails.Enabled = false;
 				pnlGrid.Enabled = true;

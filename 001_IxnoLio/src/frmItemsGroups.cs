@@ -196,6 +196,7 @@ namespace IxnoLio
             catch (SqlException ex)
             {
                 MessageBox.Show("(IxnoLio) detected the following error: \n\r\n\rError number:  " + ex.Number + "\n\rError source:  " + ex.Source + "\n\rError description:  " + ex.Message.ToString(), "View Data - SQL Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                clsFunctions.ClearMySectionNetworkProtector(this.Name);
                 // The state is set outright instead of toggled, because the error may be raised
                 // before or after SwitchingObjects ran.
                 pnlDetails.Enabled = false;
@@ -209,6 +210,7 @@ namespace IxnoLio
             catch (Exception ex)
             {
                 MessageBox.Show("(IxnoLio) detected the following error: \n\r\n\rError source:  " + ex.Source + "\n\rError description:  " + ex.Message.ToString(), "View Data - SQL Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                clsFunctions.ClearMySectionNetworkProtector(this.Name);
                 pnlDetails.Enabled = false;
                 pnlGrid.Enabled = true;
                 pnlHead.Enabled = true;

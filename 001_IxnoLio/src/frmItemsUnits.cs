@@ -197,6 +197,7 @@ namespace IxnoLio
             catch (SqlException ex)   //if there is an error with SQL server
             {
                 MessageBox.Show("(IxnoLio) detected the following error: " + "\n\r" + "\n\rError number:  " + ex.Number.ToString() + "\n\rError source:  " + ex.Source + "\n\rError description:  " + ex.Message.ToString(), "View Data - SQL Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                clsFunctions.ClearMySectionNetworkProtector(this.Name);
 
                 // The state is set outright instead of toggled because the failure may come before
                 // or after the SwitchingObjects call. Either way the form must end in browse mode.
@@ -212,6 +213,7 @@ namespace IxnoLio
             catch (Exception ex)   //if there is unknown error
             {
                 MessageBox.Show("(IxnoLio) detected the following error: " + "\n\r" + "\n\rError source:  " + ex.Source + "\n\rError description:  " + ex.Message.ToString(), "View Data - SQL Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                clsFunctions.ClearMySectionNetworkProtector(this.Name);
 
                 pnlDetails.Enabled = false;
                 pnlGrid.Enabled = true;

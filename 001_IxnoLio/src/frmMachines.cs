@@ -227,6 +227,7 @@ namespace IxnoLio
                                     "Error source:  " + ex.Source + "\n\r" +
                                     "Error description:  " + ex.Message.ToString(), "View Data - SQL Error",
                                     MessageBoxButtons.OK, MessageBoxIcon.Error);
+                clsFunctions.ClearMySectionNetworkProtector(this.Name);
 
                 // The mode is set outright rather than toggled, because the exception may come
                 // before or after SwitchingObjects has run.
@@ -244,6 +245,7 @@ namespace IxnoLio
                                     "Error source:  " + ex.Source + "\n\r" +
                                     "Error description:  " + ex.Message.ToString(), "View Data - SQL Error",
                                     MessageBoxButtons.OK, MessageBoxIcon.Error);
+                clsFunctions.ClearMySectionNetworkProtector(this.Name);
 
                 pnlDetails.Enabled = false;
                 pnlGrid.Enabled = true;

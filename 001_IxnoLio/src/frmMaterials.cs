@@ -203,6 +203,7 @@ namespace IxnoLio
 				clsFunctions.SetControlFocus(txtArabicName);
 			} catch (SqlException exp) {
 				MessageBox.Show("(IxnoLio) detected the following error: " + "\n\r" + "\n\r" + "Error number:  " + exp.Number + "\n\r" + "Error source:  " + exp.Source + "\n\r" + "Error description:  " + exp.Message, "View Data - SQL Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+				clsFunctions.ClearMySectionNetworkProtector(this.Name);
 				// Head mode is set directly here rather than through SwitchingObjects. A failure
 				// can happen before the switch at the end of the try block, and toggling then
 				// would open detail mode.
@@ -214,6 +215,7 @@ namespace IxnoLio
 				btnDelete.Enabled = false;
 			} catch (Exception exp) {
 				MessageBox.Show("(IxnoLio) detected the following error: " + "\n\r" + "\n\r" + "Error source:  " + exp.Source + "\n\r" + "Error description:  " + exp.Message, "View Data - SQL Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+				clsFunctions.ClearMySectionNetworkProtector(this.Name);
 				pnlDetails.Enabled = false;
 				pnlHead.Enabled = true;
 				btnOkay.Enabled = true;

@@ -214,6 +214,7 @@ namespace IxnoLio
                 // Either failure forces browse mode and returns false, so btnOkay stops before
                 // moving focus.
                 System.Windows.Forms.MessageBox.Show("(IxnoLio) detected the following error: " + "\n\r" + "\n\r" + "Error number:  " + exc.Number + "\n\r" + "Error source:  " + exc.Source + "\n\r" + "Error description:  " + exc.Message.ToString(), "View Data - SQL Error", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
+                clsFunctions.ClearMySectionNetworkProtector(this.Name);
                 pnlDetails.Enabled = false;
                 pnlGrid.Enabled = false;
                 pnlHead.Enabled = true;
@@ -226,6 +227,7 @@ namespace IxnoLio
             catch (System.Exception exc)
             {
                 System.Windows.Forms.MessageBox.Show("(IxnoLio) detected the following error: " + "\n\r" + "\n\r" + "Error source:  " + exc.Source + "\n\r" + "Error description:  " + exc.Message.ToString(), "View Data - SQL Error", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
+                clsFunctions.ClearMySectionNetworkProtector(this.Name);
                 pnlDetails.Enabled = false;
                 pnlGrid.Enabled = false;
                 pnlHead.Enabled = true;

@@ -1026,6 +1026,7 @@ namespace IxnoLio
 				MessageBox.Show("(IxnoLio) detected the following error: \n\r\n\rError number:  "
 				                + E.Number + "\n\rError source:  " + E.Source + "\n\rError description:  " + E.Message.ToString(),
 				                "View Data - SQL Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+				clsFunctions.ClearMySectionNetworkProtector(this.Name);
 				// The head mode is set explicitly rather than toggled, because the mode at the
 				// point of failure is not known.
 				pnlDetails.Enabled = false;
@@ -1043,6 +1044,7 @@ namespace IxnoLio
 				MessageBox.Show("(IxnoLio) detected the following error: \n\r\n\rError source:  "
 				                + E.Source + "\n\rError description:  " + E.Message.ToString(),
 				                "View Data - SQL Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+				clsFunctions.ClearMySectionNetworkProtector(this.Name);
 				pnlDetails.Enabled = false;
 				pnlGrid.Enabled = false;
 				

@@ -324,6 +324,7 @@ namespace IxnoLio
                 messageParts[4] = "\n\rError description:  ";
                 messageParts[5] = sqlEx.Message.ToString();
                 MessageBox.Show(string.Concat(messageParts), "View Data - SQL Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                clsFunctions.ClearMySectionNetworkProtector(this.Name);
                 // Head mode is set explicitly instead of calling SwitchingObjects, because the
                 // panel state depends on how far ViewData got before the error.
                 pnlDetails.Enabled = false;
@@ -336,6 +337,7 @@ namespace IxnoLio
             catch (Exception ex)
             {
                 MessageBox.Show("(IxnoLio) detected the following error: \n\r\n\rError source:  " + ex.Source + "\n\rError description:  " + ex.Message.ToString(), "View Data - SQL Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                clsFunctions.ClearMySectionNetworkProtector(this.Name);
                 pnlDetails.Enabled = false;
                 pnlHead.Enabled = true;
                 btnOkay.Enabled = true;

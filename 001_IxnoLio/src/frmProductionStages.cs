@@ -258,6 +258,7 @@ namespace IxnoLio
                 "Error number:  " + Ex.Number + "\n\r" +
                 "Error source:  " + Ex.Source + "\n\r" +
                 "Error description:  " + Ex.Message.ToString(), "View Data - SQL Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                clsFunctions.ClearMySectionNetworkProtector(this.Name);
                 // Head mode is set explicitly instead of through the toggle, so the form lands in
                 // head mode wherever the load failed.
                 pnlDetails.Enabled = false; pnlGrid.Enabled = false; pnlHead.Enabled = true; btnOkay.Enabled = true; btnSave.Enabled = false; btnClear.Enabled = false;
@@ -268,6 +269,7 @@ namespace IxnoLio
                 MessageBox.Show("(IxnoLio) detected the following error: \n\r\n\r" +
                 "Error source:  " + ex.Source + "\n\r" +
                 "Error description:  " + ex.Message.ToString(), "View Data - SQL Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                clsFunctions.ClearMySectionNetworkProtector(this.Name);
                 pnlDetails.Enabled = false; pnlGrid.Enabled = false; pnlHead.Enabled = true; btnOkay.Enabled = true; btnSave.Enabled = false; btnClear.Enabled = false;
                 btnDelete.Enabled = false;
             }

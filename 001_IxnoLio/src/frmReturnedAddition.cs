@@ -179,6 +179,7 @@ namespace IxnoLio
             catch (SqlException ex)
             {
                 MessageBox.Show("(IxnoLio) detected the following error: \n\r\n\rError number:  " + ex.Number + "\n\rError source:  " + ex.Source + "\n\rError description:  " + ex.Message.ToString(), "View Data - SQL Error", MessageBoxButtons.OK, MessageBoxIcon.Stop);
+                clsFunctions.ClearMySectionNetworkProtector(this.Name);
 
                 // On failure the head-mode state is set explicitly rather than toggled, so the
                 // result is the same whichever mode the form was in.
@@ -195,6 +196,7 @@ namespace IxnoLio
             catch (Exception ex)
             {
                 MessageBox.Show("(IxnoLio) detected the following error: \n\r\n\rError source:  " + ex.Source + "\n\rError description:  " + ex.Message.ToString(), "View Data - SQL Error", MessageBoxButtons.OK, MessageBoxIcon.Stop);
+                clsFunctions.ClearMySectionNetworkProtector(this.Name);
                 pnlDetails.Enabled = false;
                 pnlGrid.Enabled = false;
                 pnlHead.Enabled = true;

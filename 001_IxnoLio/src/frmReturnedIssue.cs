@@ -282,6 +282,7 @@ namespace IxnoLio
                     "View Data - SQL Error",
                     MessageBoxButtons.OK,
                     MessageBoxIcon.Error);
+                clsFunctions.ClearMySectionNetworkProtector(this.Name);
 
                 pnlDetails.Enabled = false;
                 pnlGrid.Enabled = false;
@@ -300,6 +301,7 @@ namespace IxnoLio
                     "View Data - SQL Error",
                     MessageBoxButtons.OK,
                     MessageBoxIcon.Error);
+                clsFunctions.ClearMySectionNetworkProtector(this.Name);
 
                 pnlDetails.Enabled = false;
                 pnlGrid.Enabled = false;

@@ -74,6 +74,7 @@ namespace IxnoLio
             catch (SqlException se) 
             {
                 MessageBox.Show("(IxnoLio) detected the following error: \n\r\n\rError number:  " + se.Number + "\n\rError source:  " + se.Source + "\n\rError description:  " + se.Message.ToString(), "View Data - SQL Error", MessageBoxButtons.OK,MessageBoxIcon.Error);
+                clsFunctions.ClearMySectionNetworkProtector(this.Name);
                 // This forces head mode directly instead of toggling, so the mode stays known
                 // after a failed load whatever state came before.
                 pnlDetails.Enabled = false;
@@ -88,6 +89,7 @@ namespace IxnoLio
             catch (Exception ex) 
             {
                 MessageBox.Show("(IxnoLio) detected the following error: \n\r\n\rError source:  " + ex.Source + "\n\rError description:  " + ex.Message.ToString(), "View Data - SQL Error", MessageBoxButtons.OK,MessageBoxIcon.Error);
+                clsFunctions.ClearMySectionNetworkProtector(this.Name);
                 pnlDetails.Enabled = false;
                 pnlGrid.Enabled = false;
                 pnlHead.Enabled = true;

@@ -150,6 +150,7 @@ namespace IxnoLio
                                                    "Error number:  " + SQLEx.Number + "\n\r" + "Error source:  " + SQLEx.Source +
                                                    "\n\r" + "Error description:  " + SQLEx.Message.ToString(),
                                                    "View Data - SQL Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                clsFunctions.ClearMySectionNetworkProtector(this.Name);
                 pnlDetails.Enabled = false;
                 pnlGrid.Enabled = false;
                 pnlHead.Enabled = true;
@@ -166,6 +167,7 @@ namespace IxnoLio
                                                    "Error source:  " + Ex.Source +
                                                    "\n\r" + "Error description:  " + Ex.Message.ToString(),
                                                    "View Data - SQL Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                clsFunctions.ClearMySectionNetworkProtector(this.Name);
                 pnlDetails.Enabled = false;
                 pnlGrid.Enabled = false;
                 pnlHead.Enabled = true;

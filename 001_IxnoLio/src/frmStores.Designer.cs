@@ -508,6 +508,7 @@ namespace IxnoLio
             catch (SqlException ex)
             {
                 MessageBox.Show("(IxnoLio) detected the following error: \n\r\n\rError number:  " + ex.Number + "\n\rError source:  " + ex.Source + "\n\rError description:  " + ex.Message.ToString(), "View Data - SQL Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                clsFunctions.ClearMySectionNetworkProtector(Name);
                 pnlDetails.Enabled = false;
                 pnlGrid.Enabled = true;
                 pnlHead.Enabled = true;
@@ -519,6 +520,7 @@ namespace IxnoLio
             catch (Exception ex)
             {
                 MessageBox.Show("(IxnoLio) detected the following error: \n\r\n\rError source:  " + ex.Source + "\n\rError description:  " + ex.Message.ToString(), "View Data - SQL Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                clsFunctions.ClearMySectionNetworkProtector(Name);
                 pnlDetails.Enabled = false;
                 pnlGrid.Enabled = true;
                 pnlHead.Enabled = true;

@@ -554,6 +554,7 @@ namespace IxnoLio
 					+ "\n\r\n\rError number:  " + SQLEx.Number + "\n\rError source:  " + SQLEx.Source
 					+ "\n\rError description:  " + SQLEx.Message.ToString(), "View Data - SQL Error",
 					MessageBoxButtons.OK, MessageBoxIcon.Stop);
+				clsFunctions.ClearMySectionNetworkProtector(this.Name);
 				// The mode is set directly here instead of toggled, because the failure may come
 				// before or after SwitchingObjects has run.
 				pnlDetails.Enabled = false;
@@ -570,6 +571,7 @@ namespace IxnoLio
 					"\n\r\n\rError source:  " + UnkEx.Source + 
 					"\n\rError description:  " + UnkEx.Message.ToString(), "View Data - SQL Error",
 					MessageBoxButtons.OK, MessageBoxIcon.Stop);
+				clsFunctions.ClearMySectionNetworkProtector(this.Name);
 				pnlDetails.Enabled = false;
 				pnlGrid.Enabled = true;
 				pnlHead.Enabled = true;

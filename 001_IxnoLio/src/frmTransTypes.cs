@@ -264,6 +264,7 @@ namespace IxnoLio
                     , MessageBoxButtons.OK
                     , MessageBoxIcon.Error
                 );
+                clsFunctions.ClearMySectionNetworkProtector(this.Name);
 
                 // The state is set outright instead of calling SwitchingObjects, because the error
                 // can happen before the switch. Toggling then could leave the form in the wrong
@@ -286,6 +287,7 @@ namespace IxnoLio
                     , MessageBoxButtons.OK
                     , MessageBoxIcon.Error
                 );
+                clsFunctions.ClearMySectionNetworkProtector(this.Name);
 
                 pnlDetails.Enabled = false;
                 pnlGrid.Enabled = true;
