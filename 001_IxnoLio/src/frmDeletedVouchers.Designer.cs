@@ -235,6 +235,7 @@ namespace IxnoLio
 
             TotalCheckBoxes = dgv.RowCount;
             TotalCheckedCheckBoxes = 0;
+            HeaderCheckBox_Restore.Checked = false;
         }
 
         private void CustomizeGrid()
