@@ -916,7 +916,7 @@ namespace IxnoLio
             // Copies the current row into the line panel. The units list is reloaded for the row's
             // item before the unit is selected, because a unit id can only be selected from that
             // item's list.
-            if (dgv.CurrentRow.Selected)
+            if (dgv.CurrentRow != null && dgv.CurrentRow.Selected)
             {
                 txtHiden.Text = dgv.CurrentRow.Cells[0].Value.ToString();
                 cmbItems.SelectedValue = clsMain.GetInteger(dgv.CurrentRow.Cells[1].Value);
@@ -939,7 +939,7 @@ namespace IxnoLio
         /// </summary>
         private void dgv_CellClick(object sender, DataGridViewCellEventArgs e)
         {
-            if (dgv.CurrentCell.Selected)
+            if (dgv.CurrentCell != null && dgv.CurrentCell.Selected)
             {
                 txtHiden.Text = dgv.CurrentRow.Cells[0].Value.ToString();
                 cmbItems.SelectedValue = clsMain.GetInteger(dgv.CurrentRow.Cells[1].Value);

@@ -1642,7 +1642,7 @@ namespace IxnoLio
         private void dgv_SelectionChanged(object sender, EventArgs e)
         {
             //
-            if (dgv.CurrentRow.Selected){
+            if (dgv.CurrentRow != null && dgv.CurrentRow.Selected){
                 //
                 txtHiden.Text =   dgv.CurrentRow.Cells[0].Value.ToString();
                 //
@@ -1674,7 +1674,7 @@ namespace IxnoLio
         private void dgv_CellClick(object sender, DataGridViewCellEventArgs e)
         {
             //
-            if (dgv.CurrentCell.Selected)
+            if (dgv.CurrentCell != null && dgv.CurrentCell.Selected)
             {
                 //
                 txtHiden.Text = dgv.CurrentRow.Cells[0].Value.ToString();

@@ -1391,7 +1391,7 @@ namespace IxnoLio
 
         private void dgv_CellClick(object sender, DataGridViewCellEventArgs e)
         {
-            if (dgv.CurrentCell.Selected)
+            if (dgv.CurrentCell != null && dgv.CurrentCell.Selected)
             {
                 txtHiden.Text = dgv.CurrentRow.Cells[0].Value.ToString();
                 cmbItems.SelectedValue = clsMain.GetInteger(dgv.CurrentRow.Cells[1].Value);

@@ -1958,7 +1958,7 @@ namespace IxnoLio
 
 		private void dgv_SelectionChanged(object sender, System.EventArgs e)
 		{
-		    if(this.dgv.CurrentRow.Selected==true)
+		    if(this.dgv.CurrentRow != null && this.dgv.CurrentRow.Selected==true)
 			{
 				// Setting cmbItems.SelectedValue in code does not raise SelectionChangeCommitted,
 				// so the unit list is reloaded here before the row's unit is selected.
@@ -1979,7 +1979,7 @@ namespace IxnoLio
 
 		private void dgv_CellClick(object sender, System.Windows.Forms.DataGridViewCellEventArgs e)
 		{
-			if(this.dgv.CurrentCell.Selected==true)
+			if(this.dgv.CurrentCell != null && this.dgv.CurrentCell.Selected==true)
 			{
 				this.txtHiden.Text=this.dgv.CurrentRow.Cells[(int)__DataGridViewControlCols.Serial].Value.ToString(); 
 				this.cmbItems.SelectedValue=clsMain.GetInteger(this.dgv.CurrentRow.Cells[(int)__DataGridViewControlCols.ItemID].Value);

@@ -767,7 +767,7 @@ namespace IxnoLio
         private void dgv_CellClick(object sender, DataGridViewCellEventArgs e)
         {
             // Same copy-back as dgv_SelectionChanged, on a click inside a selected cell.
-            if (dgv.CurrentCell.Selected)
+            if (dgv.CurrentCell != null && dgv.CurrentCell.Selected)
             {
                 cmbItems.SelectedValue = clsMain.GetInteger(dgv.CurrentRow.Cells[1].Value);
                 CmbUnit.DataSource = clsMainLogic.FillUnitsCombo(cmbItems.SelectedValue.ToString());

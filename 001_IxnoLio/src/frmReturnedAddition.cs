@@ -979,7 +979,7 @@ namespace IxnoLio
         /// </summary>
         private void dgv_SelectionChanged(object sender, EventArgs e)
         {
-            if (dgv.CurrentRow.Selected)
+            if (dgv.CurrentRow != null && dgv.CurrentRow.Selected)
             {
                 txtHiden.Text = dgv.CurrentRow.Cells[0].Value.ToString();
                 cmbItems.SelectedValue = clsMain.GetInteger(dgv.CurrentRow.Cells[1].Value);
@@ -1001,7 +1001,7 @@ namespace IxnoLio
 
         private void dgv_CellClick(object sender, DataGridViewCellEventArgs e)
         {
-            if (dgv.CurrentCell.Selected == true)
+            if (dgv.CurrentCell != null && dgv.CurrentCell.Selected == true)
             {
                 txtHiden.Text = dgv.CurrentRow.Cells[0].Value.ToString();
                 cmbItems.SelectedValue = clsMain.GetInteger(dgv.CurrentRow.Cells[1].Value);

@@ -1350,7 +1350,7 @@ namespace IxnoLio
         /// </summary>
         private void dgv_SelectionChanged(object sender, EventArgs e)
         {
-            if (dgv.CurrentRow.Selected)
+            if (dgv.CurrentRow != null && dgv.CurrentRow.Selected)
             {
                 txtHiden.Text = dgv.CurrentRow.Cells[0].Value.ToString();
                 cmbItems.SelectedValue = clsMain.GetInteger(dgv.CurrentRow.Cells[1].Value);
@@ -1374,7 +1374,7 @@ namespace IxnoLio
         /// </summary>
         private void dgv_CellClick(object sender, DataGridViewCellEventArgs e)
         {
-            if (dgv.CurrentCell.Selected)
+            if (dgv.CurrentCell != null && dgv.CurrentCell.Selected)
             {
                 txtHiden.Text = dgv.CurrentRow.Cells[0].Value.ToString();
                 cmbItems.SelectedValue = clsMain.GetInteger(dgv.CurrentRow.Cells[1].Value);
