@@ -212,9 +212,10 @@ namespace SmartTextBox
             {
                 if (this.Text.Trim() != "")
                 {
-                    // Padding to MaxLength runs only when the box holds text, so an empty coded
-                    // box stays empty and can still pick up DefaultText below.
-                    this.Text = BuildID(this.Text, this.MaxLength);
+                    // Padding to MaxLength, capped at the 20-zero pad or the text's length so that
+                    // leaving again keeps the code, runs only when the box holds text, so an empty
+                    // coded box stays empty and can still pick up DefaultText below.
+                    this.Text = BuildID(this.Text, Math.Min(this.MaxLength, Math.Max(20, this.Text.Length)));
                 }
             }
             // DefaultText is assigned after padding, so the default itself is never zero-padded;
