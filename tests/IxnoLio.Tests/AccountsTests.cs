@@ -202,20 +202,30 @@ namespace IxnoLio.Tests
             int from = NewAccount("مصدر السحب");
             int to = NewAccount("هدف السحب");
             int moved = NewAccount("حساب مسحوب", from);
+            NewAccount("فرع المسحوب", moved);
             var texts = new List<string>();
             Gui.Run(() => WithChild<frmAccountsTree>("btnAccountsTree_Click", (main, form) =>
             {
                 var tree = Gui.Get<TreeView>(form, "tree");
-                TreeNode target = tree.Nodes.Cast<TreeNode>().Single(n => n.Tag.ToString() == to.ToString());
                 TreeNode dragged = tree.Nodes.Cast<TreeNode>().Single(n => n.Tag.ToString() == from.ToString()).Nodes[0];
-                var at = tree.PointToScreen(new System.Drawing.Point(target.Bounds.X + 2, target.Bounds.Y + 2));
-                var data = new DataObject(typeof(TreeNode).FullName, dragged);
-                using (Gui.AnswerMessages(texts, DialogResult.Yes))
-                    Gui.Handle(form, "tree_DragDrop", new DragEventArgs(data, 0, at.X, at.Y, DragDropEffects.Move, DragDropEffects.Move));
+                Drop(form, dragged, tree.Nodes.Cast<TreeNode>().Single(n => n.Tag.ToString() == to.ToString()), texts);
+
+                // onto its own sub-account: nothing is asked or moved
+                tree.ExpandAll();
+                dragged = tree.Nodes.Cast<TreeNode>().Single(n => n.Tag.ToString() == to.ToString()).Nodes[0];
+                Drop(form, dragged, dragged.Nodes[0], texts);
             }));
             Assert.Contains("إلى الحساب الرئيسي", Assert.Single(texts));
             Assert.Equal(to, Convert.ToInt32(Erp.Scalar("SELECT ParentID FROM Accounts.AccountsTree WHERE AccountSerial = @p0", moved)));
             Assert.Equal((900000 + moved).ToString(), Code(moved));
+        }
+
+        static void Drop(frmAccountsTree form, TreeNode dragged, TreeNode target, List<string> texts)
+        {
+            var at = target.TreeView.PointToScreen(new System.Drawing.Point(target.Bounds.X + 2, target.Bounds.Y + 2));
+            var data = new DataObject(typeof(TreeNode).FullName, dragged);
+            using (Gui.AnswerMessages(texts, DialogResult.Yes))
+                Gui.Handle(form, "tree_DragDrop", new DragEventArgs(data, 0, at.X, at.Y, DragDropEffects.Move, DragDropEffects.Move));
         }
 
         [Fact]

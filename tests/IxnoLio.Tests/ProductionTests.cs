@@ -45,8 +45,8 @@ namespace IxnoLio.Tests
             Assert.True(new Cls_TransDetail { TransType = 1, StoreID = store, TransID = head.TransID, Serial = 1, ItemID = material, UnitID = unit, UnitQty = 100, Qty = 100, UnitPrice = 3, TotalVal = 300 }.Save(null));
         }
 
-        /// <summary>Enters an order with one line of 4 of <paramref name="item"/> and saves it, answering the materials question with <paramref name="issue"/>.</summary>
-        static List<string> SaveOrder(int order, int customer, int store, int unit, int item, DialogResult issue)
+        /// <summary>Enters an order with one line of 4 of <paramref name="item"/> (and one of <paramref name="otherItem"/> when given) and saves it, answering the materials question with <paramref name="issue"/>.</summary>
+        static List<string> SaveOrder(int order, int customer, int store, int unit, int item, DialogResult issue, int otherItem = 0)
         {
             return Gui.WithMain(issue, main =>
             {
@@ -56,15 +56,19 @@ namespace IxnoLio.Tests
                 if (customer != 0) Gui.Get<ComboBox>(form, "cmbCustomer").SelectedValue = customer;
                 Gui.Get<DateTimePicker>(form, "dtpStartDate").Value = DateTime.Today;
                 Set(form, "txtDelivery", "10");
-                var items = Gui.Get<ComboBox>(form, "cmbItems");
-                items.SelectedValue = item;
-                Gui.Raise(items, "OnSelectionChangeCommitted", EventArgs.Empty);
-                Gui.Get<ComboBox>(form, "cmbUnits").SelectedValue = unit;
-                Set(form, "txtQuantity", "4");
-                Gui.Get<DateTimePicker>(form, "dtpStartItem").Value = DateTime.Today.AddDays(1);
-                Gui.Get<DateTimePicker>(form, "dtpEndItem").Value = DateTime.Today.AddDays(3);
-                Click(form, "btnAddItem");
-                Assert.Equal(1, Gui.Get<DataGridView>(form, "dgv").Rows.Count);
+                var lines = otherItem == 0 ? new[] { item } : new[] { item, otherItem };
+                foreach (int line in lines)
+                {
+                    var items = Gui.Get<ComboBox>(form, "cmbItems");
+                    items.SelectedValue = line;
+                    Gui.Raise(items, "OnSelectionChangeCommitted", EventArgs.Empty);
+                    Gui.Get<ComboBox>(form, "cmbUnits").SelectedValue = unit;
+                    Set(form, "txtQuantity", "4");
+                    Gui.Get<DateTimePicker>(form, "dtpStartItem").Value = DateTime.Today.AddDays(1);
+                    Gui.Get<DateTimePicker>(form, "dtpEndItem").Value = DateTime.Today.AddDays(3);
+                    Click(form, "btnAddItem");
+                }
+                Assert.Equal(lines.Length, Gui.Get<DataGridView>(form, "dgv").Rows.Count);
                 if (store != 0) Gui.Get<ComboBox>(form, "cmbStore").SelectedValue = store;
                 Click(form, "btnSave");
             });
@@ -114,8 +118,11 @@ namespace IxnoLio.Tests
                     OpenRecord(costs, labour);
                     Set(costs, "txtArabicName", "نجار " + labour);
                     Set(costs, "txtHourCost", "12.5");
-                    Set(costs, "txtDayCost", "100");
+                    Set(costs, "txtDayCost", "0");
                     Set(costs, "txtMonthCost", "2500");
+                    Click(costs, "btnSave");
+                    Assert.Equal(0, Erp.Scalar("SELECT COUNT(*) FROM Production.EmploymentCosts WHERE EmploymentID = @p0", labour));
+                    Set(costs, "txtDayCost", "100");
                     Click(costs, "btnSave");
                     Assert.True(Gui.Get<Button>(costs, "btnOkay").Enabled);
 
@@ -128,7 +135,7 @@ namespace IxnoLio.Tests
                     Assert.Equal(labour, Gui.Get<ComboBox>(workers, "cmbEmployment").SelectedValue);
                     Click(workers, "btnClear");
                 });
-                Assert.Empty(texts);
+                Assert.Equal(new[] { "عفواً ... يُرجى تحديد تكلفة عمل اليوم للتكلفة العمالة." }, texts);
                 Assert.Equal(12.5m, Erp.Scalar("SELECT EmploymentHourCost FROM Production.EmploymentCosts WHERE EmploymentID = @p0", labour));
                 Assert.Equal(labour, Erp.Scalar("SELECT EmploymentID FROM Production.Employees WHERE EmployeeID = @p0", worker));
             });
@@ -238,6 +245,16 @@ namespace IxnoLio.Tests
                 Erp.Scalar("UPDATE Inventory.ItemsMaterials SET EquivalentQuantity = 30 WHERE ItemsID = @p0", item);
                 int order = Erp.NextId("Production.ProductionOrders", "OrderID");
                 var texts = SaveOrder(order, 0, store, unit, item, DialogResult.Yes);
+                Assert.Contains(texts, t => t.Contains("خشب"));
+                Assert.Equal(0, Erp.Scalar("SELECT COUNT(*) FROM Production.ProductionOrders WHERE OrderID = @p0", order));
+                Assert.Equal(100f, clsMainLogic.GetItemBalance(material, store));
+
+                // two products of the same material: 60 boards each fit in the 100, the 120 together do not
+                Erp.Scalar("UPDATE Inventory.ItemsMaterials SET EquivalentQuantity = 15 WHERE ItemsID = @p0", item);
+                int table = Erp.NewRow("Inventory.Items", "ItemID", "ItemArabicName, IsItem", "طاولة", true);
+                Erp.Scalar("INSERT INTO Inventory.ItemsUnit (ItemID, UnitID, EquivalentQuantity, UnitPrice, SortID) VALUES (@p0, @p1, 1, 80, 1)", table, unit);
+                Erp.Scalar("INSERT INTO Inventory.ItemsMaterials (ItemsID, MaterialID, UnitID, EquivalentQuantity, SortID) VALUES (@p0, @p1, @p2, 15, 1)", table, material, unit);
+                texts = SaveOrder(order, 0, store, unit, item, DialogResult.Yes, table);
                 Assert.Contains(texts, t => t.Contains("خشب"));
                 Assert.Equal(0, Erp.Scalar("SELECT COUNT(*) FROM Production.ProductionOrders WHERE OrderID = @p0", order));
                 Assert.Equal(100f, clsMainLogic.GetItemBalance(material, store));

@@ -313,6 +313,9 @@ namespace IxnoLio.Tests
                         Gui.Get<Button>(g, "btnOkay").PerformClick();
                         foreach (DataGridViewRow row in Gui.Get<DataGridView>(g, "dgv").Rows)
                             reopened.Add(string.Join("|", row.Cells.Cast<DataGridViewCell>().Select(c => c.Value)));
+                        // saved again as it was reopened
+                        using (Gui.AnswerMessages(texts, DialogResult.Yes))
+                            Gui.Get<Button>(g, "btnSave").PerformClick();
                         g.Close();
                     });
                     Gui.Handle(main, "btnAccountsGenerator_Click");
@@ -322,8 +325,8 @@ namespace IxnoLio.Tests
             });
             // The income statement is there to be laid out beside the statements of one's own.
             Assert.Contains("قائمة الدخل", statements);
-            // The formula builder refused the unfinished formula, and Save asked once.
-            Assert.Equal(new[] { "عفواً ... صيغة المعادلة غير صحيحة.", "هل تريد حفظ شكل التقرير الحالي ؟؟" }, texts);
+            // The formula builder refused the unfinished formula, and each Save asked once.
+            Assert.Equal(new[] { "عفواً ... صيغة المعادلة غير صحيحة.", "هل تريد حفظ شكل التقرير الحالي ؟؟", "هل تريد حفظ شكل التقرير الحالي ؟؟" }, texts);
             string line = new string('-', 149);
             Assert.Equal(new[]
             {

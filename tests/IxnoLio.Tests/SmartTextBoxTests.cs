@@ -98,6 +98,19 @@ namespace IxnoLio.Tests
                     Assert.Equal("000042", first.Text);
                     Assert.Equal(Color.White, first.BackColor);
 
+                    // with the TextBox's own MaxLength, leaving again keeps the code
+                    first.MaxLength = new TextBox().MaxLength;
+                    first.Focus();
+                    Gui.Pump();
+                    second.Focus();
+                    Gui.Pump();
+                    string code = first.Text;
+                    first.Focus();
+                    Gui.Pump();
+                    second.Focus();
+                    Gui.Pump();
+                    Assert.Equal(code, first.Text);
+
                     second.Text = "  ";
                     first.Focus();
                     Gui.Pump();
