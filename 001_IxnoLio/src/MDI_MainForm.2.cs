@@ -41,8 +41,8 @@ namespace IxnoLio
             }
             else
             {
-                // SystemLanguage 0 selects Arabic; any other value falls through to English.
-                if (clsMain.SystemLanguage == 0) // arabic
+                // Arabic gets the Arabic message; any other language falls through to English.
+                if (clsMain.SystemLanguage == clsMain.Langs.Arabic)
                     MessageBox.Show("عفواً ... النافذة المطلوب عرضها قيد العرض بالفعل.", "إدارة التحكم بالنوافذ", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
                 else  // english
                     MessageBox.Show("Sorry, the required window is already opened now !!", "Windows control management", MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -68,12 +68,12 @@ namespace IxnoLio
             }
             else
             {
-                if (clsMain.SystemLanguage == 0) // arabic
+                if (clsMain.SystemLanguage == clsMain.Langs.Arabic)
                     MessageBox.Show("عفواً ... النافذة المطلوب عرضها قيد العرض بالفعل.", "إدارة التحكم بالنوافذ", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
                 else  // english
                     MessageBox.Show("Sorry, the required window is already opened now !!", "Windows control management", MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                // The periods field stays non-null after ShowDialog returns, so a later click
-                // takes this branch and calls BringToFront on it.
+                // The dialog's FormClosing clears the periods field, so this branch is taken only
+                // while the dialog is still set, and calls BringToFront on it.
                 periods.BringToFront();
             }
         }
@@ -91,7 +91,7 @@ namespace IxnoLio
             }
             else
             {
-                if (clsMain.SystemLanguage == 0) // arabic
+                if (clsMain.SystemLanguage == clsMain.Langs.Arabic)
                     MessageBox.Show("عفواً ... النافذة المطلوب عرضها قيد العرض بالفعل.", "إدارة التحكم بالنوافذ", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
                 else  // english
                     MessageBox.Show("Sorry, the required window is already opened now !!", "Windows control management", MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -112,7 +112,7 @@ namespace IxnoLio
             }
             else
             {
-                if (clsMain.SystemLanguage == 0) // arabic
+                if (clsMain.SystemLanguage == clsMain.Langs.Arabic)
                     MessageBox.Show("عفواً ... النافذة المطلوب عرضها قيد العرض بالفعل.", "إدارة التحكم بالنوافذ", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
                 else  // english
                     MessageBox.Show("Sorry, the required window is already opened now !!", "Windows control management", MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -133,7 +133,7 @@ namespace IxnoLio
             }
             else
             {
-                if (clsMain.SystemLanguage == 0) // arabic
+                if (clsMain.SystemLanguage == clsMain.Langs.Arabic)
                     MessageBox.Show("عفواً ... النافذة المطلوب عرضها قيد العرض بالفعل.", "إدارة التحكم بالنوافذ", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
                 else  // english
                     MessageBox.Show("Sorry, the required window is already opened now !!", "Windows control management", MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -154,7 +154,7 @@ namespace IxnoLio
             }
             else
             {
-                if (clsMain.SystemLanguage == 0) // arabic
+                if (clsMain.SystemLanguage == clsMain.Langs.Arabic)
                     MessageBox.Show("عفواً ... النافذة المطلوب عرضها قيد العرض بالفعل.", "إدارة التحكم بالنوافذ", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
                 else  // english
                     MessageBox.Show("Sorry, the required window is already opened now !!", "Windows control management", MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -298,7 +298,7 @@ namespace IxnoLio
             }
             else
             {
-                if (clsMain.SystemLanguage == 0) // arabic
+                if (clsMain.SystemLanguage == clsMain.Langs.Arabic)
                     MessageBox.Show("عفواً ... النافذة المطلوب عرضها قيد العرض بالفعل.", "إدارة التحكم بالنوافذ", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
                 else  // english
                     MessageBox.Show("Sorry, the required window is already opened now !!", "Windows control management", MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -320,7 +320,7 @@ namespace IxnoLio
             }
             else
             {
-                if (clsMain.SystemLanguage == 0) // arabic
+                if (clsMain.SystemLanguage == clsMain.Langs.Arabic)
                     MessageBox.Show("عفواً ... النافذة المطلوب عرضها قيد العرض بالفعل.", "إدارة التحكم بالنوافذ", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
                 else  // english
                     MessageBox.Show("Sorry, the required window is already opened now !!", "Windows control management", MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -341,7 +341,7 @@ namespace IxnoLio
             }
             else
             {
-                if (clsMain.SystemLanguage == 0) // arabic
+                if (clsMain.SystemLanguage == clsMain.Langs.Arabic)
                     MessageBox.Show("عفواً ... النافذة المطلوب عرضها قيد العرض بالفعل.", "إدارة التحكم بالنوافذ", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
                 else  // english
                     MessageBox.Show("Sorry, the required window is already opened now !!", "Windows control management", MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -362,7 +362,7 @@ namespace IxnoLio
             }
             else
             {
-                if (clsMain.SystemLanguage == 0) // arabic
+                if (clsMain.SystemLanguage == clsMain.Langs.Arabic)
                     MessageBox.Show("عفواً ... النافذة المطلوب عرضها قيد العرض بالفعل.", "إدارة التحكم بالنوافذ", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
                 else  // english
                     MessageBox.Show("Sorry, the required window is already opened now !!", "Windows control management", MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -383,7 +383,7 @@ namespace IxnoLio
             }
             else
             {
-                if (clsMain.SystemLanguage == 0) // arabic
+                if (clsMain.SystemLanguage == clsMain.Langs.Arabic)
                     MessageBox.Show("عفواً ... النافذة المطلوب عرضها قيد العرض بالفعل.", "إدارة التحكم بالنوافذ", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
                 else  // english
                     MessageBox.Show("Sorry, the required window is already opened now !!", "Windows control management", MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -404,7 +404,7 @@ namespace IxnoLio
             }
             else
             {
-                if (clsMain.SystemLanguage == 0) // arabic
+                if (clsMain.SystemLanguage == clsMain.Langs.Arabic)
                     MessageBox.Show("عفواً ... النافذة المطلوب عرضها قيد العرض بالفعل.", "إدارة التحكم بالنوافذ", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
                 else  // english
                     MessageBox.Show("Sorry, the required window is already opened now !!", "Windows control management", MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -425,7 +425,7 @@ namespace IxnoLio
             }
             else
             {
-                if (clsMain.SystemLanguage == 0) // arabic
+                if (clsMain.SystemLanguage == clsMain.Langs.Arabic)
                     MessageBox.Show("عفواً ... النافذة المطلوب عرضها قيد العرض بالفعل.", "إدارة التحكم بالنوافذ", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
                 else  // english
                     MessageBox.Show("Sorry, the required window is already opened now !!", "Windows control management", MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -446,7 +446,7 @@ namespace IxnoLio
             }
             else
             {
-                if (clsMain.SystemLanguage == 0) // arabic
+                if (clsMain.SystemLanguage == clsMain.Langs.Arabic)
                     MessageBox.Show("عفواً ... النافذة المطلوب عرضها قيد العرض بالفعل.", "إدارة التحكم بالنوافذ", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
                 else  // english
                     MessageBox.Show("Sorry, the required window is already opened now !!", "Windows control management", MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -468,7 +468,7 @@ namespace IxnoLio
             }
             else
             {
-                if (clsMain.SystemLanguage == 0) // arabic
+                if (clsMain.SystemLanguage == clsMain.Langs.Arabic)
                     MessageBox.Show("عفواً ... النافذة المطلوب عرضها قيد العرض بالفعل.", "إدارة التحكم بالنوافذ", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
                 else  // english
                     MessageBox.Show("Sorry, the required window is already opened now !!", "Windows control management", MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -489,7 +489,7 @@ namespace IxnoLio
             }
             else
             {
-                if (clsMain.SystemLanguage == 0) // arabic
+                if (clsMain.SystemLanguage == clsMain.Langs.Arabic)
                     MessageBox.Show("عفواً ... النافذة المطلوب عرضها قيد العرض بالفعل.", "إدارة التحكم بالنوافذ", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
                 else  // english
                     MessageBox.Show("Sorry, the required window is already opened now !!", "Windows control management", MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -510,7 +510,7 @@ namespace IxnoLio
             }
             else
             {
-                if (clsMain.SystemLanguage == 0) // arabic
+                if (clsMain.SystemLanguage == clsMain.Langs.Arabic)
                     MessageBox.Show("عفواً ... النافذة المطلوب عرضها قيد العرض بالفعل.", "إدارة التحكم بالنوافذ", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
                 else  // english
                     MessageBox.Show("Sorry, the required window is already opened now !!", "Windows control management", MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -531,7 +531,7 @@ namespace IxnoLio
             }
             else
             {
-                if (clsMain.SystemLanguage == 0) // arabic
+                if (clsMain.SystemLanguage == clsMain.Langs.Arabic)
                     MessageBox.Show("عفواً ... النافذة المطلوب عرضها قيد العرض بالفعل.", "إدارة التحكم بالنوافذ", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
                 else  // english
                     MessageBox.Show("Sorry, the required window is already opened now !!", "Windows control management", MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -552,7 +552,7 @@ namespace IxnoLio
             }
             else
             {
-                if (clsMain.SystemLanguage == 0) // arabic
+                if (clsMain.SystemLanguage == clsMain.Langs.Arabic)
                     MessageBox.Show("عفواً ... النافذة المطلوب عرضها قيد العرض بالفعل.", "إدارة التحكم بالنوافذ", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
                 else  // english
                     MessageBox.Show("Sorry, the required window is already opened now !!", "Windows control management", MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -574,7 +574,7 @@ namespace IxnoLio
             }
             else
             {
-                if (clsMain.SystemLanguage == 0) // arabic
+                if (clsMain.SystemLanguage == clsMain.Langs.Arabic)
                     MessageBox.Show("عفواً ... النافذة المطلوب عرضها قيد العرض بالفعل.", "إدارة التحكم بالنوافذ", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
                 else  // english
                     MessageBox.Show("Sorry, the required window is already opened now !!", "Windows control management", MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -595,7 +595,7 @@ namespace IxnoLio
             }
             else
             {
-                if (clsMain.SystemLanguage == 0) // arabic
+                if (clsMain.SystemLanguage == clsMain.Langs.Arabic)
                     MessageBox.Show("عفواً ... النافذة المطلوب عرضها قيد العرض بالفعل.", "إدارة التحكم بالنوافذ", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
                 else  // english
                     MessageBox.Show("Sorry, the required window is already opened now !!", "Windows control management", MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -631,7 +631,7 @@ namespace IxnoLio
             }
             else
             {
-                if (clsMain.SystemLanguage == 0) // arabic
+                if (clsMain.SystemLanguage == clsMain.Langs.Arabic)
                     MessageBox.Show("عفواً ... النافذة المطلوب عرضها قيد العرض بالفعل.", "إدارة التحكم بالنوافذ", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
                 else  // english
                     MessageBox.Show("Sorry, the required window is already opened now !!", "Windows control management", MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -652,7 +652,7 @@ namespace IxnoLio
             }
             else
             {
-                if (clsMain.SystemLanguage == 0) // arabic
+                if (clsMain.SystemLanguage == clsMain.Langs.Arabic)
                     MessageBox.Show("عفواً ... النافذة المطلوب عرضها قيد العرض بالفعل.", "إدارة التحكم بالنوافذ", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
                 else  // english
                     MessageBox.Show("Sorry, the required window is already opened now !!", "Windows control management", MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -673,7 +673,7 @@ namespace IxnoLio
             }
             else
             {
-                if (clsMain.SystemLanguage == 0) // arabic
+                if (clsMain.SystemLanguage == clsMain.Langs.Arabic)
                     MessageBox.Show("عفواً ... النافذة المطلوب عرضها قيد العرض بالفعل.", "إدارة التحكم بالنوافذ", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
                 else  // english
                     MessageBox.Show("Sorry, the required window is already opened now !!", "Windows control management", MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -694,7 +694,7 @@ namespace IxnoLio
             }
             else
             {
-                if (clsMain.SystemLanguage == 0) // arabic
+                if (clsMain.SystemLanguage == clsMain.Langs.Arabic)
                     MessageBox.Show("عفواً ... النافذة المطلوب عرضها قيد العرض بالفعل.", "إدارة التحكم بالنوافذ", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
                 else  // english
                     MessageBox.Show("Sorry, the required window is already opened now !!", "Windows control management", MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -715,7 +715,7 @@ namespace IxnoLio
             }
             else
             {
-                if (clsMain.SystemLanguage == 0) // arabic
+                if (clsMain.SystemLanguage == clsMain.Langs.Arabic)
                     MessageBox.Show("عفواً ... النافذة المطلوب عرضها قيد العرض بالفعل.", "إدارة التحكم بالنوافذ", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
                 else  // english
                     MessageBox.Show("Sorry, the required window is already opened now !!", "Windows control management", MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -736,7 +736,7 @@ namespace IxnoLio
             }
             else
             {
-                if (clsMain.SystemLanguage == 0) // arabic
+                if (clsMain.SystemLanguage == clsMain.Langs.Arabic)
                     MessageBox.Show("عفواً ... النافذة المطلوب عرضها قيد العرض بالفعل.", "إدارة التحكم بالنوافذ", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
                 else  // english
                     MessageBox.Show("Sorry, the required window is already opened now !!", "Windows control management", MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -757,7 +757,7 @@ namespace IxnoLio
             }
             else
             {
-                if (clsMain.SystemLanguage == 0) // arabic
+                if (clsMain.SystemLanguage == clsMain.Langs.Arabic)
                     MessageBox.Show("عفواً ... النافذة المطلوب عرضها قيد العرض بالفعل.", "إدارة التحكم بالنوافذ", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
                 else  // english
                     MessageBox.Show("Sorry, the required window is already opened now !!", "Windows control management", MessageBoxButtons.OK, MessageBoxIcon.Warning);

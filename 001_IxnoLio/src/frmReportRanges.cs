@@ -1103,8 +1103,8 @@ namespace IxnoLio
 
         private void frmReportRanges_Load(object sender, System.EventArgs e)
         {
-            clsFunctions.FillComboBox(ref this.cmbFStore, "Inventory.Stores", ((int)clsMain.SystemLanguage == 0) ? "StoreArabicName" : "StoreEnglishName", "StoreID");
-            clsFunctions.FillComboBox(ref this.cmbTStore, "Inventory.Stores", ((int)clsMain.SystemLanguage == 0) ? "StoreArabicName" : "StoreEnglishName", "StoreID");
+            clsFunctions.FillComboBox(ref this.cmbFStore, "Inventory.Stores", (clsMain.SystemLanguage == clsMain.Langs.Arabic) ? "StoreArabicName" : "StoreEnglishName", "StoreID");
+            clsFunctions.FillComboBox(ref this.cmbTStore, "Inventory.Stores", (clsMain.SystemLanguage == clsMain.Langs.Arabic) ? "StoreArabicName" : "StoreEnglishName", "StoreID");
             this.dtpFromDate.Format = DateTimePickerFormat.Custom;
             this.dtpFromDate.CustomFormat = "dd/MM/yyyy";
             this.dtpToDate.Format = DateTimePickerFormat.Custom;
