@@ -626,14 +626,13 @@ namespace IxnoLio
                             {
                                 for (int i = 0; i < DT.Rows.Count; i++)
                                 {
-                                    float BalQty = GetItemBalance(clsMain.GetInteger(DT.Rows[i]["MaterialID"]), 
-                                                                  clsMain.GetInteger(Store.SelectedValue), trans);
                                     int materialID = clsMain.GetInteger(DT.Rows[i]["MaterialID"]);
+                                    float BalQty = GetItemBalance(materialID, clsMain.GetInteger(Store.SelectedValue), trans);
                                     float needQty = dicRow.Value * clsMain.GetFloat(DT.Rows[i]["TotalQuantity"]);
                                     materialDemand[materialID] = (materialDemand.ContainsKey(materialID) ? materialDemand[materialID] : 0) + needQty;
                                     if (BalQty < materialDemand[materialID])
                                     {
-                                        str = GetItemName(clsMain.GetInteger(DT.Rows[i]["MaterialID"]), trans);
+                                        str = GetItemName(materialID, trans);
                                         // Here str has three comma-separated fields: component
                                         // name, balance and parent item name. The message reads
                                         // them back by index 0, 1 and 2.
