@@ -91,24 +91,22 @@ namespace IxnoLio.Tests
                     first.MaxLength = 6;
                     first.Text = "42";
                     second.DefaultText = "0";
-                    first.Focus();
-                    Gui.Pump();
-                    second.Focus();
-                    Gui.Pump();
+                    void LeaveFirst()
+                    {
+                        first.Focus();
+                        Gui.Pump();
+                        second.Focus();
+                        Gui.Pump();
+                    }
+                    LeaveFirst();
                     Assert.Equal("000042", first.Text);
                     Assert.Equal(Color.White, first.BackColor);
 
                     // with the TextBox's own MaxLength, leaving again keeps the code
                     first.MaxLength = new TextBox().MaxLength;
-                    first.Focus();
-                    Gui.Pump();
-                    second.Focus();
-                    Gui.Pump();
+                    LeaveFirst();
                     string code = first.Text;
-                    first.Focus();
-                    Gui.Pump();
-                    second.Focus();
-                    Gui.Pump();
+                    LeaveFirst();
                     Assert.Equal(code, first.Text);
 
                     second.Text = "  ";
