@@ -91,7 +91,7 @@ namespace IxnoLio
         {
             try
             {
-                if ((string)this[colIndex, rowIndex].Value == null || (string)this[colIndex, rowIndex].Value == "") { return "0"; }
+                if (Convert.ToString(this[colIndex, rowIndex].Value) == "") { return "0"; }
                 else { return this[colIndex, rowIndex].Value.ToString(); }
             }
             catch (Exception)
@@ -108,7 +108,7 @@ namespace IxnoLio
         {
             try
             {
-                if ((string)this[colIndex, this.CurrentRow.Index].Value == null || (string)this[colIndex, this.CurrentRow.Index].Value == "") { return "0"; }
+                if (Convert.ToString(this[colIndex, this.CurrentRow.Index].Value) == "") { return "0"; }
                 else { return this[colIndex, this.CurrentRow.Index].Value.ToString(); }
             }
             catch (Exception)
@@ -124,7 +124,7 @@ namespace IxnoLio
         public string GetCellText(int colIndex)
         {
             try {
-                if ((string)this[colIndex, this.CurrentRow.Index].Value == null || (string)this[colIndex, this.CurrentRow.Index].Value == "") { return ""; }
+                if (Convert.ToString(this[colIndex, this.CurrentRow.Index].Value) == "") { return ""; }
                 else { return this[colIndex, this.CurrentRow.Index].Value.ToString(); }
             }
             catch (Exception)
@@ -142,7 +142,7 @@ namespace IxnoLio
         {
             try
             {
-                if ((string)this[colIndex, rowIndex].Value == null || (string)this[colIndex, rowIndex].Value == "") { return ""; }
+                if (Convert.ToString(this[colIndex, rowIndex].Value) == "") { return ""; }
                 else { return this[colIndex, rowIndex].Value.ToString(); }
             }
             catch (Exception)

@@ -184,6 +184,7 @@ namespace IxnoLio
                         MessageBox.Show("عفواً ... لم يستطع النظام الحصول على ملف إعدادات النظام.\r\nيمكنك الإتصال بالدعم الفني للمنتج للحصول على معلومات حول هذا الموضوع.", "الحسابات العامة",
                            MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1,
                             MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
+                        return;
                     }
 
                     sdr.Read();

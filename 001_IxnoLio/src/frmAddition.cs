@@ -820,10 +820,12 @@ namespace IxnoLio
                 oTransDetail.TransType = TransType;
                 oTransDetail.TransID = clsMain.GetInteger(txtSerial.Text.Trim());
                 oTransDetail.StoreID = clsMain.GetInteger(cmbStore.SelectedValue);
-                // A null transaction removes the stored lines at once, independently of Save, and
-                // the grid is emptied to match.
+                // A null transaction takes back the loaded lines' cost and removes the stored lines
+                // at once, independently of Save, and the grid and its total are emptied to match.
+                ItemPricing(false, null);
                 oTransDetail.DeleteAll(null);
                 dgv.Rows.Clear();
+                txtTransTotal.Text = "";
             }
         }
 

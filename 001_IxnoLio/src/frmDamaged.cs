@@ -1064,10 +1064,11 @@ namespace IxnoLio
                 oTransDetail.TransID = clsMain.GetInteger(txtSerial.Text.Trim());
                 oTransDetail.StoreID = clsMain.GetInteger(cmbStore.SelectedValue);
                 // With null the delete runs outside any transaction, so the stored lines are gone
-                // at once, before any Save.
+                // at once, before any Save. The total is emptied with the grid.
                 oTransDetail.DeleteAll(null);
                 //
                 dgv.Rows.Clear();
+                txtTotalPrice.Text = "";
                 //
             }
             //

@@ -1205,6 +1205,9 @@ namespace IxnoLio
                 // The code is normalised through long before it is joined into the SQL text.
                 // Non-numeric text throws FormatException here.
                 Code = long.Parse(Code).ToString();
+                // The name, serial and nature of the line's earlier account go first, so a code
+                // that is refused below leaves no account behind for Save to post to.
+                dgv.SetCellText(dgv.CurrentRow.Index, 1, null); dgv.SetCellText(dgv.CurrentRow.Index, 6, null); dgv.SetCellText(dgv.CurrentRow.Index, 7, null);
                 // Accounts that have children are rejected, so amounts can be posted only to leaf
                 // accounts.
                 if (clsFunctions.GetSQLValue("SELECT Accounts.IsAccountHaveChildren(Accounts.GetAccountSerialByCode(" +

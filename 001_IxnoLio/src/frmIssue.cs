@@ -1476,9 +1476,10 @@ namespace IxnoLio
 				oTransDetail.StoreID=clsMain.GetInteger(this.cmbStore.SelectedValue);
 
 				// This deletes the stored lines for this voucher at once, with no transaction and
-				// before any Save.
+				// before any Save. The total is emptied with the grid.
 				oTransDetail.DeleteAll(null);
 				dgv.Rows.Clear();
+				txtTotalPrice.Text="";
 			}
 		}
 

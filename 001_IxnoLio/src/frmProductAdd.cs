@@ -739,9 +739,9 @@ namespace IxnoLio
 			ArrayList PrevRow = new ArrayList();
 			
 			for (int i = 0; i < dgv.ColumnCount - 1; i++) {
-				CurrRow.Add(dgv.CurrentRow.Cells[i+1].Value.ToString());
+				CurrRow.Add(Convert.ToString(dgv.CurrentRow.Cells[i+1].Value));
 				dgv.CurrentRow.Cells[i+1].Value = "";
-				PrevRow.Add(dgv.Rows[dgv.CurrentRow.Index-1].Cells[i+1].Value.ToString());
+				PrevRow.Add(Convert.ToString(dgv.Rows[dgv.CurrentRow.Index-1].Cells[i+1].Value));
 				dgv.Rows[dgv.CurrentRow.Index-1].Cells[i+1].Value = "";
 			}
 
@@ -761,9 +761,9 @@ namespace IxnoLio
 			ArrayList NextRow = new ArrayList();
 			
 			for (int i = 0; i < dgv.ColumnCount - 1; i++) {
-				CurrRow.Add(dgv.CurrentRow.Cells[i+1].Value.ToString());
+				CurrRow.Add(Convert.ToString(dgv.CurrentRow.Cells[i+1].Value));
 				dgv.CurrentRow.Cells[i+1].Value = "";
-				NextRow.Add(dgv.Rows[dgv.CurrentRow.Index+1].Cells[i+1].Value.ToString());
+				NextRow.Add(Convert.ToString(dgv.Rows[dgv.CurrentRow.Index+1].Cells[i+1].Value));
 				dgv.Rows[dgv.CurrentRow.Index+1].Cells[i+1].Value = "";
 			}
 

@@ -480,14 +480,15 @@ namespace IxnoLio
             string query = "";
             if (clsMain.SystemLanguage == clsMain.Langs.Arabic)
             {
-                query = "SELECT P.ItemID, I.ItemArabicName, P.UnitID, U.UnitArabicName, P.Quantity, P.EquvilentQuantity, P.UnitCost, P.ItemTotalCost, P.StartDate, P.StartHijriDate, P.EndDate, P.EndHijriDate FROM Production.ProductionOrderDetails AS [P] INNER JOIN Inventory.Items AS [I] ON P.ItemID = I.ItemID INNER JOIN Inventory.Units AS [U] ON P.UnitID = U.UnitID ORDER BY P.[SortID]";
+                query = "SELECT P.ItemID, I.ItemArabicName, P.UnitID, U.UnitArabicName, P.Quantity, P.EquvilentQuantity, P.UnitCost, P.ItemTotalCost, P.StartDate, P.StartHijriDate, P.EndDate, P.EndHijriDate FROM Production.ProductionOrderDetails AS [P] INNER JOIN Inventory.Items AS [I] ON P.ItemID = I.ItemID INNER JOIN Inventory.Units AS [U] ON P.UnitID = U.UnitID WHERE P.ProductionOrderID = @OrderID ORDER BY P.[SortID]";
             }
             else
             {
-                query = "SELECT P.ItemID, I.ItemEnglishName, P.UnitID, U.UnitEnglishName, P.Quantity, P.EquvilentQuantity, P.UnitCost, P.ItemTotalCost, P.StartDate, P.StartHijriDate, P.EndDate, P.EndHijriDate FROM Production.ProductionOrderDetails AS [P] INNER JOIN Inventory.Items AS [I] ON P.ItemID = I.ItemID INNER JOIN Inventory.Units AS [U] ON P.UnitID = U.UnitID ORDER BY P.[SortID]";
+                query = "SELECT P.ItemID, I.ItemEnglishName, P.UnitID, U.UnitEnglishName, P.Quantity, P.EquvilentQuantity, P.UnitCost, P.ItemTotalCost, P.StartDate, P.StartHijriDate, P.EndDate, P.EndHijriDate FROM Production.ProductionOrderDetails AS [P] INNER JOIN Inventory.Items AS [I] ON P.ItemID = I.ItemID INNER JOIN Inventory.Units AS [U] ON P.UnitID = U.UnitID WHERE P.ProductionOrderID = @OrderID ORDER BY P.[SortID]";
             }
             using (SqlCommand command = new SqlCommand(query, clsMain.CN))
             {
+                command.Parameters.AddWithValue("@OrderID", txtSerial.Text);
                 using (SqlDataReader reader = command.ExecuteReader())
                 {
                     // Values are copied by position, so the SELECT's column order must match

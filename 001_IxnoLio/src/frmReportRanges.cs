@@ -1685,14 +1685,15 @@ namespace IxnoLio
                     // The copies box has a minimum of 1, so at least one copy is always sent.
                     this.oViewer.NumberofCopies = int.Parse(this.num_NumberofCopies.Value.ToString());
                     this.oViewer.Collate = this.opt_Collate.Checked;
-                    // An empty page box leaves that bound of the viewer unchanged.
+                    // An empty page box leaves that bound of the viewer unchanged. Text that is not a
+                    // number gives 0, as the viewer takes it.
                     if (this.txt_StartPage.Text != "")
                     {
-                        this.oViewer.StartPage = int.Parse(this.txt_StartPage.Text);
+                        this.oViewer.StartPage = clsMain.GetInteger(this.txt_StartPage.Text);
                     }
                     if (this.txt_EndPage.Text != "")
                     {
-                        this.oViewer.EndPage = int.Parse(this.txt_EndPage.Text);
+                        this.oViewer.EndPage = clsMain.GetInteger(this.txt_EndPage.Text);
                     }
                     this.oViewer.Destination = clsReportViewer.ReportDestination.Printer;
                     this.oViewer.ShowReport();

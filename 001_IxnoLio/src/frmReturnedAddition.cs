@@ -900,11 +900,12 @@ namespace IxnoLio
                 oTransDetail.TransID = clsMain.GetInteger(txtSerial.Text.Trim());
                 oTransDetail.StoreID = clsMain.GetInteger(cmbStore.SelectedValue);
                 // This acts at once, outside any Save, and is called with no transaction. The
-                // stored lines for this serial, store and type are removed, and then the grid is
-                // emptied.
+                // stored lines for this serial, store and type are removed, and then the grid and
+                // its total are emptied.
                 oTransDetail.DeleteAll(null);
 
                 dgv.Rows.Clear();
+                txtTransTotal.Text = "";
             }
         }
 

@@ -898,9 +898,10 @@ namespace IxnoLio
                 oTransDetail.TransID = clsMain.GetInteger(txtSerial.Text.Trim());
                 oTransDetail.StoreID = clsMain.GetInteger(cmbStore.SelectedValue);
                 // The stored lines are deleted at once, not at the next save, and no transaction
-                // is passed.
+                // is passed. The total is emptied with the grid.
                 oTransDetail.DeleteAll(null);
                 dgv.Rows.Clear();
+                txtTotalPrice.Text = "";
 
             }
         }

@@ -311,6 +311,11 @@ namespace IxnoLio.Tests
                     Assert.Contains("حساب رئيسي", Assert.Single(texts));
 
                     TypeLine(dgv, 0, Code(leaf), "75.5", "0");
+                    // a code of no account typed over it leaves no account on the line
+                    TypeLine(dgv, 0, "999999999", "75.5", "0");
+                    Assert.Null(dgv[6, 0].Value);
+                    Assert.Contains("لم يتم العثور على الحساب", texts[1]);
+                    TypeLine(dgv, 0, Code(leaf), "75.5", "0");
                     TypeLine(dgv, 1, Code(other), "0", "75.5");
                     LeaveRows(dgv);
                     Gui.Get<Button>(journal, "btnReverse").PerformClick();
@@ -329,7 +334,7 @@ namespace IxnoLio.Tests
                     Gui.Get<Button>(journal, "btnClear").PerformClick();
                 }
             }));
-            Assert.Equal(2, texts.Count);
+            Assert.Equal(3, texts.Count);
         }
 
         [Fact]

@@ -43,6 +43,20 @@ namespace IxnoLio.Tests
             Assert.Equal(1, clsMain.AccountingPeriod);
             Assert.True(clsMain.PeriodStartDate < clsMain.PeriodEndDate);
             Assert.False(clsMain.IsClosedPeriod);
+
+            // with no settings row the start says so and goes on
+            var texts = new List<string>();
+            object period = Erp.Scalar("SELECT ActivePeriod FROM Accounts.Settings");
+            Erp.Scalar("DELETE FROM Accounts.Settings");
+            try
+            {
+                Gui.Run(() => { using (Gui.AnswerMessages(texts)) clsMain.ReadAndLoadSettings(); });
+            }
+            finally
+            {
+                Erp.Scalar("INSERT INTO Accounts.Settings (SettingID, SystemLanguage, ActivePeriod) VALUES (1, N'Ar', @p0)", period);
+            }
+            Assert.Contains("إعدادات النظام", Assert.Single(texts));
         }
 
         [Fact]

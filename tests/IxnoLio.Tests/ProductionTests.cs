@@ -192,6 +192,8 @@ namespace IxnoLio.Tests
                 Assert.Equal(customer, Erp.Scalar("SELECT CustomerID FROM Production.ProductionOrders WHERE OrderID = @p0", order));
                 Assert.Equal(4m, Erp.Scalar("SELECT Quantity FROM Production.ProductionOrderDetails WHERE ProductionOrderID = @p0 AND ItemID = @p1", order, item));
                 Assert.Equal(0, Erp.Scalar("SELECT COUNT(*) FROM Inventory.TransHead WHERE TransType = 2 AND OrderID = @p0", order));
+                int other = Erp.NewRow("Production.ProductionOrders", "OrderID", "OrderNumber, BeginingDate, DeliveringDays, IsEnd", "أمر آخر", DateTime.Today, 5, false);
+                Erp.Scalar("INSERT INTO Production.ProductionOrderDetails (ProductionOrderID, SortID, ItemID, UnitID, Quantity, EquvilentQuantity, UnitCost, ItemTotalCost) VALUES (@p0, 1, @p1, @p2, 4, 4, 50, 200)", other, item, unit);
 
                 texts = Gui.WithMain(DialogResult.Yes, main =>
                 {
@@ -201,6 +203,8 @@ namespace IxnoLio.Tests
                     Assert.Equal(customer, Gui.Get<ComboBox>(form, "cmbCustomer").SelectedValue);
                     Assert.Equal(1, Gui.Get<DataGridView>(form, "dgv").Rows.Count);
                     Click(form, "btnDelete");
+                    // no other order's lines come into the emptied grid
+                    Assert.Equal(0, Gui.Get<DataGridView>(form, "dgv").Rows.Count);
                 });
                 Assert.Single(texts);
                 Assert.Equal(0, Erp.Scalar("SELECT COUNT(*) FROM Production.ProductionOrders WHERE OrderID = @p0", order));
@@ -332,7 +336,7 @@ namespace IxnoLio.Tests
             {
                 NewProduct(out int store, out int unit, out int item, out int material);
                 int order = Erp.NewRow("Production.ProductionOrders", "OrderID", "OrderNumber, BeginingDate, DeliveringDays, IsEnd", "أمر بسطرين", DateTime.Today, 5, false);
-                Erp.Scalar("INSERT INTO Production.ProductionOrderDetails (ProductionOrderID, SortID, ItemID, UnitID, Quantity, EquvilentQuantity, UnitCost, ItemTotalCost) VALUES (@p0, 1, @p1, @p3, 4, 4, 50, 200), (@p0, 2, @p2, @p3, 6, 12, 3, 18)", order, item, material, unit);
+                Erp.Scalar("INSERT INTO Production.ProductionOrderDetails (ProductionOrderID, SortID, ItemID, UnitID, Quantity, EquvilentQuantity, UnitCost, ItemTotalCost) VALUES (@p0, 1, @p1, @p3, 4, 4, 50, 200), (@p0, 2, @p2, @p3, 6, 12, 3, 18), (@p0, 3, @p2, @p3, 1, 1, NULL, NULL)", order, item, material, unit);
                 var texts = Gui.WithMain(DialogResult.OK, main =>
                 {
                     var form = Gui.Open<frmProductAdd>(main, "btnProductAdd_Click");
@@ -354,6 +358,12 @@ namespace IxnoLio.Tests
                     Click(form, "btnDown");
                     Assert.Equal(first, cells(0));
                     Assert.Equal(second, cells(1));
+
+                    // a line whose cost the order left empty moves too
+                    dgv.CurrentCell = dgv.Rows[2].Cells[2];
+                    Click(form, "btnUp");
+                    Assert.Equal(second, cells(2));
+                    Assert.Equal("", dgv.Rows[1].Cells[7].Value);
                 });
                 Assert.Empty(texts);
             });

@@ -262,6 +262,17 @@ namespace IxnoLio.Tests
                     using (Gui.AnswerMessages(texts))
                         Key(range, Keys.F9);
                     Assert.Equal(new[] { "يجب اختيار الطابعة أولاً" }, texts);
+
+                    // a page box with text that is not a number goes to the viewer as 0, as the viewer takes it
+                    Gui.Get<TabControl>(range, "tabControl1").SelectedTab = Gui.Get<TabPage>(range, "pagPrinting");
+                    var printers = Gui.Get<ListView>(range, "list_Printers");
+                    printers.Items.Add("none", "none", 0).Selected = true;
+                    Gui.Get<TextBox>(range, "txt_StartPage").Text = "x";
+                    using (Gui.AnswerMessages(texts))
+                        Key(range, Keys.F9);
+                    Assert.Equal(0, ((clsReportViewer)Field(range, "oViewer")).StartPage);
+                    // the second message is the viewer's own: this machine has no printer named "none"
+                    Assert.Contains("detected the following error", texts[1]);
                 });
             });
         }

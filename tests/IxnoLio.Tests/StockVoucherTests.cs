@@ -210,15 +210,23 @@ namespace IxnoLio.Tests
                 Party(form, stock);
                 Line(form, stock.Items[0], stock.Piece, "12", "4");
                 Key(form, Keys.F2);
-                OpenVoucher(form, stock.Store);
+                int second = OpenVoucher(form, stock.Store);
                 Party(form, stock);
                 Line(form, stock.Items[0], stock.Box, "1", "120");
                 Key(form, Keys.F2);
                 Assert.Empty(texts);
-            });
-            // (12 pieces x 4 + 1 box x 120) / 24 pieces
-            Assert.Equal(7m, Convert.ToDecimal(Erp.Scalar("SELECT ItemCost FROM Inventory.Items WHERE ItemID = @p0", stock.Items[0])));
-            Assert.Equal(24m, stock.Balance(stock.Items[0]));
+                // (12 pieces x 4 + 1 box x 120) / 24 pieces
+                Assert.Equal(7m, Convert.ToDecimal(Erp.Scalar("SELECT ItemCost FROM Inventory.Items WHERE ItemID = @p0", stock.Items[0])));
+                Assert.Equal(24m, stock.Balance(stock.Items[0]));
+
+                // all lines of the second taken off again: the cost goes back to 4, the total to nothing
+                OpenVoucher(form, stock.Store, second);
+                ((Button)Find(form, "btnDeleteAllLines")).PerformClick();
+                Assert.Contains("حذف كافة مكونات", Assert.Single(texts));
+                Assert.Equal("", Find(form, "txtTransTotal").Text);
+            }, DialogResult.Yes);
+            Assert.Equal(4m, Convert.ToDecimal(Erp.Scalar("SELECT ItemCost FROM Inventory.Items WHERE ItemID = @p0", stock.Items[0])));
+            Assert.Equal(12m, stock.Balance(stock.Items[0]));
         }
 
         [Fact]

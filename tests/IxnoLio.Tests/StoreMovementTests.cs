@@ -266,6 +266,8 @@ namespace IxnoLio.Tests
                 Key(form, Keys.F2);
                 Assert.Equal(3, texts.Count);
                 Assert.Equal(2m, stock.Balance(stock.Items[1], stock.Store));
+                // the deleted lines' total went with them
+                Assert.Equal(80m, Convert.ToDecimal(Erp.Scalar("SELECT TransTotal FROM Inventory.TransHead WHERE TransType = 7 AND StoreID = @p0 AND TransID = @p1", stock.Store, number)));
 
                 // A reopened voucher is saved again with the quantities it was loaded with.
                 OpenVoucher(form, stock.Store, number);
