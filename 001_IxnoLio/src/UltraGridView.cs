@@ -325,7 +325,7 @@ namespace IxnoLio
                 {
                     if (this.Columns[i] is DataGridViewCheckBoxColumn)
                     {
-                        tmp[i] = (bool)this[i, selectedIdx].Value == true ? "True" : "False";
+                        tmp[i] = Convert.ToBoolean(this[i, selectedIdx].Value) == true ? "True" : "False";
                     }
                     else
                     {

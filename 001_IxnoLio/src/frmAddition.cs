@@ -835,7 +835,7 @@ namespace IxnoLio
         private void btnUp_Click(object sender, EventArgs e)
         {
             // The first row cannot move up.
-            if (dgv.CurrentRow.Index == 0)
+            if (dgv.CurrentRow == null || dgv.CurrentRow.Index == 0)
             {
                 return;
             }
@@ -865,7 +865,7 @@ namespace IxnoLio
         private void btnDown_Click(object sender, EventArgs e)
         {
             // The last row cannot move down.
-            if (dgv.CurrentRow.Index == dgv.Rows.Count - 1)
+            if (dgv.CurrentRow == null || dgv.CurrentRow.Index == dgv.Rows.Count - 1)
             {
                 return;
             }

@@ -1078,7 +1078,7 @@ namespace IxnoLio
         private void btnUp_Click(object sender, EventArgs e)
         {
             //
-            if (dgv.CurrentRow.Index == 0) return;
+            if (dgv.CurrentRow == null || dgv.CurrentRow.Index == 0) return;
             //
             ArrayList CurrentRowList = new ArrayList();
             // Swaps cells 1 to 10 (item, unit, quantity, price, discounts, total, TotalQty) with the row above.
@@ -1111,7 +1111,7 @@ namespace IxnoLio
         private void btnDown_Click(object sender, EventArgs e)
         {
             //
-            if (dgv.CurrentRow.Index == dgv.Rows.Count - 1) return;
+            if (dgv.CurrentRow == null || dgv.CurrentRow.Index == dgv.Rows.Count - 1) return;
             //
             ArrayList CurrentRowList = new ArrayList();
             // Same swap with the row below; the last row returns early.

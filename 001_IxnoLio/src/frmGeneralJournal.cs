@@ -1203,8 +1203,9 @@ namespace IxnoLio
                     dgv.GoToCell(dgv.CurrentRow.Index, 0); return;
                 }
                 // The code is normalised through long before it is joined into the SQL text.
-                // Non-numeric text throws FormatException here.
-                Code = long.Parse(Code).ToString();
+                // Non-numeric text becomes 0, which no account has, so it is refused as not found.
+                long CodeNumber; long.TryParse(Code, out CodeNumber);
+                Code = CodeNumber.ToString();
                 // The name, serial and nature of the line's earlier account go first, so a code
                 // that is refused below leaves no account behind for Save to post to.
                 dgv.SetCellText(dgv.CurrentRow.Index, 1, null); dgv.SetCellText(dgv.CurrentRow.Index, 6, null); dgv.SetCellText(dgv.CurrentRow.Index, 7, null);

@@ -1486,7 +1486,7 @@ namespace IxnoLio
 		private void btnUp_Click(object sender, System.EventArgs e)
 		{
 			// Moves a row to one upper position within the grid
-			if(this.dgv.CurrentRow.Index == 0) // check if it's already first row
+			if(this.dgv.CurrentRow == null || this.dgv.CurrentRow.Index == 0) // check if it's already first row
 				return;
 			
 			ArrayList aryTemp=new ArrayList();
@@ -1514,7 +1514,7 @@ namespace IxnoLio
 		private void btnDown_Click(object sender, System.EventArgs e)
 		{
 			// Moves a row to one lower position within the grid
-			if(this.dgv.CurrentRow.Index == this.dgv.Rows.Count - 1) // check if it's already last row
+			if(this.dgv.CurrentRow == null || this.dgv.CurrentRow.Index == this.dgv.Rows.Count - 1) // check if it's already last row
 				return;
 			
 			ArrayList aryTemp=new ArrayList();

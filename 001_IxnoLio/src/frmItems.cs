@@ -710,7 +710,7 @@ namespace IxnoLio
                     return;
                 }
 
-                if (cmbWholesaleUnit_2.SelectedIndex != -1 && float.Parse(txtWholesaleQuantity_2.Text) < float.Parse(txtWholesaleQuantity_1.Text))
+                if (cmbWholesaleUnit_2.SelectedIndex != -1 && float.Parse(txtWholesaleQuantity_2.Text) < clsMain.GetFloat(txtWholesaleQuantity_1.Text))
                 {
                     MessageBox.Show("عفواً ... يُرجى ان يكون الكميه المعادلة لوحده الجمله 2 اكبر من او يساوى الكميه لوحدة الجمله 1.", "قيمة غير منطقيه", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
                     clsFunctions.SetControlFocus(txtWholesaleQuantity_2);
@@ -859,7 +859,7 @@ namespace IxnoLio
                     return;
                 }
 
-                if (cmbWholesaleUnit_2.SelectedIndex != -1 && float.Parse(txtWholesaleQuantity_2.Text) < float.Parse(txtWholesaleQuantity_1.Text))
+                if (cmbWholesaleUnit_2.SelectedIndex != -1 && float.Parse(txtWholesaleQuantity_2.Text) < clsMain.GetFloat(txtWholesaleQuantity_1.Text))
                 {
                     MessageBox.Show("Sorry Quantity for Wholesale 2 greater than or equal Quantity Of Wholesale 1 ", "illogical Value", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
                     clsFunctions.SetControlFocus(txtWholesaleQuantity_2);

@@ -76,12 +76,17 @@ namespace IxnoLio
 
 		private void ClearTextes()
 		{
-			// Only the text boxes are cleared. The combo boxes keep their selections.
+			// The combo boxes lose their selections too, so a record without wholesale units
+			// does not keep the last record's units. A bound list answers the first -1 by going
+			// back to its first entry, so -1 is set twice.
 			foreach (Control con in pnlDetails.Controls) {
 				if (con is TextBox) {
 					con.Text = "";
 				} else if (con is SmartTextBox.SmartTextBox) {
 					con.Text = "";
+				} else if (con is ComboBox) {
+					((ComboBox)con).SelectedIndex = -1;
+					((ComboBox)con).SelectedIndex = -1;
 				}
 			}
 		}
@@ -390,7 +395,7 @@ namespace IxnoLio
 					MessageBox.Show("عفواً ... يُرجى ان يكون الكميه المعادلة لوحده الجمله 1 اكبر من او يساوى الكميه لوحدة التجزئه.", "قيمة غير منطقيه", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
 					clsFunctions.SetControlFocus(this.txtWholesaleQuantity_1);
 					return;
-				} else if (cmbWholesaleUnit_2.SelectedIndex != -1 && float.Parse(this.txtWholesaleQuantity_2.Text) < float.Parse(this.txtWholesaleQuantity_1.Text)) {
+				} else if (cmbWholesaleUnit_2.SelectedIndex != -1 && float.Parse(this.txtWholesaleQuantity_2.Text) < clsMain.GetFloat(this.txtWholesaleQuantity_1.Text)) {
 					MessageBox.Show("عفواً ... يُرجى ان يكون الكميه المعادلة لوحده الجمله 2 اكبر من او يساوى الكميه لوحدة الجمله 1.", "قيمة غير منطقيه", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
 					clsFunctions.SetControlFocus(this.txtWholesaleQuantity_2);
 					return;
@@ -444,7 +449,7 @@ namespace IxnoLio
 					MessageBox.Show("Sorry Quantity for Wholesale 1 greater than or equal Quantity Of Reatil Unit ", "illogical Value", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
 					clsFunctions.SetControlFocus(this.txtWholesaleQuantity_1);
 					return;
-				} else if (cmbWholesaleUnit_2.SelectedIndex != -1 && float.Parse(this.txtWholesaleQuantity_2.Text) < float.Parse(this.txtWholesaleQuantity_1.Text)) {
+				} else if (cmbWholesaleUnit_2.SelectedIndex != -1 && float.Parse(this.txtWholesaleQuantity_2.Text) < clsMain.GetFloat(this.txtWholesaleQuantity_1.Text)) {
 					MessageBox.Show("Sorry Quantity for Wholesale 2 greater than or equal Quantity Of Wholesale 1 ", "illogical Value", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
 					clsFunctions.SetControlFocus(this.txtWholesaleQuantity_2);
 					return;

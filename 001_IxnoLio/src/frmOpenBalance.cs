@@ -884,7 +884,7 @@ namespace IxnoLio
         private void btnUp_Click(object sender, EventArgs e)
         {
             // Needs a current row. The first row has nothing above it to swap with.
-            if (this.dgv.CurrentRow.Index == 0)
+            if (this.dgv.CurrentRow == null || this.dgv.CurrentRow.Index == 0)
                 return;
 
             System.Collections.ArrayList currentRow = new System.Collections.ArrayList();
@@ -918,7 +918,7 @@ namespace IxnoLio
         {
 
             // The last row has nothing below it to swap with.
-            if (this.dgv.CurrentRow.Index == (this.dgv.Rows.Count - 1))
+            if (this.dgv.CurrentRow == null || this.dgv.CurrentRow.Index == (this.dgv.Rows.Count - 1))
                 return;
 
             System.Collections.ArrayList currentRow = new System.Collections.ArrayList();

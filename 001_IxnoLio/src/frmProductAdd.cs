@@ -731,7 +731,7 @@ namespace IxnoLio
 		private void btnUp_Click(object sender, System.EventArgs e)
 		{
 			// The first row cannot move up. btnDown makes the same check for the last row.
-			if (dgv.CurrentRow.Index == 0) {
+			if (dgv.CurrentRow == null || dgv.CurrentRow.Index == 0) {
 				return;
 			}
 
@@ -753,7 +753,7 @@ namespace IxnoLio
 
 		private void btnDown_Click(object sender, System.EventArgs e)
 		{
-			if (dgv.CurrentRow.Index == (dgv.Rows.Count - 1)) {
+			if (dgv.CurrentRow == null || dgv.CurrentRow.Index == (dgv.Rows.Count - 1)) {
 				return;
 			}
 

@@ -997,9 +997,9 @@ namespace IxnoLio
                 cmbUnits.Focus();
                 return;
             }
-            // The empty test must stay first: the || stops double.Parse from seeing an empty
-            // string, which would throw.
-            if (txtQuantity.Text.Trim() == "" || double.Parse(txtQuantity.Text) <= 0d)
+            // Text that is not a number, such as a lone "." or "-", counts as 0 and is refused
+            // here, so the double.Parse calls below see only a number.
+            if (txtQuantity.Text.Trim() == "" || clsMain.GetDouble(txtQuantity.Text) <= 0d)
             {
                 if (clsMain.SystemLanguage == clsMain.Langs.Arabic)
                 {

@@ -695,7 +695,8 @@ namespace IxnoLio
 
         private void dgv_DoubleClick(object sender, EventArgs e)
         {
-            if (dgvEmployment.Rows.Count > 0)
+            // Only in lookup mode: while a stage is open, its key is not replaced.
+            if (btnOkay.Enabled && dgvEmployment.Rows.Count > 0)
             {
                 txtSerial.Text = dgvEmployment.CurrentRow.Cells[0].Value.ToString();
                 btnOkay.PerformClick();

@@ -912,7 +912,7 @@ namespace IxnoLio
         private void btnUp_Click(object sender, EventArgs e)
         {
             //Cannot moveup if the current index is 0
-            if (dgv.CurrentRow.Index == 0)
+            if (dgv.CurrentRow == null || dgv.CurrentRow.Index == 0)
                 return;
 
             ArrayList _Temp1 = new ArrayList();
@@ -939,7 +939,7 @@ namespace IxnoLio
         private void btnDown_Click(object sender, EventArgs e)
         {
             //Cannot movedown if the current index equal totalrows-1 =count-1
-            if (dgv.CurrentRow.Index == dgv.Rows.Count - 1)
+            if (dgv.CurrentRow == null || dgv.CurrentRow.Index == dgv.Rows.Count - 1)
                 return;
 
             ArrayList _Temp1 = new ArrayList();

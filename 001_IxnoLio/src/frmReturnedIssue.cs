@@ -907,7 +907,7 @@ namespace IxnoLio
         }
         private void btnUp_Click(object sender, EventArgs e)
         {
-            if (dgv.CurrentRow.Index == 0)
+            if (dgv.CurrentRow == null || dgv.CurrentRow.Index == 0)
                 return;
 
             // Both rows are read and blanked in the first loop and written back crossed in the
@@ -930,7 +930,7 @@ namespace IxnoLio
         private void btnDown_Click(object sender, EventArgs e)
         {
             // The last row has nothing below it, so the click changes nothing.
-            if (dgv.CurrentRow.Index == dgv.Rows.Count - 1)
+            if (dgv.CurrentRow == null || dgv.CurrentRow.Index == dgv.Rows.Count - 1)
                 return;
 
             ArrayList Arall = new ArrayList();

@@ -315,18 +315,27 @@ namespace IxnoLio.Tests
                     TypeLine(dgv, 0, "999999999", "75.5", "0");
                     Assert.Null(dgv[6, 0].Value);
                     Assert.Contains("لم يتم العثور على الحساب", texts[1]);
+                    // so does a code that is not a number
+                    TypeLine(dgv, 0, "abc", "75.5", "0");
+                    Assert.Contains("لم يتم العثور على الحساب", texts[2]);
                     TypeLine(dgv, 0, Code(leaf), "75.5", "0");
                     TypeLine(dgv, 1, Code(other), "0", "75.5");
                     LeaveRows(dgv);
                     Gui.Get<Button>(journal, "btnReverse").PerformClick();
                     Assert.Equal(new object[] { "0", "75.5", "75.5", "0" }, new[] { dgv[2, 0].Value, dgv[3, 0].Value, dgv[2, 1].Value, dgv[3, 1].Value });
 
+                    // Up moves a line whose Supported box was never set
+                    dgv.CurrentCell = dgv[4, 1];
+                    dgv.Rows[1].Selected = true;
+                    Gui.Get<Button>(journal, "btnUp").PerformClick();
+                    Assert.Equal(new object[] { Code(other), Code(leaf) }, new[] { dgv[0, 0].Value, dgv[0, 1].Value });
+
                     // Insert-above checks the current line first: its account, its one side and the account's balance.
                     dgv.CurrentCell = dgv[4, 1];
                     dgv.Rows[1].Selected = true;
                     Gui.Get<Button>(journal, "btnAddAbove").PerformClick();
                     Assert.Equal(3, dgv.Rows.Count);
-                    Assert.Equal(Code(other), dgv[0, 2].Value);
+                    Assert.Equal(Code(leaf), dgv[0, 2].Value);
 
                     Gui.Get<Button>(journal, "btnDeleteAllLines").PerformClick();
                     Assert.Equal(0, dgv.Rows.Count);
@@ -334,7 +343,7 @@ namespace IxnoLio.Tests
                     Gui.Get<Button>(journal, "btnClear").PerformClick();
                 }
             }));
-            Assert.Equal(3, texts.Count);
+            Assert.Equal(4, texts.Count);
         }
 
         [Fact]

@@ -117,28 +117,34 @@ namespace IxnoLio.Tests
             Key(form, Keys.F2);
         }
 
+        /// <summary>Enters an ordinary item with its retail unit and one wholesale unit (slot 1 or 2), and saves it.</summary>
+        static void EnterItem(frmItems form, int id, string name, int group, int subGroup, int piece, string price, int box, int slot, string quantity, string boxPrice)
+        {
+            OpenRecord(form, id);
+            Set(form, "txtArabicName", name);
+            PickIndex(form, "cmbIsItem", 1);
+            Pick(form, "cmbGroup", group);
+            Pick(form, "cmbSubGroup", subGroup);
+            Gui.Get<ComboBox>(form, "cmbRetailUnit").SelectedValue = piece;
+            Set(form, "txtRetailPrice", price);
+            Gui.Get<ComboBox>(form, "cmbWholesaleUnit_" + slot).SelectedValue = box;
+            Set(form, "txtWholesaleQuantity_" + slot, quantity);
+            Set(form, "txtWholesalePrice_" + slot, boxPrice);
+            Key(form, Keys.F2);
+        }
+
         [Fact]
         public void AnItemIsSavedWithItsUnitsAndReloaded()
         {
             Gui.Run(() =>
             {
                 NewCodes(out int group, out int subGroup, out int piece, out int box);
-                int id = Erp.NextId("Inventory.Items", "ItemID");
+                int id = Erp.NextId("Inventory.Items", "ItemID"), other = id + 1;
                 var texts = Gui.WithMain(DialogResult.OK, main =>
                 {
                     var form = Gui.Open<frmItems>(main, "btnItems_Click");
                     Assert.False(Gui.Get<Button>(form, "btnSave").Enabled);
-                    OpenRecord(form, id);
-                    Set(form, "txtArabicName", "صنف بالوحدات");
-                    PickIndex(form, "cmbIsItem", 1);
-                    Pick(form, "cmbGroup", group);
-                    Pick(form, "cmbSubGroup", subGroup);
-                    Gui.Get<ComboBox>(form, "cmbRetailUnit").SelectedValue = piece;
-                    Set(form, "txtRetailPrice", "10.5");
-                    Gui.Get<ComboBox>(form, "cmbWholesaleUnit_1").SelectedValue = box;
-                    Set(form, "txtWholesaleQuantity_1", "12");
-                    Set(form, "txtWholesalePrice_1", "120");
-                    Key(form, Keys.F2);
+                    EnterItem(form, id, "صنف بالوحدات", group, subGroup, piece, "10.5", box, 1, "12", "120");
                     Assert.True(Gui.Get<Button>(form, "btnOkay").Enabled);
 
                     OpenRecord(form, id);
@@ -154,8 +160,13 @@ namespace IxnoLio.Tests
                     Set(form, "txtWholesalePrice_1", "119.75");
                     Key(form, Keys.F2);
                     Assert.True(Gui.Get<Button>(form, "btnOkay").Enabled);
+
+                    // wholesale unit 2 without wholesale unit 1
+                    EnterItem(form, other, "صنف بالوحدة 2", group, subGroup, piece, "10", box, 2, "12", "100");
+                    Assert.True(Gui.Get<Button>(form, "btnOkay").Enabled);
                 });
                 Assert.Empty(texts);
+                Assert.Equal(2, Convert.ToInt32(Erp.Scalar("SELECT COUNT(*) FROM Inventory.ItemsUnit WHERE ItemID = @p0", other)));
                 Assert.Equal(2, Convert.ToInt32(Erp.Scalar("SELECT COUNT(*) FROM Inventory.ItemsUnit WHERE ItemID = @p0", id)));
                 Assert.Equal(119.75m, Convert.ToDecimal(Erp.Scalar("SELECT UnitPrice FROM Inventory.ItemsUnit WHERE ItemID = @p0 AND SortID = 2", id)));
                 Assert.Equal(subGroup, Convert.ToInt32(Erp.Scalar("SELECT ItemSubGroup FROM Inventory.Items WHERE ItemID = @p0", id)));
@@ -284,6 +295,17 @@ namespace IxnoLio.Tests
                     Key(form, Keys.F2);
                     Assert.True(Gui.Get<Button>(form, "btnOkay").Enabled);
                     Assert.Equal(24m, Convert.ToDecimal(Erp.Scalar("SELECT UnitPrice FROM Production.RawMaterialUnits WHERE MaterialID = @p0 AND SortID = 2", id)));
+
+                    // the next material, without wholesale units, keeps none of this one's
+                    OpenRecord(form, id + 1);
+                    Set(form, "txtArabicName", "مادة خام " + (id + 1));
+                    Pick(form, "cmbGroup", group);
+                    Pick(form, "cmbSubGroup", subGroup);
+                    Gui.Get<ComboBox>(form, "cmbRetailUnit").SelectedValue = piece;
+                    Set(form, "txtRetailQuantity", "1");
+                    Set(form, "txtRetailPrice", "3");
+                    Key(form, Keys.F2);
+                    Assert.Equal(1, Convert.ToInt32(Erp.Scalar("SELECT COUNT(*) FROM Production.RawMaterialUnits WHERE MaterialID = @p0", id + 1)));
 
                     OpenRecord(form, id);
                     Key(form, Keys.F6);

@@ -202,11 +202,20 @@ namespace IxnoLio.Tests
                     OpenRecord(form, order);
                     Assert.Equal(customer, Gui.Get<ComboBox>(form, "cmbCustomer").SelectedValue);
                     Assert.Equal(1, Gui.Get<DataGridView>(form, "dgv").Rows.Count);
+                    // a quantity that is not a number is refused like an empty one
+                    var items = Gui.Get<ComboBox>(form, "cmbItems");
+                    items.SelectedValue = item;
+                    Gui.Raise(items, "OnSelectionChangeCommitted", EventArgs.Empty);
+                    Gui.Get<ComboBox>(form, "cmbUnits").SelectedValue = unit;
+                    Set(form, "txtQuantity", ".");
+                    Click(form, "btnAddItem");
+                    Assert.Equal(1, Gui.Get<DataGridView>(form, "dgv").Rows.Count);
                     Click(form, "btnDelete");
                     // no other order's lines come into the emptied grid
                     Assert.Equal(0, Gui.Get<DataGridView>(form, "dgv").Rows.Count);
                 });
-                Assert.Single(texts);
+                Assert.Equal(2, texts.Count);
+                Assert.Contains("الكمية", texts[0]);
                 Assert.Equal(0, Erp.Scalar("SELECT COUNT(*) FROM Production.ProductionOrders WHERE OrderID = @p0", order));
                 Assert.Equal(0, Erp.Scalar("SELECT COUNT(*) FROM Production.ProductionOrderDetails WHERE ProductionOrderID = @p0", order));
             });

@@ -363,6 +363,9 @@ namespace IxnoLio.Tests
                 ((Button)Find(form, "btnDeleteAllLines")).PerformClick();
                 Assert.Contains("حذف كافة مكونات", Assert.Single(texts));
                 Assert.Equal(0, Grid(form).Rows.Count);
+                // Up and Down on the emptied grid move nothing
+                ((Button)Find(form, "btnUp")).PerformClick();
+                ((Button)Find(form, "btnDown")).PerformClick();
             }, DialogResult.Yes);
             Assert.Equal(0m, stock.Balance(stock.Items[0]));
         }
